@@ -1,0 +1,211 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using System.Drawing;
+using TemplateManager.Forms;
+using ControlLibrary;
+using PropertyLibrary;
+using HostLoaderLibrary;
+using EventManage;
+using SolutionManager;
+using GetScreenColor;
+using PictureLibrary;
+using TemplateManager;
+namespace UIEditer
+{
+    /// <summary>
+    /// Thread-local mouse hook (WH_MOUSE) on the editor's UI thread; it drives right-click menus,
+    /// double-click property panels and dragging of borderless design forms and floating toolbars.
+    /// </summary>
+    class HOOK
+    {
+        public const int WH_MOUSE = 7;
+        private static int hHook = 0;
+        [StructLayout(LayoutKind.Sequential)]
+        public class POINT
+        {
+            public int x;
+            public int y;
+        }
+        [StructLayout(LayoutKind.Sequential)]
+        public class MouseHookStruct
+        {
+            public POINT pt;
+            public int hwnd;
+            public int wHitTestCode;
+            public int dwExtraInfo;
+        }
+        #region DllImports
+        [DllImport("user32.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.StdCall)]
+        public static extern int SetWindowsHookEx(int idHook, HookProc lpfn, IntPtr hInstance, int threadId);
+
+        [DllImport("user32.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.StdCall)]
+        public static extern bool UnhookWindowsHookEx(int idHook);
+
+        [DllImport("user32.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.StdCall)]
+        public static extern int CallNextHookEx(int idHook, int nCode, IntPtr wParam, IntPtr lParam);
+
+        [DllImport("User32.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.StdCall)]
+        public static extern int GetWindowThreadProcessId(IntPtr hwnd, int ID);
+        [System.Runtime.InteropServices.DllImport("user32.dll")]
+        private static extern IntPtr GetForegroundWindow();
+        #endregion
+        public delegate int HookProc(int nCode, IntPtr wParam, IntPtr lParam);
+        private static Form HookControlForm;
+        /// <summary>
+        /// Kept in a static field so the delegate passed to SetWindowsHookEx is not garbage
+        /// collected while the hook is installed; a collected delegate would leave the native hook
+        /// calling freed code.
+        /// </summary>
+        private static HookProc MouseHookProcedure;
+        /// <summary>
+        /// Returning 1 swallows the message so no other handler sees it; every other path must
+        /// reach CallNextHookEx so the rest of the hook chain still runs.
+        /// </summary>
+        private static int HOOKProcReturn(int nCode, System.IntPtr wParam, System.IntPtr lParam)
+        {
+            // A negative nCode means the message must be passed on untouched, so all handling sits
+            // inside this check.
+            if (nCode >= 0)
+            {
+                Point ClientPoint;
+                if (wParam.ToInt32() == (int)MouseMessages.WM_RBUTTONUP)
+                {
+                    if (GetForegroundWindow() == HookControlForm.Handle)
+                    {
+                        // The right-button release is consumed only when a popup menu was actually
+                        // shown; otherwise it continues to the window as usual.
+                        if (HostLoaderLibrary.memuCommand.ShowPopMemu(System.Windows.Forms.Control.MousePosition.X, System.Windows.Forms.Control.MousePosition.Y))
+                        {
+                            return 1;
+                        }
+                    }
+                }
+                else if (wParam.ToInt32() == (int)MouseMessages.WM_LBUTTONDBLCLK)
+                {
+                    if (GetForegroundWindow() == HookControlForm.Handle)
+                    {
+                        // The double-click only sets a flag; the property panel opens on the
+                        // following left-button release, so the panel appears after the click
+                        // sequence ends.
+                        FinishLeftButtonDBClick = true;
+                    }
+                }
+                else if (wParam.ToInt32() == (int)MouseMessages.WM_LBUTTONDOWN)
+                {
+                    if (GetForegroundWindow() == HookControlForm.Handle)
+                    {
+                        if (HostLoaderLibrary.memuCommand.ActiveHostControl != null)
+                        {
+                            Rectangle ControlRectangle = HostLoaderLibrary.memuCommand.ActiveHostControl.Bounds;
+                            // Bounds is in the parent's coordinates, so the mouse position is
+                            // converted to the parent's client space before the hit test.
+                            if (ControlRectangle.Contains(HostLoaderLibrary.memuCommand.ActiveHostControl.Parent.PointToClient(System.Windows.Forms.Control.MousePosition)))
+                            {
+                                UIForm TargetForm = (UIForm)HostLoaderLibrary.memuCommand.FormInActiveHostControl;
+                                // Only borderless forms lack a system caption, so the hook
+                                // supplies caption dragging for them by recording the start points
+                                // here.
+                                if (TargetForm.FormBorderStyle == FormBorderStyle.None)
+                                {
+                                    ClientPoint = HostLoaderLibrary.memuCommand.ActiveHostControl.PointToClient(System.Windows.Forms.Control.MousePosition);
+                                    Rectangle FormCaptionRect = HostLoaderLibrary.memuCommand.GetFormCaptionRect(HostLoaderLibrary.memuCommand.FormInActiveHostControl);
+                                    if (FormCaptionRect.Contains(ClientPoint))
+                                    {
+                                        ScreanOldLocation = System.Windows.Forms.Control.MousePosition;
+                                        UIFormOldLocation = HostLoaderLibrary.memuCommand.FormInActiveHostControl.Location;
+                                        UIFormDroping = true;
+                                    }
+                                }
+                            }
+                        }
+                    }
+                }
+                else if (wParam.ToInt32() == (int)MouseMessages.WM_NCLBUTTONDOWN)
+                {
+                    if (GetForegroundWindow() == HookControlForm.Handle)
+                    {
+                        if (HostLoaderLibrary.memuCommand.FormInActiveHostControl != null)
+                        {
+                            ClientPoint = HostLoaderLibrary.memuCommand.ActiveHostControl.PointToClient(System.Windows.Forms.Control.MousePosition);
+                            Rectangle FormCaptionRect = HostLoaderLibrary.memuCommand.GetFormCaptionRect(HostLoaderLibrary.memuCommand.FormInActiveHostControl);
+                            if (FormCaptionRect.Contains(ClientPoint))
+                            {
+                                ScreanOldLocation = System.Windows.Forms.Control.MousePosition;
+                                UIFormOldLocation = HostLoaderLibrary.memuCommand.FormInActiveHostControl.Location;
+                                UIFormDroping = true;
+                            }
+                        }
+                    }
+                }
+                else if (wParam.ToInt32() == (int)MouseMessages.WM_LBUTTONUP)
+                {
+                    if (FinishLeftButtonDBClick)
+                    {
+                        if (GetForegroundWindow() == HookControlForm.Handle)
+                        {
+                            HostLoaderLibrary.memuCommand.ShowPropertyForms(System.Windows.Forms.Control.MousePosition.X, System.Windows.Forms.Control.MousePosition.Y);
+                        }
+                        FinishLeftButtonDBClick = false;
+                    }
+                    // Any left release ends a form drag, even when the release happens outside the
+                    // editor window.
+                    if (UIFormDroping)
+                    {
+                        UIFormDroping = false;
+                    }
+                }
+                else if (wParam.ToInt32() == (int)MouseMessages.WM_MOUSEMOVE)
+                {
+                    // A toolbar drag takes priority over a form drag; only one of them is serviced
+                    // per move.
+                    if (ToolStripDroping)
+                    {
+                        ToolStripBaseForm.Check();
+                    }
+                    else if (UIFormDroping && bDesignFormCanMoved)
+                    {
+                        // If the left button is no longer down (release missed), the drag is
+                        // cancelled instead of moving the form.
+                        if ((System.Windows.Forms.Control.MouseButtons & MouseButtons.Left) == MouseButtons.Left)
+                        {
+                            HostLoaderLibrary.memuCommand.SetUIFormLocation(ScreanOldLocation, UIFormOldLocation, System.Windows.Forms.Control.MousePosition);
+                        }
+                        else
+                        {
+                            UIFormDroping = false;
+                        }
+                    }
+                }
+            }
+            return CallNextHookEx(hHook, nCode, wParam, lParam);
+        }
+        public static bool StartHook(Form HookControl)
+        {
+
+            HookControlForm = HookControl;
+            MouseHookProcedure = new HookProc(HOOKProcReturn);
+            // A null module handle together with a thread id limits the hook to the thread that
+            // owns the given form; returns false when the hook cannot be installed.
+            hHook = SetWindowsHookEx(WH_MOUSE, MouseHookProcedure, (IntPtr)0, GetWindowThreadProcessId(HookControlForm.Handle, 0));
+            if (hHook == 0)
+            {
+                return false;
+            }
+            return true;
+        }
+        private static bool FinishLeftButtonDBClick = false;
+        public static bool ToolStripDroping = false;
+        private static bool UIFormDroping = false;
+        private static Point ScreanOldLocation = new Point();
+        private static Point UIFormOldLocation = new Point();
+        /// <summary>
+        /// Form dragging is applied only while this is true, even when a drag has been started.
+        /// </summary>
+        public static bool bDesignFormCanMoved = false;
+        public static bool StopHook()
+        {
+            return UnhookWindowsHookEx(hHook);
+        }
+    }
+}
