@@ -109,7 +109,7 @@ namespace UIEditer
                                 if (TargetForm.FormBorderStyle == FormBorderStyle.None)
                                 {
                                     ClientPoint = HostLoaderLibrary.memuCommand.ActiveHostControl.PointToClient(System.Windows.Forms.Control.MousePosition);
-                                    Rectangle FormCaptionRect = HostLoaderLibrary.memuCommand.GetFormCaptionRect(HostLoaderLibrary.memuCommand.FormInActiveHostControl);
+                                    Rectangle FormCaptionRect = HostLoaderLibrary.memuCommand.GetFormCaptionRect((Form)HostLoaderLibrary.memuCommand.FormInActiveHostControl);
                                     if (FormCaptionRect.Contains(ClientPoint))
                                     {
                                         ScreanOldLocation = System.Windows.Forms.Control.MousePosition;
@@ -128,7 +128,7 @@ namespace UIEditer
                         if (HostLoaderLibrary.memuCommand.FormInActiveHostControl != null)
                         {
                             ClientPoint = HostLoaderLibrary.memuCommand.ActiveHostControl.PointToClient(System.Windows.Forms.Control.MousePosition);
-                            Rectangle FormCaptionRect = HostLoaderLibrary.memuCommand.GetFormCaptionRect(HostLoaderLibrary.memuCommand.FormInActiveHostControl);
+                            Rectangle FormCaptionRect = HostLoaderLibrary.memuCommand.GetFormCaptionRect((Form)HostLoaderLibrary.memuCommand.FormInActiveHostControl);
                             if (FormCaptionRect.Contains(ClientPoint))
                             {
                                 ScreanOldLocation = System.Windows.Forms.Control.MousePosition;

@@ -854,6 +854,7 @@ namespace UIEditer
 			Config.SetProperty("CustomColorsList", HostLoaderLibrary.CustomColorsControl.GetCustomColorsStr(this.CustomColorsList));
 			
 			Config.SetProperty("PreviewKeyDownLargeChange", PreviewKeyDownLargeChange.ToString());
+			Config.SetProperty("FormTheme", this.themeToolStripComboBox.SelectedIndex.ToString());
 			string SolutionPath = mainSolutionBox.GetSolutionPath();
 			// The solution path is written only when a solution is open, so the last saved value
 			// is kept otherwise.
@@ -937,11 +938,11 @@ namespace UIEditer
 
 		private void tabControl1_ControlRemoved(object sender, ControlEventArgs e)
 		{
-			HostLoaderLibrary.HostControl host = this.CurrentDocumentsHostControl;
+			HostLoaderLibrary.HostControl host = (HostLoaderLibrary.HostControl)((TabPage)e.Control).Controls[0];
 
 			HostLoaderLibrary.BasicHostLoader hostloader = (HostLoaderLibrary.BasicHostLoader)host.HostSurface.Loader;
 			
-			// The loader disposed here belongs to whatever tab is current when the event fires.
+			// The loader disposed here belongs to the removed tab.
 			// When one or fewer tabs remain, the designer UI is reset to its empty state.
 			hostloader.Dispose();
 			if (mainTabControl.TabCount <= 1)

@@ -177,7 +177,6 @@ namespace UIEditer
 
             Config.CloseXML();
             this.layersPanel.MainPropertyGrid = this.propertyGrid1;
-            this.userRecord = new UserRecord();
             this.userRecord.hostName = Dns.GetHostName().ToLowerInvariant();//主机名,转成小写
             // The fixed date is overwritten at once, so the start time is always the current time.
             DateTime TestNew = new DateTime(1979, 7, 28, 5, 23, 15);

@@ -2486,7 +2486,7 @@ namespace UIEditer
             this.dalrivikBlog_Logo.TabIndex = 14;
             this.dalrivikBlog_Logo.TabStop = false;
             this.defaultToolTip.SetToolTip(this.dalrivikBlog_Logo, "访问 Contoso Design Blog");
-            this.dalrivikBlog_Logo.Click += new System.EventHandler(this.dalrivikBlog_Logo_Click);
+            this.dalrivikBlog_Logo.Click += new System.EventHandler(this.cdcBlog_Logo_Click);
             // 
             // MainForm
             // 

@@ -127,7 +127,7 @@ namespace UIEditer
         /// <summary>
         /// 记录用户的数据
         /// </summary>
-        private UserRecord userRecord;
+        private UserRecord userRecord = new UserRecord();
         private int scaleIndex;
         private Button assistOpenTempaleButton;
         private Button assistMenuCommandButton;
@@ -377,7 +377,7 @@ namespace UIEditer
         private System.Windows.Forms.ToolStripMenuItem ToClipboradToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 导出到本地ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 到剪贴板ToolStripMenuItem;
-        private System.Windows.Forms.PictureBox galnoDex_Logo;
+        private System.Windows.Forms.PictureBox dalrivikBlog_Logo;
         private System.Windows.Forms.ToolTip defaultToolTip;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem18;
         #endregion

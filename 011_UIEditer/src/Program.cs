@@ -79,9 +79,8 @@ namespace UIEditer
         {
             USER32.ShowWindowAsync(instance.MainWindowHandle, SW_SHOWNOACTIVATE);
             USER32.SetForegroundWindow(instance.MainWindowHandle);
-            // Non-short-circuit '&' evaluates args.Length even when args is null; a file is
-            // forwarded only when more than one argument is given, and only args[0] is sent.
-            if ( (args != null) & args.Length>1)
+            // A file given as the first argument is forwarded to the running instance.
+            if ( (args != null) && args.Length>0)
             {
                 //发送打开程序的命令
                 byte[] str_ascii = System.Text.Encoding.Default.GetBytes(args[0]);
