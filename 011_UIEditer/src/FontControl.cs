@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using PictureLibrary;
 using PropertyLibrary;
-using TemplateManager.Forms;
 using ControlLibrary;
 using HostLoaderLibrary;
 namespace UIEditer

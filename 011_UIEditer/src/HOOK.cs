@@ -2,7 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Drawing;
-using TemplateManager.Forms;
 using ControlLibrary;
 using PropertyLibrary;
 using HostLoaderLibrary;

@@ -803,7 +803,7 @@ namespace UIEditer
 
 			saveForm.BitmapTimer = demoLoader.BitmapTimer;
 
-			saveForm.ShowDialog();
+			if (saveForm.ShowDialog() != DialogResult.OK) return;
 
 			demoLoader.TemplateBitmapPath = saveForm.TemplateBitmapPath;
 
