@@ -31,6 +31,10 @@ namespace PropertyLibrary
             // No style list is passed.
             return ShowUIPropertyForm(SelectObject, skinProjectName, null);
         }
+        public static bool ShowUIPropertyForm(object SelectObject)
+        {
+            return ShowUIPropertyForm(SelectObject, null, null);
+        }
         /// <summary>
         /// 显示指定的皮肤和对应的样式的编辑窗口
         /// </summary>

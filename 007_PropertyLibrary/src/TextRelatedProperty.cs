@@ -295,7 +295,7 @@ namespace PropertyLibrary
                         {
                             string[] OutItem = SelectObject.ControlItems;
                             ControlItemList.Clear();
-                            int maxline = OutItem.Length - 1;
+                            int maxline = OutItem.Length;
 
                             string vtext = null;
                             // Null and empty entries are dropped, and each kept entry ends with a

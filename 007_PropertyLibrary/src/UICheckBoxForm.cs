@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using UIDControls;
-using PropertyLibraryControls;
+using static PropertyLibrary.PropertyLibraryControls;
 
 namespace PropertyLibrary {
     /// <summary>

@@ -121,8 +121,9 @@ namespace PropertyLibrary
 				else if (Item is ToolStripMenuItem)
 				{
 					MenuItem=(ToolStripMenuItem)Item;
-					// The shortcut is shown only in the node text. Data.ItemText keeps the bare
-					// text, so editing the text drops the shortcut from the node.
+					// The shortcut is shown in the node text and kept in Data.ItemShortcutKeys.
+					// Data.ItemText keeps the bare text, so editing the text drops the shortcut
+					// from the node text only.
 					MenuItemText=ShortcutKeysToStr(MenuItem.ShortcutKeys);
 
 					MenuNode=Nodes.Add(MenuItem.Text+MenuItemText);
@@ -155,6 +156,7 @@ namespace PropertyLibrary
 						MenuItem.Text,										//菜单项的文本
 						MenuItemBitmap,										//菜单项的图像
 						MenuItem.Checked);									//菜单项的钩选状态
+					Data.ItemShortcutKeys=MenuItem.ShortcutKeys;
 					MenuNode.Tag=Data;
 
 					if (MenuItem.DropDownItems.Count>0)
@@ -203,6 +205,7 @@ namespace PropertyLibrary
 
 					//处理钩选状态
 					MenuItem.Checked=Data.ItemChecked;
+					MenuItem.ShortcutKeys=Data.ItemShortcutKeys;
 
 					// The item needs a site from the container before Site.Name can be set below.
 					TheControl.Site.Container.Add(MenuItem);
@@ -941,6 +944,7 @@ namespace PropertyLibrary
 			public string ItemText;				//菜单项的文本
 			public Bitmap ItemImage;			//菜单项的图像
 			public bool ItemChecked;			//菜单项的钩选状态
+			public Keys ItemShortcutKeys;		//菜单项的快捷键
 			public ContextMenuStripItemData(string ItemNameIn,
 				ContextMenuStripItemType ItemTypeIn,
 				string ItemTextIn,

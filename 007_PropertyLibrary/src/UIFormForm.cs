@@ -1,7 +1,7 @@
 namespace PropertyLibrary
 {
     using ControlLibrary;
-    using PropertyLibraryControls;
+    using static PropertyLibrary.PropertyLibraryControls;
     using System;
     using System.ComponentModel;
     using System.Drawing;

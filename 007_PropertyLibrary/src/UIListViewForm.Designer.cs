@@ -4,9 +4,8 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Collections;
 using UIDControls;
-using PropertyLibraryBase;
-using PropertyLibraryControls;
-using UIBehavior;
+using static PropertyLibrary.PropertyLibraryControls;
+using UIDBehavior;
 
 namespace PropertyLibrary
 {
@@ -222,7 +221,7 @@ namespace PropertyLibrary
         {
             Font SelectFont= UIListViewFont.Font;
             SelectFont = Command.SetFont(SelectFont);
-            if (SelectFont!= UIListViewNodeFont.Font )
+            if (SelectFont!= UIListViewFont.Font )
             {
                 UIListViewFont.Font=SelectFont;
                 UIListViewFont.Text = SelectFont.Name;

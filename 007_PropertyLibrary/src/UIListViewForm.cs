@@ -4,9 +4,8 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Collections;
 using UIDControls;
-using PropertyLibraryBase;
-using PropertyLibraryControls;
-using UIBehavior;
+using static PropertyLibrary.PropertyLibraryControls;
+using UIDBehavior;
 
 namespace PropertyLibrary
 {

@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using UIDControls;
-using PropertyLibraryControls;
+using static PropertyLibrary.PropertyLibraryControls;
 
 namespace PropertyLibrary {
     /// <summary>

@@ -60,25 +60,28 @@ namespace PropertyLibrary
             theStrip.Font = UIStatusStripFont.Font;
             theStrip.SizingGrip = UIStatusStripSizingGrip.Checked;
 
-            //先清除本身的Items
-            while (theStrip.Items.Count > 1)
-                theStrip.Items[0].Dispose();
+            //先清除本身的Items（仍在列表中的項目保留，不釋放）
+            List<object> KeptItems = new List<object>();
+            foreach (ListViewItem loopitem in UIStatusStripItems.Items) KeptItems.Add(loopitem.Tag);
+            for (int i = theStrip.Items.Count - 2; i >= 0; i--)
+                if (!KeptItems.Contains(theStrip.Items[i])) theStrip.Items[i].Dispose();
             theStrip.Items.Clear();
 
             //寫入Items資訊
-            ToolStripStatusLabel Subitem;
+            ToolStripItem Subitem;
             foreach (ListViewItem loopitem in UIStatusStripItems.Items)
             {
-                // Tagged rows reuse the existing item as it is; only width and name are taken from
-                // the row, not its text.
+                // Tagged rows reuse the existing item; a label takes its text from the row, other
+                // items (such as a progress bar) keep their own.
                 if (loopitem.Tag != null)      //有特別設定的，如進度條
                 {
-                    Subitem = (ToolStripStatusLabel)loopitem.Tag;
+                    Subitem = (ToolStripItem)loopitem.Tag;
+                    if (Subitem is ToolStripStatusLabel) Subitem.Text = loopitem.SubItems[1].Text;
                 }
                 else
                 {
                     Subitem = new ToolStripStatusLabel(loopitem.SubItems[1].Text);
-                    Subitem.BorderSides = ToolStripStatusLabelBorderSides.Right;              //分隔線
+                    ((ToolStripStatusLabel)Subitem).BorderSides = ToolStripStatusLabelBorderSides.Right;              //分隔線
                     Subitem.ImageScaling = ToolStripItemImageScaling.None;                    //圖直接顯示，不縮放
                     Subitem.AutoSize = false;                                                 //固定寬度
                 }

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using ControlLibrary;
 using UIDControls;
 using UIDBehavior;
-using PropertyLibraryControls;
+using static PropertyLibrary.PropertyLibraryControls;
 
 namespace PropertyLibrary
 {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
-using PropertyLibraryControls;
+using static PropertyLibrary.PropertyLibraryControls;
 using UIDControls;
 
 namespace PropertyLibrary
