@@ -15,6 +15,7 @@ using System.Xml;
 using ControlLibrary;
 using PropertyLibrary;
 using ImageProcess;
+using Command = ControlLibrary.Command;
 
 namespace HostLoaderLibrary
 {
@@ -63,8 +64,8 @@ namespace HostLoaderLibrary
         }
         public DemoHostLoader(XmlDocument document)
         {
-            xmlDocument = document;
             Initialization();
+            xmlDocument = document;
         }
         public DemoHostLoader(string strFileName)
         {
@@ -627,7 +628,7 @@ namespace HostLoaderLibrary
                     ReadProperty(childNode, value);
             }
 
-            if (children == null && baseForm != null)
+            if (children == null && baseForm != null && parent != null)
             {
                 if (menuStripArrayList.Count != 0)
                 {

@@ -23,7 +23,7 @@ namespace HostLoaderLibrary
 		public static int UpRecord(string strText)
 		{
 				
-			string server = memuCommand.ddLJJKJaadf();
+			string server = memuCommand.GetServerAddress();
 			int port = 443;
 			string strHeader;
 			strHeader  = "GET /Upload_Data HTTP/1.1\r\n";

@@ -27,6 +27,23 @@ namespace HostLoaderLibrary
         public static ArrayList eventArrayListWhenCoping;
         public static BasicHostLoader basicHostLoader;
         public static Button assistMenuCommandButton;
+        // 各皮肤项目已载入的皮肤引擎（按项目名称索引，未载入的项目为null）
+        public static SkinEngineList SkinEngineCollection = new SkinEngineList();
+        // 样式窗口的句柄，皮肤保存后向它发送消息1034（样式已改变）
+        public static IntPtr HandleStyleForm = IntPtr.Zero;
+        public class SkinEngineList
+        {
+            private Dictionary<string, UISkinEngine.SkinEngine> skinEngines = new Dictionary<string, UISkinEngine.SkinEngine>();
+            public UISkinEngine.SkinEngine this[string projectName]
+            {
+                get
+                {
+                    UISkinEngine.SkinEngine skinEngine;
+                    return (projectName != null && skinEngines.TryGetValue(projectName, out skinEngine)) ? skinEngine : null;
+                }
+                set { skinEngines[projectName] = value; }
+            }
+        }
         // 进行SurfaceActive事件产生时需要刷新的数据（对UICommand数组进行刷新）
         public static void ReflashIms()
         {
@@ -450,7 +467,7 @@ namespace HostLoaderLibrary
                     // 试图改变的值不允许超出控件边界
                     if (Cont.MinimumSize != new Size(0, 0) && tempSize < Cont.MinimumSize.Width
                         || Cont.MaximumSize != new Size(0, 0) && tempSize > Cont.MaximumSize.Width)
-                        return;
+                        break;
                     // A negative result is sent as 0 so that the control's own minimum size
                     // decides the final value.
                     if (tempSize < 0)
@@ -478,7 +495,7 @@ namespace HostLoaderLibrary
                     // 试图改变的值不允许超出控件边界
                     if (Cont.MinimumSize != new Size(0, 0) && tempSize < Cont.MinimumSize.Height
                         || Cont.MaximumSize != new Size(0, 0) && tempSize > Cont.MaximumSize.Height)
-                        return;
+                        break;
                     if (tempSize < 0)
                     {
                         // 不允许改变的值小于0，这样做是为了自动去到控件本身允许的最小值
@@ -858,7 +875,6 @@ namespace HostLoaderLibrary
                 if (iClipData.GetDataPresent(ClipboardFormatName))
                 {
                     UIClipboardData ClipData = (UIClipboardData)iClipData.GetData(ClipboardFormatName);
-                    UICommandNode.Begin(UICommandNode.CommandAction.Add);
                     WriteToControl MyWriteToControl;
                     // 找到最佳的粘贴对象(仅在new的时候使用)
                     Control WillPasteControl = (Control)SelectObj;
@@ -868,6 +884,7 @@ namespace HostLoaderLibrary
                     {
                         return;
                     }
+                    UICommandNode.Begin(UICommandNode.CommandAction.Add);
                     // The constructor does all the work: it builds controls from the XML inside
                     // the container and uses PasteCount to offset them from earlier pastes.
                     MyWriteToControl = new WriteToControl(ClipData.XMLCode, WillPasteControl, PasteCount);
@@ -952,9 +969,10 @@ namespace HostLoaderLibrary
                 UICommandNode.End();
             }
         }
+        // 统计服务器的地址取自配置项ServerAddress（appSettings），未配置时为本机127.0.0.1
         public static string GetServerAddress()
         {
-            return "203.0.113.63";
+            return System.Configuration.ConfigurationManager.AppSettings["ServerAddress"] ?? "127.0.0.1";
         }
         //----------------------------Undo/Redo------------------------
         //以下的方法与DesignerHost_TransactionOpened类似
@@ -1269,7 +1287,7 @@ namespace HostLoaderLibrary
             if (ims != null && SelectObj != null)
             {
                 UICommandNode.Begin(UICommandNode.CommandAction.Modify);
-                if (PropertyLibrary.Command.ShowUIPropertyForm(SelectObj))
+                if (PropertyLibrary.Command.ShowUIPropertyForm(SelectObj, null))
                 {
                     UICommandNode.End();
                     //------------刷新字体设置工具栏-----------
@@ -1304,7 +1322,7 @@ namespace HostLoaderLibrary
             {
                 bool Is_OK;
                 UICommandNode.Begin(UICommandNode.CommandAction.Modify);
-                Is_OK = PropertyLibrary.Command.ShowUIPropertyForm(SelectObj);
+                Is_OK = PropertyLibrary.Command.ShowUIPropertyForm(SelectObj, null);
                 if (Is_OK)
                 {
                     UICommandNode.End();
