@@ -1287,7 +1287,7 @@ namespace HostLoaderLibrary
             if (ims != null && SelectObj != null)
             {
                 UICommandNode.Begin(UICommandNode.CommandAction.Modify);
-                if (PropertyLibrary.Command.ShowUIPropertyForm(SelectObj, null))
+                if (PropertyLibrary.Command.ShowUIPropertyForm(SelectObj))
                 {
                     UICommandNode.End();
                     //------------刷新字体设置工具栏-----------
@@ -1322,7 +1322,7 @@ namespace HostLoaderLibrary
             {
                 bool Is_OK;
                 UICommandNode.Begin(UICommandNode.CommandAction.Modify);
-                Is_OK = PropertyLibrary.Command.ShowUIPropertyForm(SelectObj, null);
+                Is_OK = PropertyLibrary.Command.ShowUIPropertyForm(SelectObj);
                 if (Is_OK)
                 {
                     UICommandNode.End();
