@@ -13,12 +13,12 @@ using System.Windows.Forms;
 
 namespace HostLoaderLibrary
 {
-    public class DesignerCommandSet
+    public class LayoutMenuCommands
     {
         private static readonly Size GridSize = new Size(8, 8);
         private IServiceProvider serviceProvider;
 
-        public DesignerCommandSet(IServiceProvider serviceProvider)
+        public LayoutMenuCommands(IServiceProvider serviceProvider)
         {
             this.serviceProvider = serviceProvider;
         }
