@@ -733,7 +733,7 @@ namespace PropertyLibrary
                 tree.Nodes[i].BackColor = UITreeViewBackColor.BackColor;
             }
 
-            Command.SetUIValue(tree, "SkinSelectNodeColor", UITreeViewSelectedColor.BackColor);
+            Command.SetUIValue(tree, "SkinSelectedNodeColor", UITreeViewSelectedColor.BackColor);
 
             // UseSkin is written only when the user changed it from the value read at load.
             if (this.DefaultcheckBoxUseSkin != UIFormcheckBoxUseSkin.Checked)

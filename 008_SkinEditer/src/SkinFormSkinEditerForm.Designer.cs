@@ -1357,8 +1357,8 @@ namespace SkinEditer {
             this.SkinRightLine.BackColor = System.Drawing.Color.Transparent;
             this.SkinRightLine.DisplayName = null;
             this.SkinRightLine.DisplayText = "分隔线";
-            this.SkinRightLine.LineBorderStyle = UILine.UILineLineBorderStyle.None;
-            this.SkinRightLine.LineStyle = UILine.UILineLineStyle.Vertical;
+            this.SkinRightLine.LineBorderStyle = UILine.UILineLineBorderStyle.UISimple;
+            this.SkinRightLine.LineStyle = UILine.UILineLineStyle.UI_VerticalLine;
             this.SkinRightLine.Location = new System.Drawing.Point(551, 0);
             this.SkinRightLine.Long = 5000;
             this.SkinRightLine.Name = "SkinRightLine";
@@ -1376,8 +1376,8 @@ namespace SkinEditer {
             this.SkinLeftLine.BackColor = System.Drawing.Color.Transparent;
             this.SkinLeftLine.DisplayName = null;
             this.SkinLeftLine.DisplayText = "分隔线";
-            this.SkinLeftLine.LineBorderStyle = UILine.UILineLineBorderStyle.None;
-            this.SkinLeftLine.LineStyle = UILine.UILineLineStyle.Vertical;
+            this.SkinLeftLine.LineBorderStyle = UILine.UILineLineBorderStyle.UISimple;
+            this.SkinLeftLine.LineStyle = UILine.UILineLineStyle.UI_VerticalLine;
             this.SkinLeftLine.Location = new System.Drawing.Point(247, 0);
             this.SkinLeftLine.Long = 5000;
             this.SkinLeftLine.Name = "SkinLeftLine";
@@ -1395,8 +1395,8 @@ namespace SkinEditer {
             this.SkinBottomLine.BackColor = System.Drawing.Color.Transparent;
             this.SkinBottomLine.DisplayName = null;
             this.SkinBottomLine.DisplayText = "分隔线";
-            this.SkinBottomLine.LineBorderStyle = UILine.UILineLineBorderStyle.None;
-            this.SkinBottomLine.LineStyle = UILine.UILineLineStyle.Horizontal;
+            this.SkinBottomLine.LineBorderStyle = UILine.UILineLineBorderStyle.UISimple;
+            this.SkinBottomLine.LineStyle = UILine.UILineLineStyle.UI_HorizontalLine;
             this.SkinBottomLine.Location = new System.Drawing.Point(0, 388);
             this.SkinBottomLine.Long = 5000;
             this.SkinBottomLine.Name = "SkinBottomLine";
@@ -1414,8 +1414,8 @@ namespace SkinEditer {
             this.SkinTopLine.BackColor = System.Drawing.Color.Transparent;
             this.SkinTopLine.DisplayName = null;
             this.SkinTopLine.DisplayText = "分隔线";
-            this.SkinTopLine.LineBorderStyle = UILine.UILineLineBorderStyle.None;
-            this.SkinTopLine.LineStyle = UILine.UILineLineStyle.Horizontal;
+            this.SkinTopLine.LineBorderStyle = UILine.UILineLineBorderStyle.UISimple;
+            this.SkinTopLine.LineStyle = UILine.UILineLineStyle.UI_HorizontalLine;
             this.SkinTopLine.Location = new System.Drawing.Point(0, 190);
             this.SkinTopLine.Long = 5000;
             this.SkinTopLine.Name = "SkinTopLine";

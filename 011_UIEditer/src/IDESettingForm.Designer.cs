@@ -301,8 +301,8 @@ namespace UIEditer
             this.uiLine1.BackColor = System.Drawing.Color.Transparent;
             this.uiLine1.DisplayName = null;
             this.uiLine1.DisplayText = "分隔线";
-            this.uiLine1.LineBorderStyle = ControlLibrary.UILine.UILineLineBorderStyle.Solid;
-            this.uiLine1.LineStyle = ControlLibrary.UILine.UILineLineStyle.Horizontal;
+            this.uiLine1.LineBorderStyle = ControlLibrary.UILine.UILineLineBorderStyle.UISimple;
+            this.uiLine1.LineStyle = ControlLibrary.UILine.UILineLineStyle.UI_HorizontalLine;
             this.uiLine1.Location = new System.Drawing.Point(199, 256);
             this.uiLine1.Long = 364;
             this.uiLine1.Name = "uiLine1";

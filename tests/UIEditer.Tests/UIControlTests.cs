@@ -1,0 +1,313 @@
+using System;
+using System.ComponentModel;
+using System.ComponentModel.Design;
+using System.Drawing;
+using System.Windows.Forms;
+using ControlLibrary;
+using Xunit;
+
+namespace UIEditer.Tests
+{
+    public class UIControlTests
+    {
+        /// <summary>A design surface with a UIForm root, as the editor makes a new design.</summary>
+        private static IDesignerHost NewDesign(DesignSurface surface)
+        {
+            surface.BeginLoad(typeof(UIForm));
+            return (IDesignerHost)surface.GetService(typeof(IDesignerHost));
+        }
+
+        private static T Create<T>(IDesignerHost host, string name) where T : Control
+        {
+            T control = (T)host.CreateComponent(typeof(T), name);
+            if (!(control is ContextMenuStrip))
+            {
+                ((Control)host.RootComponent).Controls.Add(control);
+            }
+            return control;
+        }
+
+        [Theory]
+        [InlineData(typeof(UIButton))]
+        [InlineData(typeof(UICheckBox))]
+        [InlineData(typeof(UIRadioButton))]
+        [InlineData(typeof(UIComboBox))]
+        [InlineData(typeof(UILargeButton))]
+        [InlineData(typeof(UISplitButton))]
+        [InlineData(typeof(UITrackBar))]
+        [InlineData(typeof(UIHScrollBar))]
+        [InlineData(typeof(UIVScrollBar))]
+        [InlineData(typeof(UILabel))]
+        [InlineData(typeof(UIPanel))]
+        [InlineData(typeof(UIGroupBox))]
+        [InlineData(typeof(UIPictureBox))]
+        [InlineData(typeof(UILine))]
+        [InlineData(typeof(UINote))]
+        [InlineData(typeof(UIListView))]
+        [InlineData(typeof(UITreeView))]
+        [InlineData(typeof(UITabControl))]
+        [InlineData(typeof(UIDataGridView))]
+        [InlineData(typeof(UIStatusStrip))]
+        [InlineData(typeof(UIToolStrip))]
+        [InlineData(typeof(UIMenuStrip))]
+        [InlineData(typeof(UIContextMenuStrip))]
+        [InlineData(typeof(UINumericUpDown))]
+        [InlineData(typeof(UIRichTextBox))]
+        [InlineData(typeof(UIMaskedTextBox))]
+        [InlineData(typeof(UIMonthCalendar))]
+        [InlineData(typeof(UISplitter))]
+        [InlineData(typeof(UIWebBrowser))]
+        [InlineData(typeof(LineControl))]
+        [InlineData(typeof(RectangleControl))]
+        public void DesignedControl_KeepsWhatThePropertyDialogWritesByName(Type type)
+        {
+            using (DesignSurface surface = new DesignSurface())
+            {
+                IDesignerHost host = NewDesign(surface);
+                Control control = (Control)host.CreateComponent(type, "control1");
+                if (!(control is ContextMenuStrip))
+                {
+                    ((Control)host.RootComponent).Controls.Add(control);
+                }
+
+                // Dialog title and layer label
+                Assert.False(string.IsNullOrEmpty((string)Command.GetObjectValue(control, "DisplayText")));
+                // Dialog icon: the toolbox bitmap of the control's type
+                Assert.NotNull(new System.Drawing.Design.ToolboxItem(type).Bitmap);
+
+                Assert.True(Command.SetObjectValue(control, "DisplayName", "登录"));
+                Assert.Equal("登录", Command.GetObjectValue(control, "DisplayName"));
+
+                // The tooltip is stored and survives the text a .uid holds
+                UIToolTipsData tip = new UIToolTipsData { ToolTipTitle = "标题;1", ToolTipText = "提示%文字", IsBalloon = true, BackColor = Color.Red };
+                Assert.True(Command.SetObjectValue(control, "ToolTipsData", tip));
+                PropertyDescriptor tipProperty = TypeDescriptor.GetProperties(control)["ToolTipsData"];
+                UIToolTipsData read = (UIToolTipsData)tipProperty.Converter.ConvertFromInvariantString(
+                    tipProperty.Converter.ConvertToInvariantString(tipProperty.GetValue(control)));
+                Assert.Equal("标题;1", read.ToolTipTitle);
+                Assert.Equal("提示%文字", read.ToolTipText);
+                Assert.True(read.IsBalloon);
+                Assert.Equal(Color.Red.ToArgb(), read.BackColor.ToArgb());
+            }
+        }
+
+        [Fact]
+        public void TreeView_SelectedNodeColourAndImagesFromTheDialogReadBack()
+        {
+            using (DesignSurface surface = new DesignSurface())
+            {
+                UITreeView tree = Create<UITreeView>(NewDesign(surface), "tree1");
+
+                // UITreeViewForm reads and writes the colour under one name
+                Assert.True(Command.SetObjectValue(tree, "SkinSelectedNodeColor", Color.Orange));
+                Assert.Equal(Color.Orange, (Color)Command.GetObjectValue(tree, "SkinSelectedNodeColor"));
+                Assert.True(Command.SetObjectValue(tree, "UseSkin", true));
+                Assert.Equal(TreeViewDrawMode.OwnerDrawText, tree.DrawMode);
+
+                // Save: images into ImageListData, indices kept in node Tag "image|selected"
+                TreeNode node = tree.Nodes.Add("节点");
+                node.Tag = "2|1";
+                tree.ImageListData = new UIImageListData();
+                tree.ImageListData.ImgList.Add(new Bitmap(1, 1));
+                tree.ImageListData.ImgList.Add(new Bitmap(16, 16));
+                tree.ImageListData.ImgList.Add(new Bitmap(16, 16));
+                tree.ReflashImgList();
+                Assert.Equal(3, tree.ImageList.Images.Count);
+                Assert.Equal(2, node.ImageIndex);
+                Assert.Equal(1, node.SelectedImageIndex);
+
+                tree.ImageListData = null;
+                tree.ReflashImgList();
+                Assert.Null(tree.ImageList);
+            }
+        }
+
+        [Fact]
+        public void ListViewAndTabControl_ItemIUsesImageI_AndImagesSurviveTheUidText()
+        {
+            using (DesignSurface surface = new DesignSurface())
+            {
+                IDesignerHost host = NewDesign(surface);
+                UIListView list = Create<UIListView>(host, "list1");
+                UIImageListData data = new UIImageListData { ImgSize = new Size(32, 32) };
+                Bitmap red = new Bitmap(32, 32);
+                red.SetPixel(3, 4, Color.Red);
+                data.ImgList.Add(red);
+                data.ImgList.Add(new Bitmap(32, 32));
+                list.Items.Add("a").ImageIndex = 0;
+                list.ImageListData = data;
+                list.ReflashImgList();
+                Assert.Equal(2, list.LargeImageList.Images.Count);
+                Assert.Equal(new Size(32, 32), list.SmallImageList.ImageSize);
+
+                PropertyDescriptor property = TypeDescriptor.GetProperties(list)["ImageListData"];
+                UIImageListData read = (UIImageListData)property.Converter.ConvertFromInvariantString(
+                    property.Converter.ConvertToInvariantString(data));
+                Assert.Equal(new Size(32, 32), read.ImgSize);
+                Assert.Equal(2, read.ImgList.Count);
+                Assert.Equal(Color.Red.ToArgb(), ((Bitmap)read.ImgList[0]).GetPixel(3, 4).ToArgb());
+
+                UITabControl tabs = Create<UITabControl>(host, "tabs1");
+                tabs.TabPages.Add("一");
+                tabs.TabPages.Add("二");
+                tabs.ImageListData = read;
+                tabs.ReflashImgList();
+                Assert.Equal(1, tabs.TabPages[1].ImageIndex);
+                Assert.True(Command.SetObjectValue(tabs, "DefaultIndex", 1));
+                Assert.Equal(1, tabs.SelectedIndex);
+            }
+        }
+
+        [Fact]
+        public void TabControl_DefaultIndexReadBeforeItsPagesStillSelectsThePage()
+        {
+            // The loaders may set DefaultIndex before the pages are added
+            using (UITabControl tabs = new UITabControl())
+            {
+                tabs.DefaultIndex = 2;
+                tabs.TabPages.Add("一");
+                tabs.TabPages.Add("二");
+                tabs.TabPages.Add("三");
+                Assert.Equal(2, tabs.SelectedIndex);
+            }
+        }
+
+        [Fact]
+        public void DataGridView_RowsFromTheDialogSurviveTheUidTextInAnyLoadOrder()
+        {
+            using (DataGridView editor = new DataGridView())
+            using (UIDataGridView grid = new UIDataGridView())
+            using (UIDataGridView loaded = new UIDataGridView())
+            {
+                editor.Columns.Add("a", "A");
+                editor.Columns.Add("b", "B");
+                editor.Rows.Add("x|y", "1;2");
+                editor.Rows.Add(@"c:\dir", null);
+                grid.Columns.Add("a", "A");
+                grid.Columns.Add("b", "B");
+                grid.SetRows(editor.Rows);
+                Assert.Equal("x|y", grid.Rows[0].Cells[0].Value);
+
+                // Loading: the rows text may come before the columns
+                PropertyDescriptor property = TypeDescriptor.GetProperties(grid)["RowsData"];
+                property.SetValue(loaded, property.Converter.ConvertFromInvariantString(property.Converter.ConvertToInvariantString(grid.RowsData)));
+                loaded.Columns.Add("a", "A");
+                loaded.Columns.Add("b", "B");
+                Assert.Equal("x|y", loaded.Rows[0].Cells[0].Value);
+                Assert.Equal("1;2", loaded.Rows[0].Cells[1].Value);
+                Assert.Equal(@"c:\dir", loaded.Rows[1].Cells[0].Value);
+                Assert.Equal("", loaded.Rows[1].Cells[1].Value);
+            }
+        }
+
+        [Fact]
+        public void Line_StyleTurnsTheLineAndLongIsItsLengthInAnyLoadOrder()
+        {
+            using (UILine line = new UILine())
+            {
+                line.Size = new Size(120, 8);
+                line.LineStyle = UILine.UILineLineStyle.UI_VerticalLine;
+                Assert.Equal(new Size(8, 120), line.Size);
+                line.Long = 200;
+                Assert.Equal(200, line.Height);
+                Assert.Equal(200, (int)Command.GetObjectValue(line, "Long"));
+
+                // Size read before LineStyle keeps its shape
+                UILine loaded = new UILine();
+                loaded.Size = new Size(2, 300);
+                loaded.LineStyle = UILine.UILineLineStyle.UI_VerticalLine;
+                Assert.Equal(new Size(2, 300), loaded.Size);
+                loaded.Dispose();
+            }
+        }
+
+        [Fact]
+        public void Note_SaveNoteStoresTheEditorTextAsADesignChange_CloseEditorDiscards()
+        {
+            using (DesignSurface surface = new DesignSurface())
+            {
+                IDesignerHost host = NewDesign(surface);
+                UINote note = Create<UINote>(host, "note1");
+                int changes = 0;
+                ((IComponentChangeService)host.GetService(typeof(IComponentChangeService))).ComponentChanged += (s, e) => changes++;
+
+                note.ShowEditor();
+                Form editor = Application.OpenForms["UINoteEditorForm"];
+                editor.Controls["NoteTextBox"].Text = "待确认的布局";
+                note.SaveNote();
+                Assert.Equal("待确认的布局", note.Text);
+                Assert.True(changes > 0);
+
+                editor.Controls["NoteTextBox"].Text = "不保存";
+                note.CloseEditor();
+                Assert.Equal("待确认的布局", note.Text);
+                Assert.True(editor.IsDisposed);
+            }
+        }
+
+        [Fact]
+        public void WebBrowser_IsPlacedAndEditedOnTheDesignSurface()
+        {
+            using (DesignSurface surface = new DesignSurface())
+            {
+                UIWebBrowser browser = Create<UIWebBrowser>(NewDesign(surface), "browser1");
+                // What UIWebBrowserForm writes on OK
+                Command.SetObjectValue(browser, "Url", new Uri("http://127.0.0.1/"));
+                browser.StringURL = "http://127.0.0.1/";
+                browser.Navigate(browser.StringURL);
+                Assert.Equal("http://127.0.0.1/", Command.GetObjectValue(browser, "StringURL"));
+            }
+        }
+
+        [Fact]
+        public void FormGridAndLabelLineHeight_ChangeWhatIsPainted()
+        {
+            using (UIForm form = new UIForm())
+            {
+                form.FormBorderStyle = FormBorderStyle.None;
+                form.BackColor = Color.White;
+                form.ClientSize = new Size(40, 40);
+                Assert.Empty(DarkRows(Paint(form)));
+                form.IsDrawGrid = true;
+                Assert.Contains(8, DarkRows(Paint(form)));
+            }
+            using (UILabel label = new UILabel())
+            {
+                label.AutoSize = false;
+                label.Size = new Size(80, 120);
+                label.BackColor = Color.White;
+                label.ForeColor = Color.Black;
+                label.Text = "一\r\n二";
+                int plainBottom = DarkRows(Paint(label)).FindLast(y => true);
+                Assert.True(Command.SetObjectValue(label, "LineHeight", 30f));
+                Assert.Equal(30f, (float)Command.GetObjectValue(label, "LineHeight"));
+                int spacedBottom = DarkRows(Paint(label)).FindLast(y => true);
+                Assert.InRange(spacedBottom - plainBottom, 25, 35);
+            }
+        }
+
+        private static Bitmap Paint(Control control)
+        {
+            Bitmap bitmap = new Bitmap(control.Width, control.Height);
+            control.DrawToBitmap(bitmap, new Rectangle(Point.Empty, control.Size));
+            return bitmap;
+        }
+
+        private static System.Collections.Generic.List<int> DarkRows(Bitmap bitmap)
+        {
+            System.Collections.Generic.List<int> rows = new System.Collections.Generic.List<int>();
+            for (int y = 0; y < bitmap.Height; y++)
+            {
+                for (int x = 0; x < bitmap.Width; x++)
+                {
+                    if (bitmap.GetPixel(x, y).GetBrightness() < 0.5f)
+                    {
+                        rows.Add(y);
+                        break;
+                    }
+                }
+            }
+            return rows;
+        }
+    }
+}
