@@ -7,7 +7,7 @@ namespace ControlLibrary
     /// <summary>
     /// 控件图像列表的设计数据：图片 (Bitmap) 与图片尺寸。
     /// </summary>
-    [Serializable]
+    [Serializable, System.ComponentModel.TypeConverter(typeof(UIImageListDataConverter))]
     public class UIImageListData
     {
         public ArrayList ImgList = new ArrayList();

@@ -7,7 +7,7 @@ namespace ControlLibrary
     /// <summary>
     /// 控件的工具提示设置，默认值与 ToolTip 相同。
     /// </summary>
-    [Serializable]
+    [Serializable, System.ComponentModel.TypeConverter(typeof(UIToolTipsDataConverter))]
     public class UIToolTipsData
     {
         public string ToolTipTitle = "";

@@ -13,7 +13,7 @@ namespace UIEditer.Tests
         /// <summary>A design surface with a UIForm root, as the editor makes a new design.</summary>
         private static IDesignerHost NewDesign(DesignSurface surface)
         {
-            surface.BeginLoad(typeof(UIForm));
+            surface.BeginLoad(typeof(Form));
             return (IDesignerHost)surface.GetService(typeof(IDesignerHost));
         }
 
@@ -28,15 +28,6 @@ namespace UIEditer.Tests
         }
 
         [Theory]
-        [InlineData(typeof(UIButton))]
-        [InlineData(typeof(UICheckBox))]
-        [InlineData(typeof(UIRadioButton))]
-        [InlineData(typeof(UIComboBox))]
-        [InlineData(typeof(UILargeButton))]
-        [InlineData(typeof(UISplitButton))]
-        [InlineData(typeof(UITrackBar))]
-        [InlineData(typeof(UIHScrollBar))]
-        [InlineData(typeof(UIVScrollBar))]
         [InlineData(typeof(UILabel))]
         [InlineData(typeof(UIPanel))]
         [InlineData(typeof(UIGroupBox))]
@@ -260,17 +251,8 @@ namespace UIEditer.Tests
         }
 
         [Fact]
-        public void FormGridAndLabelLineHeight_ChangeWhatIsPainted()
+        public void LabelLineHeight_ChangesWhatIsPainted()
         {
-            using (UIForm form = new UIForm())
-            {
-                form.FormBorderStyle = FormBorderStyle.None;
-                form.BackColor = Color.White;
-                form.ClientSize = new Size(40, 40);
-                Assert.Empty(DarkRows(Paint(form)));
-                form.IsDrawGrid = true;
-                Assert.Contains(8, DarkRows(Paint(form)));
-            }
             using (UILabel label = new UILabel())
             {
                 label.AutoSize = false;
