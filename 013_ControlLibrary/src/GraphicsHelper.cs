@@ -47,7 +47,7 @@ namespace ControlLibrary
         /// <summary>
         /// 把 src 区域按 cut 边距切成九块画到 dest：四角不拉伸，四边单向拉伸，中间双向拉伸。
         /// </summary>
-        private static void DrawNineSlice(Graphics g, Image img, Rectangle src, Rectangle dest, Padding cut)
+        internal static void DrawNineSlice(Graphics g, Image img, Rectangle src, Rectangle dest, Padding cut)
         {
             if (src.Width <= 0 || src.Height <= 0 || dest.Width <= 0 || dest.Height <= 0)
                 return;
