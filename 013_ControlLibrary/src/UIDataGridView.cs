@@ -1,13 +1,13 @@
 using System.ComponentModel;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Text;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace ControlLibrary
 {
     /// <summary>
-    /// 设计器中的表格：表格内容 (各行各单元格的文字) 存在 RowsData 中，随设计文档保存
+    /// 设计器中的表格：列和表格内容以文本形式 (ColumnsData、RowsData) 随设计文档保存
     /// </summary>
     [ToolboxBitmap(typeof(UIDataGridView), "Resources.blank.png")]
     public class UIDataGridView : DataGridView
@@ -44,7 +44,47 @@ namespace ControlLibrary
         private string m_RowsData = "";
 
         /// <summary>
-        /// 表格内容的文本形式：每行以 ';' 结束，单元格之间以 '|' 分隔，'\' 转义这三个字符。
+        /// 列不随设计文档保存 (Mono 无法写出 DataGridViewColumn)，改由 ColumnsData 保存。
+        /// </summary>
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public new DataGridViewColumnCollection Columns
+        {
+            get { return base.Columns; }
+        }
+
+        /// <summary>
+        /// 各列 (标题|宽度) 的文本形式，见 UIDataText。
+        /// </summary>
+        [Browsable(false)]
+        public string ColumnsData
+        {
+            get
+            {
+                List<string[]> columns = new List<string[]>();
+                foreach (DataGridViewColumn column in base.Columns)
+                {
+                    columns.Add(new string[] { column.HeaderText, column.Width.ToString(CultureInfo.InvariantCulture) });
+                }
+                return UIDataText.Join(columns);
+            }
+            set
+            {
+                base.Columns.Clear();
+                foreach (string[] fields in UIDataText.Split(value ?? ""))
+                {
+                    DataGridViewTextBoxColumn column = new DataGridViewTextBoxColumn();
+                    column.HeaderText = fields[0];
+                    if (fields.Length > 1)
+                    {
+                        column.Width = int.Parse(fields[1], CultureInfo.InvariantCulture);
+                    }
+                    base.Columns.Add(column);
+                }
+            }
+        }
+
+        /// <summary>
+        /// 表格内容 (各行各单元格的文字) 的文本形式，见 UIDataText。
         /// </summary>
         [Browsable(false), DefaultValue("")]
         public string RowsData
@@ -62,25 +102,21 @@ namespace ControlLibrary
         /// </summary>
         public void SetRows(DataGridViewRowCollection rows)
         {
-            StringBuilder text = new StringBuilder();
+            List<string[]> records = new List<string[]>();
             foreach (DataGridViewRow row in rows)
             {
                 if (row.IsNewRow)
                 {
                     continue;
                 }
-                for (int i = 0; i < row.Cells.Count; i++)
+                string[] cells = new string[row.Cells.Count];
+                for (int i = 0; i < cells.Length; i++)
                 {
-                    if (i > 0)
-                    {
-                        text.Append('|');
-                    }
-                    string value = (row.Cells[i].Value == null) ? "" : row.Cells[i].Value.ToString();
-                    text.Append(value.Replace("\\", "\\\\").Replace("|", "\\|").Replace(";", "\\;"));
+                    cells[i] = (row.Cells[i].Value == null) ? "" : row.Cells[i].Value.ToString();
                 }
-                text.Append(';');
+                records.Add(cells);
             }
-            RowsData = text.ToString();
+            RowsData = UIDataText.Join(records);
         }
 
         /// <summary>
@@ -93,32 +129,12 @@ namespace ControlLibrary
                 return;
             }
             Rows.Clear();
-            List<string> cells = new List<string>();
-            StringBuilder cell = new StringBuilder();
-            for (int i = 0; i < m_RowsData.Length; i++)
+            foreach (string[] cells in UIDataText.Split(m_RowsData))
             {
-                char c = m_RowsData[i];
-                if (c == '\\' && i + 1 < m_RowsData.Length)
+                int index = Rows.Add();
+                for (int j = 0; j < cells.Length && j < ColumnCount; j++)
                 {
-                    cell.Append(m_RowsData[++i]);
-                }
-                else if (c == '|' || c == ';')
-                {
-                    cells.Add(cell.ToString());
-                    cell.Length = 0;
-                    if (c == ';')
-                    {
-                        int index = Rows.Add();
-                        for (int j = 0; j < cells.Count && j < ColumnCount; j++)
-                        {
-                            Rows[index].Cells[j].Value = cells[j];
-                        }
-                        cells.Clear();
-                    }
-                }
-                else
-                {
-                    cell.Append(c);
+                    Rows[index].Cells[j].Value = cells[j];
                 }
             }
         }

@@ -1,5 +1,7 @@
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace ControlLibrary
@@ -92,7 +94,7 @@ namespace ControlLibrary
         }
 
         /// <summary>
-        /// 按 ImageListData 重建图标列表；节点 Tag 中"图标序号|选中图标序号"的记录取回到节点上。
+        /// 按 ImageListData 重建图标列表。
         /// </summary>
         public void ReflashImgList()
         {
@@ -102,28 +104,64 @@ namespace ControlLibrary
             {
                 old.Dispose();
             }
-            RestoreImageIndex(Nodes);
         }
 
-        private void RestoreImageIndex(TreeNodeCollection nodes)
+        /// <summary>
+        /// 节点不随设计文档保存 (Mono 写出的 TreeNode 丢失子节点)，改由 NodesData 保存。
+        /// </summary>
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public new TreeNodeCollection Nodes
+        {
+            get { return base.Nodes; }
+        }
+
+        /// <summary>
+        /// 全部节点的文本形式，依次每个节点一条"层次|文字|图标|选中图标|勾选"，见 UIDataText。
+        /// </summary>
+        [Browsable(false)]
+        public string NodesData
+        {
+            get
+            {
+                List<string[]> records = new List<string[]>();
+                WriteNodes(base.Nodes, 0, records);
+                return UIDataText.Join(records);
+            }
+            set
+            {
+                base.Nodes.Clear();
+                List<TreeNodeCollection> levels = new List<TreeNodeCollection>();
+                levels.Add(base.Nodes);
+                foreach (string[] fields in UIDataText.Split(value ?? ""))
+                {
+                    int depth = int.Parse(fields[0], CultureInfo.InvariantCulture);
+                    TreeNode node = levels[depth].Add(fields[1]);
+                    node.ImageIndex = int.Parse(fields[2], CultureInfo.InvariantCulture);
+                    node.SelectedImageIndex = int.Parse(fields[3], CultureInfo.InvariantCulture);
+                    node.Checked = bool.Parse(fields[4]);
+                    levels.RemoveRange(depth + 1, levels.Count - depth - 1);
+                    levels.Add(node.Nodes);
+                }
+            }
+        }
+
+        private static void WriteNodes(TreeNodeCollection nodes, int depth, List<string[]> records)
         {
             foreach (TreeNode node in nodes)
             {
-                string[] index = (node.Tag as string ?? "").Split('|');
-                int imageIndex, selectedImageIndex;
-                if (index.Length == 2 && int.TryParse(index[0], out imageIndex) && int.TryParse(index[1], out selectedImageIndex))
-                {
-                    node.ImageIndex = imageIndex;
-                    node.SelectedImageIndex = selectedImageIndex;
-                }
-                RestoreImageIndex(node.Nodes);
+                records.Add(new string[] { depth.ToString(CultureInfo.InvariantCulture), node.Text,
+                    node.ImageIndex.ToString(CultureInfo.InvariantCulture), node.SelectedImageIndex.ToString(CultureInfo.InvariantCulture), node.Checked.ToString() });
+                WriteNodes(node.Nodes, depth + 1, records);
             }
         }
 
         protected override void OnHandleCreated(System.EventArgs e)
         {
             base.OnHandleCreated(e);
-            ReflashImgList();
+            if (m_ImageListData != null)
+            {
+                ReflashImgList();
+            }
             if (DefaultExpandAll && !DesignMode)
             {
                 ExpandAll();

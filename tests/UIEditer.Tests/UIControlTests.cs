@@ -13,7 +13,7 @@ namespace UIEditer.Tests
         /// <summary>A design surface with a UIForm root, as the editor makes a new design.</summary>
         private static IDesignerHost NewDesign(DesignSurface surface)
         {
-            surface.BeginLoad(typeof(Form));
+            surface.BeginLoad(typeof(UIForm));
             return (IDesignerHost)surface.GetService(typeof(IDesignerHost));
         }
 
@@ -28,6 +28,15 @@ namespace UIEditer.Tests
         }
 
         [Theory]
+        [InlineData(typeof(UIButton))]
+        [InlineData(typeof(UICheckBox))]
+        [InlineData(typeof(UIRadioButton))]
+        [InlineData(typeof(UIComboBox))]
+        [InlineData(typeof(UILargeButton))]
+        [InlineData(typeof(UISplitButton))]
+        [InlineData(typeof(UITrackBar))]
+        [InlineData(typeof(UIHScrollBar))]
+        [InlineData(typeof(UIVScrollBar))]
         [InlineData(typeof(UILabel))]
         [InlineData(typeof(UIPanel))]
         [InlineData(typeof(UIGroupBox))]
@@ -95,17 +104,34 @@ namespace UIEditer.Tests
                 Assert.True(Command.SetObjectValue(tree, "UseSkin", true));
                 Assert.Equal(TreeViewDrawMode.OwnerDrawText, tree.DrawMode);
 
-                // Save: images into ImageListData, indices kept in node Tag "image|selected"
-                TreeNode node = tree.Nodes.Add("节点");
-                node.Tag = "2|1";
+                // Save: images into ImageListData; the nodes go into the .uid as NodesData
                 tree.ImageListData = new UIImageListData();
                 tree.ImageListData.ImgList.Add(new Bitmap(1, 1));
                 tree.ImageListData.ImgList.Add(new Bitmap(16, 16));
                 tree.ImageListData.ImgList.Add(new Bitmap(16, 16));
                 tree.ReflashImgList();
                 Assert.Equal(3, tree.ImageList.Images.Count);
-                Assert.Equal(2, node.ImageIndex);
-                Assert.Equal(1, node.SelectedImageIndex);
+                TreeNode root = tree.Nodes.Add("根|1");
+                root.Nodes.Add("子;a").Nodes.Add(@"孙\b");
+                root.Nodes[0].ImageIndex = 2;
+                root.Nodes[0].SelectedImageIndex = 1;
+                root.Nodes[0].Checked = true;
+                tree.Nodes.Add("第二");
+
+                PropertyDescriptorCollection properties = TypeDescriptor.GetProperties(tree);
+                Assert.True(properties["Nodes"].SerializationVisibility == DesignerSerializationVisibility.Hidden);
+                UITreeView loaded = new UITreeView();
+                properties["NodesData"].SetValue(loaded, properties["NodesData"].GetValue(tree));
+                Assert.Equal(2, loaded.Nodes.Count);
+                Assert.Equal("根|1", loaded.Nodes[0].Text);
+                TreeNode child = loaded.Nodes[0].Nodes[0];
+                Assert.Equal("子;a", child.Text);
+                Assert.Equal(2, child.ImageIndex);
+                Assert.Equal(1, child.SelectedImageIndex);
+                Assert.True(child.Checked);
+                Assert.Equal(@"孙\b", child.Nodes[0].Text);
+                Assert.Equal("第二", loaded.Nodes[1].Text);
+                loaded.Dispose();
 
                 tree.ImageListData = null;
                 tree.ReflashImgList();
@@ -164,7 +190,7 @@ namespace UIEditer.Tests
         }
 
         [Fact]
-        public void DataGridView_RowsFromTheDialogSurviveTheUidTextInAnyLoadOrder()
+        public void DataGridView_ColumnsAndRowsFromTheDialogSurviveTheUidTextInAnyLoadOrder()
         {
             using (DataGridView editor = new DataGridView())
             using (UIDataGridView grid = new UIDataGridView())
@@ -174,16 +200,21 @@ namespace UIEditer.Tests
                 editor.Columns.Add("b", "B");
                 editor.Rows.Add("x|y", "1;2");
                 editor.Rows.Add(@"c:\dir", null);
-                grid.Columns.Add("a", "A");
-                grid.Columns.Add("b", "B");
+                // What UIDataGridViewForm does on OK
+                grid.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = "A", Width = 60 });
+                grid.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = "　", Width = 90 });
                 grid.SetRows(editor.Rows);
                 Assert.Equal("x|y", grid.Rows[0].Cells[0].Value);
 
                 // Loading: the rows text may come before the columns
-                PropertyDescriptor property = TypeDescriptor.GetProperties(grid)["RowsData"];
-                property.SetValue(loaded, property.Converter.ConvertFromInvariantString(property.Converter.ConvertToInvariantString(grid.RowsData)));
-                loaded.Columns.Add("a", "A");
-                loaded.Columns.Add("b", "B");
+                PropertyDescriptorCollection properties = TypeDescriptor.GetProperties(grid);
+                Assert.True(properties["Columns"].SerializationVisibility == DesignerSerializationVisibility.Hidden);
+                properties["RowsData"].SetValue(loaded, properties["RowsData"].GetValue(grid));
+                properties["ColumnsData"].SetValue(loaded, properties["ColumnsData"].GetValue(grid));
+                Assert.Equal(2, loaded.Columns.Count);
+                Assert.Equal("　", loaded.Columns[1].HeaderText);
+                Assert.Equal(90, loaded.Columns[1].Width);
+                Assert.IsType<DataGridViewTextBoxColumn>(loaded.Columns[0]);
                 Assert.Equal("x|y", loaded.Rows[0].Cells[0].Value);
                 Assert.Equal("1;2", loaded.Rows[0].Cells[1].Value);
                 Assert.Equal(@"c:\dir", loaded.Rows[1].Cells[0].Value);
@@ -251,8 +282,17 @@ namespace UIEditer.Tests
         }
 
         [Fact]
-        public void LabelLineHeight_ChangesWhatIsPainted()
+        public void FormGridAndLabelLineHeight_ChangeWhatIsPainted()
         {
+            using (UIForm form = new UIForm())
+            {
+                form.FormBorderStyle = FormBorderStyle.None;
+                form.BackColor = Color.White;
+                form.ClientSize = new Size(40, 40);
+                Assert.Empty(DarkRows(Paint(form)));
+                form.IsDrawGrid = true;
+                Assert.Contains(8, DarkRows(Paint(form)));
+            }
             using (UILabel label = new UILabel())
             {
                 label.AutoSize = false;
