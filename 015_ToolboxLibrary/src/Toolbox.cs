@@ -28,8 +28,6 @@ namespace ToolboxLibrary
         public Toolbox()
         {
             InitializeComponent();
-            ControlImageListCollection images = new ControlImageListCollection();
-            this.imageList = images.Standard16ImageList;
             FillToolbox();
         }
 
