@@ -14,7 +14,7 @@ namespace ToolboxLibrary
             typeof(UIListView), typeof(UITreeView), typeof(UITabControl), typeof(UIDataGridView),
             typeof(UIMenuStrip), typeof(UIToolStrip), typeof(UIStatusStrip), typeof(UIContextMenuStrip),
             typeof(UINumericUpDown), typeof(UIRichTextBox), typeof(UIMaskedTextBox), typeof(UIMonthCalendar),
-            typeof(UISplitter), typeof(UIWebBrowser)
+            typeof(UISplitter), typeof(UIWebBrowser), typeof(LineControl), typeof(RectangleControl)
         };
 
         public static Type[] hummerControlsTypes = new Type[] {
