@@ -8,6 +8,8 @@ namespace ControlLibrary
     /// 设计器中的分组框，可容纳其他控件
     /// </summary>
     [ToolboxBitmap(typeof(UIGroupBox), "Resources.blank.png")]
+    // Mono 的 System.Design 没有 GroupBoxDesigner，这里指明容器设计器，才能在分组框里放置控件
+    [Designer(typeof(System.Windows.Forms.Design.ParentControlDesigner))]
     public class UIGroupBox : GroupBox
     {
         #region 设计器公共属性

@@ -5,9 +5,10 @@ using System.Windows.Forms;
 namespace ControlLibrary
 {
     /// <summary>
-    /// 设计器中的图片框
+    /// 设计器中的图片框，可以在图片上放置其他控件
     /// </summary>
     [ToolboxBitmap(typeof(UIPictureBox), "Resources.blank.png")]
+    [Designer(typeof(System.Windows.Forms.Design.ParentControlDesigner))]
     public class UIPictureBox : PictureBox
     {
         #region 设计器公共属性

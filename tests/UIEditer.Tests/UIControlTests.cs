@@ -176,6 +176,21 @@ namespace UIEditer.Tests
         }
 
         [Fact]
+        public void PictureBoxAndGroupBox_TakeControlsOnTheDesignSurface()
+        {
+            // The editor pastes and drops controls onto a picture box or group box as onto a panel
+            using (DesignSurface surface = new DesignSurface())
+            {
+                IDesignerHost host = NewDesign(surface);
+                UIPictureBox picture = Create<UIPictureBox>(host, "picture1");
+                UIButton button = Create<UIButton>(host, "button1");
+                UIGroupBox group = Create<UIGroupBox>(host, "group1");
+                Assert.True(Assert.IsAssignableFrom<System.Windows.Forms.Design.ParentControlDesigner>(host.GetDesigner(picture)).CanParent(button));
+                Assert.True(Assert.IsAssignableFrom<System.Windows.Forms.Design.ParentControlDesigner>(host.GetDesigner(group)).CanParent(button));
+            }
+        }
+
+        [Fact]
         public void TabControl_DefaultIndexReadBeforeItsPagesStillSelectsThePage()
         {
             // The loaders may set DefaultIndex before the pages are added
