@@ -66,7 +66,15 @@ namespace ControlLibrary
                     Rectangle s = Rectangle.FromLTRB(sx[i], sy[j], sx[i + 1], sy[j + 1]);
                     Rectangle d = Rectangle.FromLTRB(dx[i], dy[j], dx[i + 1], dy[j + 1]);
                     if (s.Width > 0 && s.Height > 0 && d.Width > 0 && d.Height > 0)
-                        g.DrawImage(img, d, s, GraphicsUnit.Pixel);
+                    {
+                        // libgdiplus 拉伸图片的一部分时只画出 d 中不超出原图大小的部分，所以先把 s 复制成单独的图
+                        using (Bitmap part = new Bitmap(s.Width, s.Height))
+                        {
+                            using (Graphics pg = Graphics.FromImage(part))
+                                pg.DrawImage(img, new Rectangle(0, 0, s.Width, s.Height), s, GraphicsUnit.Pixel);
+                            g.DrawImage(part, d);
+                        }
+                    }
                 }
             }
         }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
 namespace ControlLibrary
@@ -166,8 +167,14 @@ namespace ControlLibrary
 
         internal static void DrawImage(Graphics g, Image image, Rectangle source, Rectangle dest, Padding cutting)
         {
-            if (image != null)
-                GraphicsHelper.DrawNineSlice(g, image, source, dest, cutting);
+            if (image == null)
+                return;
+            // 拉伸时不混入图片外的透明像素
+            GraphicsState state = g.Save();
+            g.InterpolationMode = InterpolationMode.NearestNeighbor;
+            g.PixelOffsetMode = PixelOffsetMode.Half;
+            GraphicsHelper.DrawNineSlice(g, image, source, dest, cutting);
+            g.Restore(state);
         }
 
         /// <summary>
@@ -216,11 +223,11 @@ namespace ControlLibrary
             Func<int, int, Rectangle> along = (start, size) => vertical
                 ? new Rectangle(client.X, client.Y + start, thickness, size)
                 : new Rectangle(client.X + start, client.Y, size, thickness);
-            g.DrawImage(sprite, client, parts[3], GraphicsUnit.Pixel);
-            g.DrawImage(sprite, along(0, button), parts[2], GraphicsUnit.Pixel);
-            g.DrawImage(sprite, along(length - button, button), parts[1], GraphicsUnit.Pixel);
+            DrawImage(g, sprite, parts[3], client, Padding.Empty);
+            DrawImage(g, sprite, parts[2], along(0, button), Padding.Empty);
+            DrawImage(g, sprite, parts[1], along(length - button, button), Padding.Empty);
             if (bar.Enabled && track > 0)
-                g.DrawImage(sprite, along(button + offset, thumb), parts[0], GraphicsUnit.Pixel);
+                DrawImage(g, sprite, parts[0], along(button + offset, thumb), Padding.Empty);
         }
     }
 }

@@ -238,7 +238,7 @@ namespace ControlLibrary
             OnPaintBackground(e);
             Size box = GetBoxSize(source);
             Rectangle client = ClientRectangle;
-            e.Graphics.DrawImage(image, new Rectangle(client.X, client.Y + (client.Height - box.Height) / 2, box.Width, box.Height), source, GraphicsUnit.Pixel);
+            SkinHelper.DrawImage(e.Graphics, image, source, new Rectangle(client.X, client.Y + (client.Height - box.Height) / 2, box.Width, box.Height), SkinCutting);
             Rectangle textRect = new Rectangle(client.X + box.Width + m_SkinTextOffset.Width, client.Y + m_SkinTextOffset.Height,
                 Math.Max(0, client.Width - box.Width - m_SkinTextOffset.Width), client.Height);
             TextRenderer.DrawText(e.Graphics, Text, Font, textRect, ForeColor,
