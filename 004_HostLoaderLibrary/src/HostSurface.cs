@@ -19,7 +19,7 @@ namespace HostLoaderLibrary
             // 设计器在装载时向菜单命令服务登记命令，所以要在装载之前加入
             menuCommandService = new MenuCommandService(this);
             this.ServiceContainer.AddService(typeof(IMenuCommandService), menuCommandService);
-            new DesignerCommandSet(this).AddTo(menuCommandService);
+            new LayoutMenuCommands(this).AddTo(menuCommandService);
 
             IComponentChangeService componentChangeService = (IComponentChangeService)this.GetService(typeof(IComponentChangeService));
             componentChangeService.ComponentAdded += new ComponentEventHandler(componentChangeService_ComponentAdded);
