@@ -191,7 +191,8 @@ namespace HostLoaderLibrary
             }
         }
 
-        private object ReadObject(XmlNode node)
+        // 按Object节点建立组件（连同子控件）；名字已被占用时（如粘贴）由设计界面另起一个名字
+        internal object ReadObject(XmlNode node)
         {
             XmlAttribute typeAttr = node.Attributes["type"];
             if (typeAttr == null)
@@ -207,7 +208,14 @@ namespace HostLoaderLibrary
             object instance;
             if (typeof(IComponent).IsAssignableFrom(type))
             {
-                instance = nameAttr == null ? host.CreateComponent(type) : host.CreateComponent(type, nameAttr.Value);
+                if (nameAttr == null || host.Container.Components[nameAttr.Value] != null)
+                {
+                    instance = host.CreateComponent(type);
+                }
+                else
+                {
+                    instance = host.CreateComponent(type, nameAttr.Value);
+                }
             }
             else
             {
