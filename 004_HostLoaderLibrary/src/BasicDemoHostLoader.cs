@@ -32,6 +32,15 @@ namespace HostLoaderLibrary
 				hostLoader.BaseForm.ShowDialog();
 			}catch(Exception){}
 		}
+		//生成的原型程序(UIDesignerDemo)：显示打包的FileCollection中的主窗体
+		public void Preview(FileCollection files)
+		{
+			fileCollection = files;
+			DemoHostLoader hostLoader = new DemoHostLoader(this);
+			hostLoader.ReadFile(files.GetMainFormDocument());
+			hostLoader.BaseForm.StartPosition = FormStartPosition.CenterScreen;
+			hostLoader.BaseForm.ShowDialog();
+		}
 		public bool CheckLink(string linkPath)
 		{
 			linkDocument = fileCollection.GetDocument(linkPath);

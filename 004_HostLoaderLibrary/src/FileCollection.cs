@@ -47,6 +47,11 @@ namespace HostLoaderLibrary
                 ReadDocument(linkDocument);
             }
         }
+        //主窗体的文档（生成的原型程序UIDesignerDemo用）
+        public XmlDocument GetMainFormDocument()
+        {
+            return GetDocument(mainFormFileName);
+        }
         //按路径取出文档，没有时返回null
         public XmlDocument GetDocument(string fileName)
         {
