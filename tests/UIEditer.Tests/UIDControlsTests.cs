@@ -9,6 +9,10 @@ using ConfigLibrary;
 using UIDControls;
 using Xunit;
 
+// Mono's libgdiplus/fontconfig crash the test host when WinForms controls measure fonts on
+// several xunit threads at once, so the test classes of this assembly run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace UIEditer.Tests
 {
     public class UIDControlsTests
