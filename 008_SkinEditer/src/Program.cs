@@ -9,5 +9,10 @@ namespace SkinEditer
     {
         New,
         Edit,
+        Preview,
+        /// <summary>
+        /// The callers that test for a skin being added mean the mode the editors start in.
+        /// </summary>
+        Add = New,
     }
 }

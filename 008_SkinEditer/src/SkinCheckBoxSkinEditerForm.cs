@@ -225,8 +225,14 @@ namespace SkinEditer
                         }
 
                     }
+                    for (int i = 0; i < SkinCheckBox.CONST_ImagesList.Count; i++)
+                    {
+                        m_State2PixBox[SkinCheckBox.CONST_ImagesList[i]].Image = m_State2Image[SkinCheckBox.CONST_ImagesList[i]];
+                    }
                     SkinNameControl_SkinName.SkinName = m_SkinName;
 
+                    // 字体控件在 IsLoaded 之前不接受赋值
+                    skinNormalTextControl1.IsLoaded = true;
                     if (m_UISkinCheckBox.SkinFont != null)
                     {
                         skinNormalTextControl1.FontFamily = m_UISkinCheckBox.SkinFont.FontFamily.Name;
@@ -265,7 +271,7 @@ namespace SkinEditer
             IsChanged = false;
             m_IsLoaded = true;
 
-            skinNormalTextControl1.NormalText = "CheckBox";
+            if (string.IsNullOrEmpty(skinNormalTextControl1.NormalText)) skinNormalTextControl1.NormalText = "CheckBox";
 
             RefleshUI();
         }

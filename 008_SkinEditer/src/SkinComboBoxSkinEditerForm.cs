@@ -282,17 +282,19 @@ namespace SkinEditer
                 }
 
                 m_Size = m_UIComboBox.Size;
-                m_ItemHeight = m_UIComboBox.ItemHeight;
+                m_ItemHeight = m_UIComboBox.SkinDropDownItemHeight;
                 m_ComboBoxItemOffset = m_UIComboBox.SkinComboBoxItemOffset;
+                m_DropdownItemOffset = m_UIComboBox.SkinDropdowItemOffset;
                 m_ButtonPartWidth = m_UIComboBox.SkinButtonPartWidth;
                 m_FramePartCutSquare = m_UIComboBox.SkinFramePartCutSquare;
                 m_ButtonPartCutSquare = m_UIComboBox.SkinButtonPartCutSquare;
                 m_ItemSelectedImgCutSquare = m_UIComboBox.SkinItemImageCutSquare;
 
                 textSelector.NormalText = m_UIComboBox.SkinDefaultText;
-                textSelector.FontFamily = m_UIComboBox.Font.FontFamily.ToString();
-                textSelector.FontSize = m_UIComboBox.Font.Size;
-                textSelector.FontStyle = m_UIComboBox.Font.Style;
+                Font skinFont = m_UIComboBox.SkinFont ?? m_UIComboBox.Font;
+                textSelector.FontFamily = skinFont.FontFamily.Name;
+                textSelector.FontSize = skinFont.Size;
+                textSelector.FontStyle = skinFont.Style;
 
                 this.SkinNameControl_SkinName.SkinName = m_SkinName;
                 // The name is locked while editing so the skin is saved back under the name it was
@@ -309,6 +311,7 @@ namespace SkinEditer
             this.TextBox_Height.Text = m_Size.Height.ToString();
             this.TextBox_ItemHeight.Text = m_ItemHeight.ToString();
             this.TextBox_ComboBoxTextOffset.Text = m_ComboBoxItemOffset.ToString();
+            this.TextBox_DropdowItemOffset.Text = m_DropdownItemOffset.ToString();
             this.TextBox_ButtonWidth.Text = m_ButtonPartWidth.ToString();
             // Padding.All is -1 when the sides differ. These boxes edit one margin applied to all
             // four sides.
@@ -325,6 +328,8 @@ namespace SkinEditer
             // For a new skin every state is null, so the sample and the radio buttons start hidden
             // or disabled.
             this.OnUploadAllImg(IsUploadAllImage());
+            // 填充文本框触发的事件不算修改
+            IsChanged = false;
         }
         #endregion
 

@@ -179,7 +179,13 @@ namespace SkinEditer
                         }
                     }
 
-                    SkinNameControl_SkinName.SkinName = m_UILargeButton.SkinStyle;
+                    for (int i = 0; i < IMAGECOUNT; i++)
+                    {
+                        m_State2PixBox[STATELIST[i]].Image = m_State2Image[STATELIST[i]];
+                    }
+                    SkinNameControl_SkinName.SkinName = m_SkinName;
+                    // 字体控件在 IsLoaded 之前不接受赋值
+                    skinNormalTextControl1.IsLoaded = true;
                     if (m_UILargeButton.SkinFont != null)
                     {
                         skinNormalTextControl1.FontFamily = m_UILargeButton.SkinFont.FontFamily.Name;
@@ -205,13 +211,14 @@ namespace SkinEditer
             // Assigning the loaded values above raises the value-changed handlers, so the flag is
             // reset only after them.
             IsChanged = false;
-            skinNormalTextControl1.NormalText = "大按钮";
+            if (string.IsNullOrEmpty(skinNormalTextControl1.NormalText)) skinNormalTextControl1.NormalText = "大按钮";
             RefleshUI();
         }
 
         //控件值的改变
         private void skinProjectControl_ValueChanged(object sender, EventArgs e)
         {
+            m_ProjectName = skinProjectControl.ProjectName;
             IsChanged = true;
         }
 

@@ -247,9 +247,9 @@ namespace SkinEditer
 
                     if (m_UISkinRadioButton.SkinFont != null)
                     {
-                        this.skinNormalTextControl.FontFamily = m_UISkinRadioButton.Font.FontFamily.Name;
-                        skinNormalTextControl.FontSize = m_UISkinRadioButton.Font.Size;
-                        skinNormalTextControl.FontStyle = m_UISkinRadioButton.Font.Style;
+                        this.skinNormalTextControl.FontFamily = m_UISkinRadioButton.SkinFont.FontFamily.Name;
+                        skinNormalTextControl.FontSize = m_UISkinRadioButton.SkinFont.Size;
+                        skinNormalTextControl.FontStyle = m_UISkinRadioButton.SkinFont.Style;
                     }
                     // The thumbnail's ImageInfo is kept so the save path can put it back on the
                     // new thumbnail.
@@ -273,7 +273,7 @@ namespace SkinEditer
             this.textBox_TextOffset.Text = m_TextOffset.ToString();
 
 
-            skinNormalTextControl.NormalText = "RadioButton";
+            if (string.IsNullOrEmpty(skinNormalTextControl.NormalText)) skinNormalTextControl.NormalText = "RadioButton";
             // This runs after the stored SkinVariableSize was read, so when all images are present
             // the radio size is always recomputed from the images.
             OnUploadAllImg(IsUploadAllImage());

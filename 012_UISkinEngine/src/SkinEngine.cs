@@ -725,7 +725,7 @@ namespace UISkinEngine
                 // The "as" binds to the whole joined string, so SkinPath is never null or empty,
                 // and a missing pack name still yields the startup folder plus a backslash; that
                 // path is not a file, so the next branch runs.
-                string SkinPath = Application.StartupPath + @"\" + m_SkinPacks[SkinName] as string;
+                string SkinPath = SkinXMLLoader.LocalPath(Application.StartupPath + @"\" + m_SkinPacks[SkinName] as string);
                 if (SkinPath == "")
                 {
                     return false;
@@ -739,7 +739,7 @@ namespace UISkinEngine
                 {
 
                     // Falls back to treating the stored value as an absolute path.
-                    SkinPath = m_SkinPacks[SkinName] as string;
+                    SkinPath = SkinXMLLoader.LocalPath(m_SkinPacks[SkinName] as string);
                     if (File.Exists(SkinPath))
                     {
                         SkinFilePah = SkinPath;
@@ -776,13 +776,13 @@ namespace UISkinEngine
                     break;
                 case LoadSkinType.RelativePath:
                     // Joins with a backslash, so SkinPath should not start with one.
-                    skinPath = Application.StartupPath + "\\" + SkinPath;
+                    skinPath = SkinXMLLoader.LocalPath(Application.StartupPath + "\\" + SkinPath);
                     break;
                 case LoadSkinType.SkinName:
                     return Load(SkinName);
                 case LoadSkinType.ProjectFolder:
                     // A project folder is expected to contain Skin\Default.skin.
-                    skinPath = SkinPath + "\\Skin\\Default.skin" ;
+                    skinPath = SkinXMLLoader.LocalPath(SkinPath + "\\Skin\\Default.skin");
                     break;
             }
             // An enum value outside the listed cases leaves skinPath empty, and File.Exists

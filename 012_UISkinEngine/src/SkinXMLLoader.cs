@@ -42,7 +42,7 @@ namespace UISkinEngine
             try
             {
                 reader=new StreamReader(m_SkinFileName);
-                string Xmlathe = reader.ReadToEnd();
+                string Xmlathe = reader.ReadToEnd().Trim();
                 //  close it when you don't need it anymore so that nothing will be reading the file
                 reader.Dispose();
 
@@ -113,7 +113,7 @@ namespace UISkinEngine
                 reader =new StreamReader(fileName);
                 SkinPath= Directory.GetParent(fileName).ToString();
 
-                string Xmlathe = reader.ReadToEnd();
+                string Xmlathe = reader.ReadToEnd().Trim();
 
                 // Need to include a document element
                 if(!Xmlathe.StartsWith("<DOCUMENT_ELEMENT>"))
@@ -270,7 +270,7 @@ namespace UISkinEngine
                             ControlLibrary.ImageInfo imageInfo = new ControlLibrary.ImageInfo();
                             imageInfo.ImageName = node.Attributes["name"].Value;
                             imageInfo.ImagePath = node.InnerText.Replace("@image:", "").Trim();
-                            string abs_ImagePath = SkinPath + "\\" + imageInfo.ImagePath;
+                            string abs_ImagePath = LocalPath(SkinPath + "\\" + imageInfo.ImagePath);
                             Image IMG = Render.UIDGraphics.ImageHelper.GetImageFromFile(abs_ImagePath);
                             IMG.Tag = imageInfo;
                             value = IMG;
@@ -365,17 +365,17 @@ namespace UISkinEngine
                 {
                     if (valueNode.NodeType != XmlNodeType.Comment)
                     {
-                        string str = valueNode.InnerText.Trim().ToLower();
+                        string str = valueNode.InnerText.Trim();
                         ControlLibrary.ImageInfo imageInfo = new ControlLibrary.ImageInfo();
                         imageInfo.ImageName = valueNode.Attributes["name"].Value;
                         if (str.StartsWith("@icon:"))
                         {
 
                             imageInfo.ImagePath = str.Replace("@icon:", "");
-                            if (File.Exists(SkinPath + "\\" + imageInfo.ImagePath.Trim()))
+                            if (File.Exists(LocalPath(SkinPath + "\\" + imageInfo.ImagePath.Trim())))
                             {
                                 ControlLibrary.SkinIcon skinIcon = new ControlLibrary.SkinIcon();
-                                Icon icon = new Icon(SkinPath + "\\" + imageInfo.ImagePath.Trim());
+                                Icon icon = new Icon(LocalPath(SkinPath + "\\" + imageInfo.ImagePath.Trim()));
                                 skinIcon.Icon = (Icon)icon.Clone();
                                 skinIcon.ImageInfo = imageInfo;
                                 icon.Dispose();
@@ -385,10 +385,10 @@ namespace UISkinEngine
                         else
                         {
                             imageInfo.ImagePath = str.Replace("@image:", "");
-                            if (File.Exists(SkinPath + "\\" + imageInfo.ImagePath.Trim()))
+                            if (File.Exists(LocalPath(SkinPath + "\\" + imageInfo.ImagePath.Trim())))
                             {
                                 ControlLibrary.SkinIcon skinIcon = new ControlLibrary.SkinIcon();
-                                System.Drawing.Bitmap image = Render.UIDGraphics.ImageHelper.GetImageFromFile(SkinPath + "\\" + imageInfo.ImagePath.Trim()) as System.Drawing.Bitmap;
+                                System.Drawing.Bitmap image = Render.UIDGraphics.ImageHelper.GetImageFromFile(LocalPath(SkinPath + "\\" + imageInfo.ImagePath.Trim())) as System.Drawing.Bitmap;
                                 skinIcon.Icon = Icon.FromHandle(image.GetHicon());
                                 skinIcon.ImageInfo = imageInfo;
                                 items.Add(skinIcon);
@@ -416,11 +416,11 @@ namespace UISkinEngine
                 {
                     if (valueNode.NodeType != XmlNodeType.Comment && valueNode.InnerText.Trim().ToLower().StartsWith("@image:"))
                     {
-                        string str = valueNode.InnerText.Trim().ToLower();
+                        string str = valueNode.InnerText.Trim();
                         ControlLibrary.ImageInfo imageInfo = new ControlLibrary.ImageInfo();
                         imageInfo.ImageName = valueNode.Attributes["name"].Value;
                         imageInfo.ImagePath = str.Replace("@image:", "");
-                        Image IMG = Render.UIDGraphics.ImageHelper.GetImageFromFile(SkinPath + "\\" + imageInfo.ImagePath);
+                        Image IMG = Render.UIDGraphics.ImageHelper.GetImageFromFile(LocalPath(SkinPath + "\\" + imageInfo.ImagePath));
                         IMG.Tag = imageInfo;
                         items.Add(IMG);
                     }
@@ -439,6 +439,14 @@ namespace UISkinEngine
 
        
 
+
+        /// <summary>
+        /// 皮肤文件与其图片的路径以 "\" 分隔，换成本机的分隔符再读写文件
+        /// </summary>
+        internal static string LocalPath(string path)
+        {
+            return null == path ? null : path.Replace('\\', Path.DirectorySeparatorChar);
+        }
 
         private bool GetConversionSupported(TypeConverter converter, Type conversionType)
         {
@@ -574,7 +582,7 @@ namespace UISkinEngine
             {
                 XmlNode imgnode = node.Clone();
                 ControlLibrary.ImageInfo imageInfo = (ControlLibrary.ImageInfo)IMG.Tag;
-                string imgPath = SkinPath+"\\"+imageInfo.ImagePath;
+                string imgPath = LocalPath(SkinPath+"\\"+imageInfo.ImagePath);
                 if (string.IsNullOrEmpty(imgPath) || !File.Exists(imgPath))
                 {
                         imageInfo.ImagePath = SaveImage(IMG, paths);
@@ -614,7 +622,7 @@ namespace UISkinEngine
         /// <returns></returns>
         private string SaveImage(Image IMG,List<string> paths)
         {
-            string imgPath = SkinPath+"\\"+m_NewStyleName;
+            string imgPath = LocalPath(SkinPath+"\\"+m_NewStyleName);
             if (!Directory.Exists(imgPath))//若皮肤文件夹不存在则新建
             {
                 Directory.CreateDirectory(imgPath);
@@ -626,7 +634,7 @@ namespace UISkinEngine
             {
                 imgName = imageInfo.OriginalName;
             }
-            imgPath = imgPath + "\\" + imgName;
+            imgPath = LocalPath(imgPath + "\\" + imgName);
             if (!File.Exists(imgPath))
             {
                 paths.Add(imgPath);
@@ -654,12 +662,12 @@ namespace UISkinEngine
         {
             System.Drawing.Image IMG = pd.GetValue((object)objISkin) as System.Drawing.Image;
             ControlLibrary.ImageInfo imageInfo= (ControlLibrary.ImageInfo)IMG.Tag;
-            if (imageInfo != null && File.Exists(SkinPath + "\\" + imageInfo.ImagePath) && node.Attributes["name"].Value.Equals(imageInfo.ImageName))
+            if (imageInfo != null && File.Exists(LocalPath(SkinPath + "\\" + imageInfo.ImagePath)) && node.Attributes["name"].Value.Equals(imageInfo.ImageName))
             {
                 
                 try
                 {
-                    IMG.Save(SkinPath + "\\" + imageInfo.ImagePath);
+                    IMG.Save(LocalPath(SkinPath + "\\" + imageInfo.ImagePath));
                 }
                 catch (Exception e)
                 {
@@ -672,7 +680,7 @@ namespace UISkinEngine
             else
             {
                 m_NewStyleName = FormatFileName(m_NewStyleName);
-                string imgPath = FormatPath(SkinPath) + "\\" + m_NewStyleName;
+                string imgPath = LocalPath(FormatPath(SkinPath) + "\\" + m_NewStyleName);
                 if (!Directory.Exists(imgPath))
                 {
                     Directory.CreateDirectory(imgPath);
@@ -683,7 +691,7 @@ namespace UISkinEngine
                 {
                     imgName = imageInfo.OriginalName;
                 }
-                imgPath = imgPath + "\\" + imgName;
+                imgPath = LocalPath(imgPath + "\\" + imgName);
                 if (!File.Exists(imgPath))
                 {
                     paths.Add(imgPath);
