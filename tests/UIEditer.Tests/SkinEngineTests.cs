@@ -1,0 +1,112 @@
+using System;
+using System.Drawing;
+using System.IO;
+using ControlLibrary;
+using UISkinEngine;
+using Xunit;
+
+namespace UIEditer.Tests
+{
+    /// <summary>
+    /// The skin engine records every loaded pack in the skin-pack config beside the tests, so these tests
+    /// share the config collection and put the file back afterwards.
+    /// </summary>
+    [Collection("SkinConfig")]
+    public class SkinEngineTests : IDisposable
+    {
+        private const string TestPack = "SkinEngineTests";
+        private readonly string m_SkinPacksFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "resource", "SkinPacks.xml");
+        private readonly byte[] m_SkinPacks;
+        private readonly string m_Folder = Path.Combine(Path.GetTempPath(), "SkinEngineTests" + Guid.NewGuid().ToString("N"));
+
+        public SkinEngineTests()
+        {
+            m_SkinPacks = File.ReadAllBytes(m_SkinPacksFile);
+            // A copy of the shipped pack, saved with a trailing newline as an editor would leave it.
+            Directory.CreateDirectory(m_Folder);
+            foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "skin", "Default")))
+            {
+                File.Copy(file, Path.Combine(m_Folder, Path.GetFileName(file)));
+            }
+            File.AppendAllText(Path.Combine(m_Folder, "Default.skin"), "\r\n");
+            new SkinEngine().Load(TestPack, Path.Combine(m_Folder, "Default.skin"), LoadSkinType.AbsolutePath);
+        }
+
+        public void Dispose()
+        {
+            File.WriteAllBytes(m_SkinPacksFile, m_SkinPacks);
+            Directory.Delete(m_Folder, true);
+        }
+
+        private static UIButton StyledButton(SkinEngine engine, string style)
+        {
+            UIButton button = new UIButton();
+            Assert.True(engine.SetSkin(button, typeof(SkinButton), style));
+            return button;
+        }
+
+        [Fact]
+        public void Load_ShippedPack_SetSkinGivesAButtonThatStylesValues()
+        {
+            SkinEngine engine = new SkinEngine();
+            Assert.True(engine.Load("Default"));
+
+            UIButton button = StyledButton(engine, "Default");
+
+            Assert.Equal(new Size(75, 23), button.SkinVariableSize);
+            Assert.Equal(12f, button.SkinFont.Size);
+            Assert.Equal(new[] { "Normal", "Hightlight", "Focus", "Disable", "Click" }, button.SkinBackgroundImage.ConvertAll(image => ((ImageInfo)image.Tag).ImageName).ToArray());
+            Assert.NotNull(button.SkinThumbnailImage);
+        }
+
+        [Fact]
+        public void SaveStyle_ChangedValue_ReadsBackAfterAReload()
+        {
+            SkinEngine engine = new SkinEngine();
+            Assert.True(engine.Load(TestPack));
+            UIButton button = StyledButton(engine, "Default");
+            button.SkinVariableSize = new Size(90, 30);
+
+            Assert.True(engine.SaveStyle(button));
+
+            SkinEngine reloaded = new SkinEngine();
+            Assert.True(reloaded.Load(TestPack));
+            UIButton again = StyledButton(reloaded, "Default");
+            Assert.Equal(new Size(90, 30), again.SkinVariableSize);
+            Assert.Equal(5, again.SkinBackgroundImage.Count);
+        }
+
+        [Fact]
+        public void SaveAsStyle_AddsAStyleWithItsNewImage_ThatGetSkinCtlStylesLists()
+        {
+            SkinEngine engine = new SkinEngine();
+            engine.Load(TestPack);
+            UIButton button = StyledButton(engine, "Default");
+            Bitmap normal = new Bitmap(3, 2);
+            normal.Tag = new ImageInfo("normal.png") { ImageName = "Normal" };
+            button.SkinBackgroundImage = new System.Collections.Generic.List<Image> { normal };
+            button.SkinName = "Blue";
+
+            Assert.True(engine.SaveAsStyle(button, "Blue"));
+
+            Assert.Equal(new[] { "Blue", "Default" }, engine.getSkinCtlStyles(typeof(SkinButton)));
+            UIButton blue = StyledButton(engine, "Blue");
+            Assert.Equal(new Size(3, 2), blue.SkinBackgroundImage[0].Size);
+        }
+
+        [Fact]
+        public void RemoveStyle_RemovesTheStyleFromTheFile()
+        {
+            SkinEngine engine = new SkinEngine();
+            engine.Load(TestPack);
+
+            engine.RemoveStyle("SkinCheckBox", "Default");
+
+            Assert.False(engine.CheckStyle(typeof(SkinCheckBox), "Default"));
+            SkinEngine reloaded = new SkinEngine();
+            reloaded.Load(TestPack);
+            Assert.False(reloaded.CheckStyle(typeof(SkinCheckBox), "Default"));
+            Assert.True(reloaded.CheckStyle(typeof(SkinButton), "Default"));
+        }
+    }
+}
