@@ -267,11 +267,11 @@ namespace SkinEditer
             }
             skinNormalTextControl1.IsLoaded = true;
             textBox_TextOffset.Text = m_TextOffset.ToString();
+            if (string.IsNullOrEmpty(skinNormalTextControl1.NormalText)) skinNormalTextControl1.NormalText = "CheckBox";
 
             IsChanged = false;
             m_IsLoaded = true;
 
-            if (string.IsNullOrEmpty(skinNormalTextControl1.NormalText)) skinNormalTextControl1.NormalText = "CheckBox";
 
             RefleshUI();
         }

@@ -210,8 +210,8 @@ namespace SkinEditer
             skinNormalTextControl1.IsLoaded = true; //上述给界面赋值后再设置"已经加载完成"的标志为true
             // Assigning the loaded values above raises the value-changed handlers, so the flag is
             // reset only after them.
-            IsChanged = false;
             if (string.IsNullOrEmpty(skinNormalTextControl1.NormalText)) skinNormalTextControl1.NormalText = "大按钮";
+            IsChanged = false;
             RefleshUI();
         }
 

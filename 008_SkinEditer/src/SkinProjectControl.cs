@@ -94,6 +94,8 @@ namespace SkinEditer
         public SkinProjectControl()
         {
             InitializeComponent();
+            // 构造时即绑定项目列表，编辑器在构造函数中设置、读取的项目名才有效
+            SkinProjectControl_Load(this, EventArgs.Empty);
         }
 
         private void SkinProjectControl_Load(object sender, EventArgs e)
