@@ -8,10 +8,9 @@ using Xunit;
 namespace UIEditer.Tests
 {
     /// <summary>
-    /// The skin engine records every loaded pack in the skin-pack config beside the tests, so these tests
-    /// share the config collection and put the file back afterwards.
+    /// The skin engine records every loaded pack in the skin-pack config beside the tests, so each test
+    /// puts that file back afterwards.
     /// </summary>
-    [Collection("SkinConfig")]
     public class SkinEngineTests : IDisposable
     {
         private const string TestPack = "SkinEngineTests";
@@ -22,13 +21,11 @@ namespace UIEditer.Tests
         public SkinEngineTests()
         {
             m_SkinPacks = File.ReadAllBytes(m_SkinPacksFile);
-            // A copy of the shipped pack, saved with a trailing newline as an editor would leave it.
             Directory.CreateDirectory(m_Folder);
             foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "skin", "Default")))
             {
                 File.Copy(file, Path.Combine(m_Folder, Path.GetFileName(file)));
             }
-            File.AppendAllText(Path.Combine(m_Folder, "Default.skin"), "\r\n");
             new SkinEngine().Load(TestPack, Path.Combine(m_Folder, "Default.skin"), LoadSkinType.AbsolutePath);
         }
 
@@ -68,6 +65,8 @@ namespace UIEditer.Tests
             button.SkinVariableSize = new Size(90, 30);
 
             Assert.True(engine.SaveStyle(button));
+            // The saved file, as a text editor leaves it, ends with a newline.
+            File.AppendAllText(Path.Combine(m_Folder, "Default.skin"), "\r\n");
 
             SkinEngine reloaded = new SkinEngine();
             Assert.True(reloaded.Load(TestPack));
