@@ -1,0 +1,216 @@
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.ComponentModel.Design;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using System.Xml;
+using ControlLibrary;
+using HostLoaderLibrary;
+using Xunit;
+
+namespace UIEditer.Tests
+{
+    public class HostLoaderTests
+    {
+        private static BasicHostLoader LoaderOf(HostControl host)
+        {
+            return (BasicHostLoader)host.HostSurface.Loader;
+        }
+
+        /// <summary>Sets a property as the property dialogs do (through its descriptor), outside undo recording.</summary>
+        private static void Set(object component, string name, object value)
+        {
+            memuCommand.CanRecordCommand = false;
+            try
+            {
+                TypeDescriptor.GetProperties(component)[name].SetValue(component, value);
+            }
+            finally
+            {
+                memuCommand.CanRecordCommand = true;
+            }
+        }
+
+        /// <summary>A new design holding one UIButton, saved to a .uid file in the temp folder.</summary>
+        private static string SaveDesignWithButton(HostSurfaceManager manager, Action<BasicHostLoader, UIButton> edit)
+        {
+            HostControl host = manager.GetNewHost(typeof(UIForm), LoaderType.WindowsForm, "标准");
+            BasicHostLoader loader = LoaderOf(host);
+            try
+            {
+                memuCommand.CanRecordCommand = false;
+                UIButton button = (UIButton)host.DesignerHost.CreateComponent(typeof(UIButton), "button1");
+                ((Control)host.DesignerHost.RootComponent).Controls.Add(button);
+                memuCommand.CanRecordCommand = true;
+                Set(button, "Text", "确定");
+                Set(button, "Location", new Point(24, 48));
+                edit(loader, button);
+                loader.FileName = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".uid");
+                loader.Save();
+                return loader.FileName;
+            }
+            finally
+            {
+                memuCommand.CanRecordCommand = true;
+                loader.Dispose();
+                host.Dispose();
+            }
+        }
+
+        [Fact]
+        public void NewHost_HasUIFormRootWhereTheEditorLooksForIt()
+        {
+            using (HostSurfaceManager manager = new HostSurfaceManager())
+            using (HostControl host = manager.GetNewHost(typeof(UIForm), LoaderType.WindowsForm, "蜂鸟"))
+            {
+                BasicHostLoader loader = LoaderOf(host);
+                Assert.IsType<UIForm>(host.DesignerHost.RootComponent);
+                Assert.Same(host.DesignerHost.RootComponent, loader.DesignerForm);
+                Assert.Equal("蜂鸟", loader.FormTheme);
+                // memuCommand.ReflashIms and MainForm reach the form three levels down
+                Assert.Same(loader.DesignerForm, host.Controls[0].Controls[0].Controls[0]);
+                Assert.NotNull(host.HostSurface.GetService(typeof(IMenuCommandService)));
+                loader.Dispose();
+            }
+        }
+
+        [Fact]
+        public void SavedDesign_OpensAgainWithTheButtonsTextAndLocation()
+        {
+            using (HostSurfaceManager manager = new HostSurfaceManager())
+            {
+                string path = SaveDesignWithButton(manager, (loader, button) => { });
+                try
+                {
+                    using (HostControl host = manager.GetNewHost(path))
+                    {
+                        UIButton button = (UIButton)host.DesignerHost.Container.Components["button1"];
+                        Assert.Equal("确定", button.Text);
+                        Assert.Equal(new Point(24, 48), button.Location);
+                        Assert.Same(host.DesignerHost.RootComponent, button.Parent);
+                        Assert.Equal("button1", button.Name);
+                        Assert.Equal("标准", LoaderOf(host).FormTheme);
+                        LoaderOf(host).Dispose();
+                    }
+                }
+                finally
+                {
+                    File.Delete(path);
+                }
+            }
+        }
+
+        [Fact]
+        public void Preview_BuildsTheFormTheLoaderWrote()
+        {
+            using (HostSurfaceManager manager = new HostSurfaceManager())
+            {
+                string path = SaveDesignWithButton(manager, (loader, button) => { });
+                try
+                {
+                    // As the exported demo reads a .uid: the top-level elements wrapped in one root
+                    XmlDocument document = new XmlDocument();
+                    document.LoadXml("<DOCUMENT_ELEMENT>" + File.ReadAllText(path) + "</DOCUMENT_ELEMENT>");
+                    DemoHostLoader demo = new DemoHostLoader();
+                    demo.ReadFile(document);
+                    using (UIForm form = demo.BaseForm)
+                    {
+                        Control button = form.Controls["button1"];
+                        Assert.IsType<UIButton>(button);
+                        Assert.Equal("确定", button.Text);
+                        Assert.Equal(new Point(24, 48), button.Location);
+                    }
+                }
+                finally
+                {
+                    File.Delete(path);
+                }
+            }
+        }
+
+        [Fact]
+        public void ControlEvent_SurvivesSaveAndOpen()
+        {
+            using (HostSurfaceManager manager = new HostSurfaceManager())
+            {
+                string path = SaveDesignWithButton(manager, (loader, button) =>
+                {
+                    // As EventManageForm hands its list back: nodes of its own document, deleted ones null
+                    XmlDocument document = new XmlDocument();
+                    XmlElement eventNode = document.CreateElement("Event");
+                    eventNode.SetAttribute("source", "button1");
+                    eventNode.SetAttribute("dest", "null");
+                    eventNode.SetAttribute("action", "单击(Click)");
+                    eventNode.SetAttribute("property", "OpenWeb");
+                    eventNode.SetAttribute("type", "-1");
+                    eventNode.InnerText = "http://127.0.0.1/";
+                    ArrayList events = new ArrayList();
+                    events.Add(null);
+                    events.Add(eventNode);
+                    loader.SetControlEvent(events, "button1");
+                });
+                try
+                {
+                    using (HostControl host = manager.GetNewHost(path))
+                    {
+                        ArrayList events = LoaderOf(host).GetControlEvent("button1");
+                        XmlElement eventNode = (XmlElement)Assert.Single(events);
+                        Assert.Equal("OpenWeb", eventNode.GetAttribute("property"));
+                        Assert.Equal("http://127.0.0.1/", eventNode.InnerText);
+                        LoaderOf(host).Dispose();
+                    }
+                }
+                finally
+                {
+                    File.Delete(path);
+                }
+            }
+        }
+
+        [Fact]
+        public void Close_WhenTheUserDeclinesToSave_LeavesTheFileAsItWas()
+        {
+            using (HostSurfaceManager manager = new HostSurfaceManager())
+            {
+                string path = SaveDesignWithButton(manager, (loader, button) => { });
+                string saved = File.ReadAllText(path);
+                try
+                {
+                    using (HostControl host = manager.GetNewHost(path))
+                    using (Timer answer = new Timer())
+                    {
+                        BasicHostLoader loader = LoaderOf(host);
+                        Set(host.DesignerHost.Container.Components["button1"], "Text", "取消");
+                        // Answer the save question with No
+                        bool asked = false;
+                        answer.Interval = 100;
+                        answer.Tick += (sender, e) =>
+                        {
+                            foreach (Form form in Application.OpenForms)
+                            {
+                                if (form.Modal)
+                                {
+                                    asked = true;
+                                    form.DialogResult = DialogResult.No;
+                                    break;
+                                }
+                            }
+                        };
+                        answer.Start();
+                        Assert.True(loader.Close());
+                        answer.Stop();
+                        Assert.True(asked);
+                        Assert.Equal(saved, File.ReadAllText(path));
+                        loader.Dispose();
+                    }
+                }
+                finally
+                {
+                    File.Delete(path);
+                }
+            }
+        }
+    }
+}
