@@ -9,6 +9,23 @@ namespace UIDControls
     /// </summary>
     public class UIDComboBox : ComboBox
     {
+        public UIDComboBox()
+        {
+            // 设计器把背景设为透明色
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+        }
+
+        /// <summary>
+        /// Mono 的 ComboBox 把背景色交给内部的文本框，而文本框不接受透明色
+        /// </summary>
+        protected override void OnBackColorChanged(System.EventArgs e)
+        {
+            if (BackColor.A == 255)
+            {
+                base.OnBackColorChanged(e);
+            }
+        }
+
         /// <summary>
         /// 列表项的图片
         /// </summary>
