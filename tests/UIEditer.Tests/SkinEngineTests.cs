@@ -1,7 +1,9 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Windows.Forms;
 using ControlLibrary;
+using SkinEditer;
 using UISkinEngine;
 using Xunit;
 
@@ -106,6 +108,66 @@ namespace UIEditer.Tests
             reloaded.Load(TestPack);
             Assert.False(reloaded.CheckStyle(typeof(SkinCheckBox), "Default"));
             Assert.True(reloaded.CheckStyle(typeof(SkinButton), "Default"));
+        }
+
+        /// <summary>
+        /// Shows the editor, lets change run, then presses the save strip's button; the message box that
+        /// reports the result is closed.
+        /// </summary>
+        private static void EditAndSave(Form editor, Action change)
+        {
+            editor.Show();
+            Application.DoEvents();
+            change();
+            using (Timer closer = new Timer { Interval = 100 })
+            {
+                closer.Tick += (sender, e) =>
+                {
+                    foreach (Form form in Application.OpenForms)
+                    {
+                        if (form.Modal)
+                        {
+                            form.Close();
+                            break;
+                        }
+                    }
+                };
+                closer.Start();
+                ((Button)editor.Controls.Find("SaveButton", true)[0]).PerformClick();
+            }
+        }
+
+        [Fact]
+        public void ButtonEditor_SaveInEditMode_WritesItsStyle()
+        {
+            using (SkinButtonSkinEditerForm editor = new SkinButtonSkinEditerForm(TestPack, "Default", string.Empty, string.Empty))
+            {
+                EditAndSave(editor, () => ((ComboBox)editor.Controls.Find("FontSizeComboBox", true)[0]).SelectedItem = "14");
+            }
+
+            SkinEngine engine = new SkinEngine();
+            engine.Load(TestPack);
+            UIButton button = StyledButton(engine, "Default");
+            Assert.Equal(14f, button.SkinFont.Size);
+            Assert.Equal(new Size(75, 23), button.SkinVariableSize);
+        }
+
+        [Fact]
+        public void FormEditor_SaveInEditMode_KeepsTheLoadedButtonsAndSizes()
+        {
+            using (SkinFormSkinEditerForm editor = new SkinFormSkinEditerForm(TestPack, "Default", string.Empty, string.Empty))
+            {
+                EditAndSave(editor, () => editor.Controls.Find("WidthTextBox", true)[0].Text = "320");
+            }
+
+            SkinEngine engine = new SkinEngine();
+            engine.Load(TestPack);
+            UIForm form = new UIForm();
+            Assert.True(engine.SetSkin(form, typeof(SkinForm), "Default"));
+            Assert.Contains("SystemButtonName::skinminimize,skinmaximize,skinrestore,skinclose", form.SkinParameters);
+            Assert.Contains("SystemButtonSpace::(0,27),(27,27),(54,27),(81,40)", form.SkinParameters);
+            Assert.Contains("MinimumSize::320,200", form.SkinParameters);
+            Assert.Contains("MenuHightlightColor::Color [White]", form.SkinParameters);
         }
     }
 }
