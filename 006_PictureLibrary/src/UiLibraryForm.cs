@@ -323,7 +323,7 @@ namespace PictureLibrary
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
-			System.Resources.ComponentResourceManager resources = new System.Resources.ComponentResourceManager(typeof(UILibraryForm));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(UILibraryForm));
 			this.uiListViewPopMemu = new System.Windows.Forms.ContextMenuStrip(this.components);
 			this.select_MenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.copy_MenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -839,7 +839,7 @@ namespace PictureLibrary
                 {
                     foreach (string ChildDir in ChildDirs)
                     {
-                        Child = ParentNode.Nodes.Add(ChildDir.Substring(ChildDir.LastIndexOf("\\") + 1));
+                        Child = ParentNode.Nodes.Add(Path.GetFileName(ChildDir));
                         Child.Tag = ChildDir;
                         Child.ImageIndex = 0;
                         Child.SelectedImageIndex = 1;
@@ -934,7 +934,7 @@ namespace PictureLibrary
                         for (int i = 0; i < ValIdImgs.Count; i++)
                         {
                             string FileAdd = (string)ValIdImgs[i];
-                            System.Windows.Forms.ListViewItem NewItem = this.uiListView.Items.Add(FileAdd.Substring(FileAdd.LastIndexOf("\\") + 1));
+                            System.Windows.Forms.ListViewItem NewItem = this.uiListView.Items.Add(Path.GetFileName(FileAdd));
                             NewItem.ImageIndex = ImgsIndexs[i];
                             NewItem.Tag = FileAdd;
                         }
@@ -1082,7 +1082,7 @@ namespace PictureLibrary
             if (FileNameIsOK(e.Label))
             {
                 string FileAddress = (string)uiListView.Items[e.Item].Tag;
-                FileAddress = FileAddress.Substring(0, FileAddress.LastIndexOf("\\"));
+                FileAddress = Path.GetDirectoryName(FileAddress);
                 // An existing file with the target name is never overwritten. The edit is
                 // cancelled instead.
                 if (!File.Exists(FileAddress + "\\" + e.Label))
@@ -1199,7 +1199,7 @@ namespace PictureLibrary
                 {
                     try
                     {
-                        string NewFileName = OFD.FileName.Substring(OFD.FileName.LastIndexOf("\\") + 1);
+                        string NewFileName = Path.GetFileName(OFD.FileName);
                         // A name clash is resolved with a counter prefix. If "a.png" exists, the
                         // name becomes "自定义(0) a.png", or "自定义(1) a.png" if that exists too.
                         if (File.Exists((string)(CustomNode.Tag) + "\\" + NewFileName))
