@@ -8,7 +8,7 @@ using System.IO;
 using HostLoaderLibrary;
 using ControlLibrary;
 
-namespace UIEditer
+namespace EventManage
 {
 	public class EventManageForm : Form
     {
@@ -82,6 +82,7 @@ namespace UIEditer
             isDeleteNode = false;
 
             this.basicHostLoader = loader;
+            this.loader = loader;
             // Index 1 is "同时执行", which makes running all actions together the default for new
             // settings.
             ExcuteOrderComboBox.SelectedIndex = 1;
@@ -1376,9 +1377,9 @@ namespace UIEditer
         }
 
         /// <summary>
-        /// Swaps the text, description and Tag of the selected row with the row above. The row
-        /// Names stay where they are. upButton is only enabled when the selection is not the first
-        /// row, so selIndex - 1 is never negative.
+        /// Swaps the text, description, Tag and Name of the selected row with the row above, so
+        /// each entry keeps its eventID. upButton is only enabled when the selection is not the
+        /// first row, so selIndex - 1 is never negative.
         /// </summary>
         private void upButton_Click(object sender, EventArgs e)
         {
@@ -1389,14 +1390,17 @@ namespace UIEditer
             string tempText = tempItem.Text;
             string tempSubText = tempItem.SubItems[1].Text;
             int tempIndex = (int)tempItem.Tag;
+            string tempName = tempItem.Name;
 
             tempItem.Text = changeItem.Text;
             tempItem.SubItems[1].Text = changeItem.SubItems[1].Text;
             tempItem.Tag = changeItem.Tag;
+            tempItem.Name = changeItem.Name;
 
             changeItem.Text = tempText;
             changeItem.SubItems[1].Text = tempSubText;
             changeItem.Tag = tempIndex;
+            changeItem.Name = tempName;
 
             this.eventListView.Focus();
             tempItem.Selected = false;
@@ -1419,14 +1423,17 @@ namespace UIEditer
             string tempText = tempItem.Text;
             string tempSubText = tempItem.SubItems[1].Text;
             int tempIndex = (int)tempItem.Tag;
+            string tempName = tempItem.Name;
 
             tempItem.Text = changeItem.Text;
             tempItem.SubItems[1].Text = changeItem.SubItems[1].Text;
             tempItem.Tag = changeItem.Tag;
+            tempItem.Name = changeItem.Name;
 
             changeItem.Text = tempText;
             changeItem.SubItems[1].Text = tempSubText;
             changeItem.Tag = tempIndex;
+            changeItem.Name = tempName;
 
             this.eventListView.Focus();
             tempItem.Selected = false;

@@ -3,7 +3,7 @@ using System.Drawing.Design;
 using System.Windows.Forms.Design;
 
 
-namespace UIEditer
+namespace EventManage
 {
     public class FolderDialog : FolderNameEditor                                     
     {

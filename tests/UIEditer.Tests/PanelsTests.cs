@@ -1,7 +1,13 @@
 using System;
+using System.Collections;
+using System.Drawing;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml;
+using ControlLibrary;
+using EventManage;
+using HostLoaderLibrary;
 using PictureLibrary;
 using Xunit;
 
@@ -36,6 +42,40 @@ namespace UIEditer.Tests
             timer.Start();
         }
 
+        /// <summary>Runs <paramref name="answer"/> on the next open form of type T (a modal dialog the code shows).</summary>
+        static void AnswerDialog<T>(Action<T> answer) where T : Form
+        {
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms)
+                {
+                    if (form is T)
+                    {
+                        timer.Stop();
+                        timer.Dispose();
+                        answer((T)form);
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+        }
+
+        static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true)[0];
+        }
+
+        /// <summary>Clicks a link label as the user does.</summary>
+        static void ClickLink(Control parent, string name)
+        {
+            LinkLabel link = Find<LinkLabel>(parent, name);
+            typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
+        }
+
         static object Field(object obj, string name)
         {
             return obj.GetType().BaseType.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(obj);
@@ -52,6 +92,109 @@ namespace UIEditer.Tests
                             return item;
             }
             return null;
+        }
+
+        /// <summary>
+        /// A new design with button1, and its event dialog opened as MainForm.OpenSettingEventForm opens it
+        /// (shown without blocking).
+        /// </summary>
+        static EventManageForm OpenEventForm(BasicHostLoader loader)
+        {
+            if (loader.xmlDocument == null)
+                loader.Flush();
+            EventManageForm form = new EventManageForm(loader, "按钮", "确定", "button1");
+            form.loader = loader;
+            form.SolutionPath = null;
+            form.eventArrayList = loader.GetControlEvent("button1");
+            form.controlType = "一般项";
+            form.StrSoucre = "button1";
+            form.InitialzeForm();
+            form.Show();
+            return form;
+        }
+
+        static void AddWebEvent(EventManageForm form, string address)
+        {
+            AnswerDialog<AddWebEventForm>(dialog =>
+            {
+                Find<TextBox>(dialog, "webAddressTextBox").Text = address;
+                Find<Button>(dialog, "okButton").PerformClick();
+            });
+            ClickLink(form, "openWebLinkLabel");
+        }
+
+        /// <summary>完成 and, as MainForm does after the dialog, the list handed back to the loader.</summary>
+        static void Confirm(EventManageForm form, BasicHostLoader loader)
+        {
+            Find<Button>(form, "okButton").PerformClick();
+            if (form.IsModify)
+                loader.SetControlEvent(form.eventArrayList, form.StrSoucre);
+        }
+
+        static void WithButtonDesign(Action<BasicHostLoader> test)
+        {
+            using (HostSurfaceManager manager = new HostSurfaceManager())
+            using (HostControl host = manager.GetNewHost(typeof(UIForm), LoaderType.WindowsForm, "标准"))
+            {
+                BasicHostLoader loader = (BasicHostLoader)host.HostSurface.Loader;
+                memuCommand.CanRecordCommand = false;
+                try
+                {
+                    UIButton button = (UIButton)host.DesignerHost.CreateComponent(typeof(UIButton), "button1");
+                    ((Control)host.DesignerHost.RootComponent).Controls.Add(button);
+                    test(loader);
+                }
+                finally
+                {
+                    memuCommand.CanRecordCommand = true;
+                    loader.Dispose();
+                }
+            }
+        }
+
+        [Fact]
+        public void EventManageForm_ConfirmedActionReachesTheLoader()
+        {
+            WithButtonDesign(loader =>
+            {
+                using (EventManageForm form = OpenEventForm(loader))
+                {
+                    AddWebEvent(form, "http://127.0.0.1/");
+                    Confirm(form, loader);
+                }
+
+                ArrayList events = loader.GetControlEvent("button1");
+                XmlElement node = (XmlElement)Assert.Single(events);
+                Assert.Equal("OpenWeb", node.GetAttribute("property"));
+                Assert.Equal("http://127.0.0.1/", node.InnerText);
+                Assert.Equal("单击(Click)", node.GetAttribute("action"));
+                Assert.Equal("together0", node.GetAttribute("type"));
+                Assert.Equal("01", node.GetAttribute("eventID"));
+            });
+        }
+
+        [Fact]
+        public void EventManageForm_MovingAnActionKeepsItsEventID()
+        {
+            WithButtonDesign(loader =>
+            {
+                using (EventManageForm form = OpenEventForm(loader))
+                {
+                    ClickLink(form, "closeFormLinkLabel");
+                    AddWebEvent(form, "http://127.0.0.1/");
+                    ListView list = Find<ListView>(form, "eventListView");
+                    list.Items[1].Selected = true;
+                    Find<Button>(form, "upButton").PerformClick();
+                    Confirm(form, loader);
+                }
+
+                ArrayList events = loader.GetControlEvent("button1");
+                XmlElement close = (XmlElement)events[0], web = (XmlElement)events[1];
+                Assert.Equal("together1", close.GetAttribute("type"));
+                Assert.Equal("01", close.GetAttribute("eventID"));
+                Assert.Equal("together0", web.GetAttribute("type"));
+                Assert.Equal("02", web.GetAttribute("eventID"));
+            });
         }
 
         [Fact]
