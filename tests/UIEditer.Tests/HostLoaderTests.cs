@@ -12,6 +12,7 @@ using Xunit;
 
 namespace UIEditer.Tests
 {
+    [Collection("memuCommand")]
     public class HostLoaderTests
     {
         private static BasicHostLoader LoaderOf(HostControl host)

@@ -13,6 +13,7 @@ using Xunit;
 
 namespace UIEditer.Tests
 {
+    [Collection("memuCommand")]
     public class PanelsTests
     {
         /// <summary>
