@@ -9,6 +9,7 @@ using ControlLibrary;
 using PropertyLibrary;
 using HostLoaderLibrary;
 using ToolboxLibrary;
+using Command = ControlLibrary.Command;
 
 namespace UIEditer
 {
