@@ -628,6 +628,7 @@ namespace UIEditer
         }
         private void SetFormStyle(String theme)
         {
+            this.mainToolbox.SelectedCategory = theme;
             HostControl CurrentDocumentsHostControl = this.CurrentDocumentsHostControl;
             if (CurrentDocumentsHostControl == null)
             {
