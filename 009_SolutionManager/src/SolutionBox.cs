@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Xml;
+using EventManage;
 
 namespace SolutionManager
 {
@@ -1379,22 +1380,21 @@ namespace SolutionManager
         public int CopyFile(string srcPath, string destPath)
         {
             System.Windows.Forms.TreeNode node = treeview.SelectedNode;
+            // It returns -1 when no node is selected. The copy goes into the selected folder, or
+            // beside the selected file (the menu copy, and a drop on a file).
             if (node == null) return -1;
-            // Copy works on files only. It returns -1 when no node is selected or a folder is
-            // selected.
-            if ((int)node.Tag == 0) return -1;
             int nIndex = 0;
             while (System.IO.File.Exists(destPath))
             {
-                // Numbering starts at 0: "复件 (0) a.uid", then "复件 (1) a.uid". Each candidate is
-                // built from srcPath, not from the previous attempt.
-                destPath = System.IO.Path.GetDirectoryName(srcPath)+"\\复件 ("+nIndex.ToString()+") " + System.IO.Path.GetFileName(srcPath);
+                // Numbering starts at 0: "复件 (0) a.uid", then "复件 (1) a.uid", in the folder of
+                // destPath. Each candidate is built from srcPath's name, not from the previous attempt.
+                destPath = System.IO.Path.GetDirectoryName(destPath)+"\\复件 ("+nIndex.ToString()+") " + System.IO.Path.GetFileName(srcPath);
                 nIndex++;
             }
             System.IO.File.Copy(srcPath, destPath);
-            // The copy's node is added beside the source, and the parent folder stays selected
-            // afterwards.
-            treeview.SelectedNode=treeview.SelectedNode.Parent;
+            // The copy's node is added to that folder, and the folder stays selected afterwards.
+            if ((int)node.Tag == 1)
+                treeview.SelectedNode=treeview.SelectedNode.Parent;
 
             System.Windows.Forms.TreeNode tn = new System.Windows.Forms.TreeNode(System.IO.Path.GetFileNameWithoutExtension(destPath));
             tn.Tag = 1;
@@ -1429,10 +1429,11 @@ namespace SolutionManager
         }
         private void ClearSolutionTreeView()
         {
-            // treeview.Tag keeps the old base directory, so newFile and newFolder rely on their
-            // disabled menu items to stay unreachable. newFileButton and deleteFileButton are not
-            // disabled here.
+            // treeview.Tag is cleared too, so newFile and newFolder return at once; deleteFileButton
+            // finds no selected node.
             treeview.Nodes.Clear();
+            treeview.Tag = null;
+            newFileButton.Enabled = false;
             solutionOpenMenuItem.Enabled = false;
             solutionDeleteFileMenuItem.Enabled = false;
             solutionRenameMenuItem.Enabled = false;

@@ -65,13 +65,9 @@ namespace SolutionManager
                     // Copies get a "复件 " prefix so that a copy into the same folder does not
                     // overwrite the source.
                     string destinationPath = parentSolutionBox.GetFullDirection( ( string )this.Tag, destinationNode.FullPath ) + "\\复件 " + Path.GetFileName( sourcePath );
-                    // CopyFile reports success as 1.
-                    if ( parentSolutionBox.CopyFile( sourcePath, destinationPath ) == 1 )
-                    {
-                        TreeNode newNode = ( TreeNode )sourceNode.Clone();
-                        destinationNode.Nodes.Add( newNode );
-                        this.SelectedNode = newNode;
-                    }
+                    // CopyFile copies into the folder of the node under the cursor (selected by
+                    // OnDragOver), which is destinationNode, and adds the copy's node there.
+                    parentSolutionBox.CopyFile( sourcePath, destinationPath );
                 }
                 destinationNode.Expand();
             }

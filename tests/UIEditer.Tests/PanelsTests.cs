@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
@@ -9,6 +10,7 @@ using ControlLibrary;
 using EventManage;
 using HostLoaderLibrary;
 using PictureLibrary;
+using SolutionManager;
 using Xunit;
 
 namespace UIEditer.Tests
@@ -196,6 +198,93 @@ namespace UIEditer.Tests
                 Assert.Equal("together0", web.GetAttribute("type"));
                 Assert.Equal("02", web.GetAttribute("eventID"));
             });
+        }
+
+        static string NewTempFolder()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "panels_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            return folder;
+        }
+
+        [Fact]
+        public void SolutionBox_NewFileIsABlankDesignTheLoaderOpens()
+        {
+            string project = Path.Combine(NewTempFolder(), "Demo");
+            Directory.CreateDirectory(project);
+            // newFile writes <exe>\resource\blank.dat from mainResource.BlankUIDFile when it is missing
+            string resource = Path.Combine(Application.StartupPath, "resource");
+            bool hadResource = Directory.Exists(resource);
+            string blank = Path.Combine(resource, "blank.dat");
+            File.Delete(blank);
+            try
+            {
+                using (Form window = new Form())
+                using (SolutionBox box = new SolutionBox())
+                {
+                    window.Controls.Add(box);
+                    window.Show();
+                    box.SetTreeView(project);
+                    box.SetStateAfterNewSolution();
+                    ToolItem(box, "新建文件").PerformClick();
+                    Assert.Equal("未命名1", box.SolutionTreeView.Nodes[0].Nodes[0].Text);
+                }
+                string file = Path.Combine(project, "未命名1.uid");
+                using (HostSurfaceManager manager = new HostSurfaceManager())
+                using (HostControl host = manager.GetNewHost(file))
+                {
+                    BasicHostLoader loader = (BasicHostLoader)host.HostSurface.Loader;
+                    Assert.IsType<UIForm>(host.DesignerHost.RootComponent);
+                    Assert.Equal("标准", loader.FormTheme);
+                    loader.Dispose();
+                }
+            }
+            finally
+            {
+                File.Delete(blank);
+                if (!hadResource)
+                    Directory.Delete(resource);
+                Directory.Delete(Path.GetDirectoryName(project), true);
+            }
+        }
+
+        [Fact]
+        public void ManageSolutionForm_ListsTheNewProject()
+        {
+            string location = NewTempFolder();
+            // solution.dat lives in <exe>\resource; here both readers point at a temporary one
+            string list = Path.Combine(location, "solution.dat");
+            typeof(SolutionBox).GetField("xmlPath", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, list);
+            typeof(ManageSolutionForm).GetField("xmlPath", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, list);
+            try
+            {
+                using (SolutionBox box = new SolutionBox())
+                {
+                    AnswerDialog<NewSolutionForm>(dialog =>
+                    {
+                        Find<TextBox>(dialog, "nameTextBox").Text = "Demo";
+                        Find<TextBox>(dialog, "pathTextBox").Text = location;
+                        Find<Button>(dialog, "okButton").PerformClick();
+                    });
+                    Assert.True(box.NewSolution());
+                    Assert.True(Directory.Exists(Path.Combine(location, "Demo")));
+
+                    using (ManageSolutionForm form = new ManageSolutionForm(box))
+                    {
+                        form.Show();
+                        ListViewItem item = Assert.Single(Find<ListView>(form, "solutionListView").Items.Cast<ListViewItem>());
+                        Assert.Equal("Demo", item.SubItems[1].Text);
+                        Assert.Equal(location, item.SubItems[2].Text);
+                    }
+                }
+            }
+            finally
+            {
+                string standard = Application.StartupPath + "\\resource\\solution.dat";
+                typeof(SolutionBox).GetField("xmlPath", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, standard);
+                typeof(ManageSolutionForm).GetField("xmlPath", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, standard);
+                Directory.Delete(location, true);
+            }
         }
 
         [Fact]
