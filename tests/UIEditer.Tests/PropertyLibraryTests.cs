@@ -1,0 +1,127 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using ControlLibrary;
+using PropertyLibrary;
+using Xunit;
+using Command = PropertyLibrary.Command;
+
+namespace UIEditer.Tests
+{
+    public class PropertyLibraryTests
+    {
+        // The host's hidden helper button: answers the custom-colour request as MainForm does.
+        static PropertyLibraryTests()
+        {
+            Command.assistPropertyLibraryButton = new Button();
+            Command.assistPropertyLibraryButton.Click += (s, e) =>
+            {
+                Button bt = (Button)s;
+                if (bt.Text == AssistPropertyLibraryButtonState.GetColors) bt.Tag = new int[16];
+            };
+        }
+
+        // Runs act on the modal dialog of type T once a modal call has opened it.
+        static Timer OnDialog<T>(Action<T> act) where T : Form
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Modal);
+                if (form == null) return;
+                timer.Stop();
+                act(form);
+            };
+            timer.Start();
+            return timer;
+        }
+
+        static Control Find(Form form, string name)
+        {
+            return form.Controls.Find(name, true)[0];
+        }
+
+        static Type OpenAndCancel(Control control)
+        {
+            Type opened = null;
+            using (OnDialog<UIPropertyForm>(f => { opened = f.GetType(); f.Close(); }))
+            {
+                Assert.False(Command.ShowUIPropertyForm(control));
+            }
+            return opened;
+        }
+
+        [Fact]
+        public void ShowUIPropertyForm_FindsTheDialogForTheControlOrItsTabControl()
+        {
+            using (UICheckBox box = new UICheckBox())
+            using (UITabControl tabs = new UITabControl())
+            using (Button unknown = new Button())
+            {
+                Assert.Equal(typeof(UICheckBoxForm), OpenAndCancel(box));
+                TabPage page = new TabPage("p1");
+                tabs.TabPages.Add(page);
+                Assert.Equal(typeof(UITabControlForm), OpenAndCancel(page));
+                Assert.Null(OpenAndCancel(unknown));
+            }
+        }
+
+        [Fact]
+        public void UICheckBoxForm_ConfirmedSaveWritesTextAndCheckState()
+        {
+            using (UICheckBox box = new UICheckBox { Text = "old" })
+            using (OnDialog<UICheckBoxForm>(f =>
+            {
+                Find(f, "UICheckBoxText").Text = "new";
+                ((RadioButton)Find(f, "UICheckBoxCheck2")).Checked = true;
+                f.OKButton.PerformClick();
+            }))
+            {
+                Assert.True(Command.ShowUIPropertyForm(box));
+                Assert.Equal("new", box.Text);
+                Assert.Equal(CheckState.Indeterminate, box.CheckState);
+            }
+        }
+
+        [Fact]
+        public void ShowAnchorForm_ReturnsTheNewAnchorOnlyWhenChanged()
+        {
+            object result = null;
+            using (OnDialog<AnchorForm>(f => { ((CheckBox)Find(f, "AnchorRight")).Checked = true; f.Close(); }))
+            {
+                Assert.True(Command.ShowAnchorForm(AnchorStyles.Top | AnchorStyles.Left, ref result));
+            }
+            Assert.Equal(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right, result);
+
+            result = null;
+            using (OnDialog<AnchorForm>(f => f.Close()))
+            {
+                Assert.False(Command.ShowAnchorForm(AnchorStyles.Bottom, ref result));
+            }
+            Assert.Null(result);
+        }
+
+        [Fact]
+        public void ColorSetBox_HexTextAndColourRules()
+        {
+            using (PropertyLibraryControls.ColorSetBox box = new PropertyLibraryControls.ColorSetBox())
+            {
+                box.BackColor = Color.FromArgb(255, 0, 16);
+                Assert.Equal("ff0010", box.Text);
+                box.Text = "00F5FF";
+                Assert.Equal(Color.FromArgb(0, 245, 255), box.BackColor);
+                box.BackColor = Color.Transparent;
+                Assert.Equal("", box.Text);
+                Assert.Equal(Color.Transparent, box.BackColor);
+                box.Text = "12345";
+                Assert.Equal(Color.White.ToArgb(), box.BackColor.ToArgb());
+                box.Text = "zz0000";
+                Assert.Equal(Color.White.ToArgb(), box.BackColor.ToArgb());
+                box.Tag = "NoToTransparent";
+                box.Text = "";
+                Assert.Equal(Color.White, box.BackColor);
+            }
+        }
+    }
+}
