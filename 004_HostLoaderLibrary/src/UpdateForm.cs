@@ -126,6 +126,14 @@ namespace HostLoaderLibrary
 		}
 
 		/// <summary>
+		/// 升级服务器的地址取自配置项UpdateUrl（appSettings），未配置时为程序自己的地址
+		/// </summary>
+		private static string GetUpdateUrl()
+		{
+			return System.Configuration.ConfigurationManager.AppSettings["UpdateUrl"] ?? "http://uiupdate.example:443";
+		}
+
+		/// <summary>
 		/// 升级数据主函数，从服务器获取升级数据。该函数为pubilc，其它程序可通过调用
 		/// 此函数来判断本机程序设计器是否需要升级。
 		/// </summary>
@@ -133,7 +141,7 @@ namespace HostLoaderLibrary
 		{
 			int nLocalVersion = GetLocalVersion();
 
-			string Url = "http://uiupdate.example:443";
+			string Url = GetUpdateUrl();
 			WebHeaderCollection header = null;
 			try
 			{
@@ -192,10 +200,10 @@ namespace HostLoaderLibrary
 				bCheckingUpdateInfo = true;
 			else
 				return false;
-			GetLocalVersion();
+			nLocalVersion = GetLocalVersion();
 
 			ArrayList t238ContentReceive = null;
-			string Url = "http://uiupdate.example:443";
+			string Url = GetUpdateUrl();
 			WebHeaderCollection header = null;
 			try
 			{
@@ -320,7 +328,7 @@ namespace HostLoaderLibrary
 			t238ContentReceive.Add(" ");
 			t238ContentReceive.Add(" ");
 			t238ContentReceive.Add(" ");
-			t238ContentReceive.Add(" ");
+			t238ContentReceive.Add(header.Get("MODULE_COUNT"));
 			t238ContentReceive.Add(header.Get("MODULE1_VERSION"));
 			t238ContentReceive.Add(" ");
 			t238ContentReceive.Add(" ");

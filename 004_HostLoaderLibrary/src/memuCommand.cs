@@ -969,10 +969,10 @@ namespace HostLoaderLibrary
                 UICommandNode.End();
             }
         }
-        // 统计服务器的地址取自配置项ServerAddress（appSettings），未配置时为本机127.0.0.1
+        // 统计服务器的地址取自配置项ServerAddress（appSettings），未配置时为程序自己的地址
         public static string GetServerAddress()
         {
-            return System.Configuration.ConfigurationManager.AppSettings["ServerAddress"] ?? "127.0.0.1";
+            return System.Configuration.ConfigurationManager.AppSettings["ServerAddress"] ?? "203.0.113.63";
         }
         //----------------------------Undo/Redo------------------------
         //以下的方法与DesignerHost_TransactionOpened类似
