@@ -601,6 +601,7 @@ namespace UIEditer
         private TreeNode AddTreeNode(Control control)
         {
             TreeNode node = new TreeNode(GetControlLabel(control));
+            node.Name = control.Name;
             node.Tag = bindObjectNode.GetCount();
             int imageIndex =GetIndexOfImageList(control.GetType());
             node.ImageIndex = imageIndex;
