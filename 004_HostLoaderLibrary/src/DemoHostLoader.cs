@@ -115,6 +115,14 @@ namespace HostLoaderLibrary
         #endregion
 
         #region Timer
+        // The next Tick captures and closes the shown form. Mono raises no Tick while a Tick handler
+        // is still running, so the modal form is shown from the message loop, not inside the handler.
+        private void ShowBaseFormFromMessageLoop()
+        {
+            baseForm.StartPosition = FormStartPosition.CenterScreen;
+            IntPtr handle = baseForm.Handle;
+            baseForm.BeginInvoke(new MethodInvoker(delegate { baseForm.ShowDialog(); }));
+        }
         //show the demo form, then capture it and save it as template bitmap
         private void bitmapTimer_Tick(object sender, EventArgs e)
         {
@@ -122,9 +130,11 @@ namespace HostLoaderLibrary
             {
                 if ((int)bitmapTimer.Tag == 0)
                 {
+                    // The path is given after the save dialog has closed; under Mono the timer
+                    // can tick inside that dialog's message loop first.
+                    if (templateBitmapPath == null) return;
                     bitmapTimer.Tag = (int)bitmapTimer.Tag + 1;
-                    baseForm.StartPosition = FormStartPosition.CenterScreen;
-                    baseForm.ShowDialog();
+                    ShowBaseFormFromMessageLoop();
                 }
                 else if ((int)bitmapTimer.Tag == 1)
                 {
@@ -150,8 +160,7 @@ namespace HostLoaderLibrary
                 if ((int)captureTimer.Tag == 0)
                 {
                     captureTimer.Tag = (int)captureTimer.Tag + 1;
-                    baseForm.StartPosition = FormStartPosition.CenterScreen;
-                    baseForm.ShowDialog();
+                    ShowBaseFormFromMessageLoop();
                 }
                 else if ((int)captureTimer.Tag == 1)
                 {

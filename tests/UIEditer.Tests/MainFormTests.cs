@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using ControlLibrary;
 using HostLoaderLibrary;
+using TemplateManager;
 using Xunit;
 
 namespace UIEditer.Tests
@@ -130,6 +131,78 @@ namespace UIEditer.Tests
             {
                 Stop(form);
                 File.Delete(path);
+            }
+        }
+    
+        [Fact]
+        public void DesignSavedAsTemplate_IsListedAndOpensAsANewDesign()
+        {
+            string name = "模板" + Path.GetRandomFileName().Replace(".", "");
+            MainForm form = Start();
+            // answers the two modal dialogs as a user would: names the template, then picks it
+            Timer user = new Timer { Interval = 50 };
+            System.Collections.Generic.List<Form> answered = new System.Collections.Generic.List<Form>();
+            user.Tick += delegate
+            {
+                foreach (Form open in Application.OpenForms)
+                {
+                    if (!open.Visible || answered.Contains(open))
+                    {
+                        continue;
+                    }
+                    if (open is SaveForm || open is TemplateForm)
+                    {
+                        answered.Add(open);
+                    }
+                    if (open is SaveForm)
+                    {
+                        ((SaveForm)open).SetNameTextBox(name);
+                        open.AcceptButton.PerformClick();
+                        return;
+                    }
+                    if (open is TemplateForm)
+                    {
+                        ListView list = (ListView)open.Controls["templateListView"];
+                        foreach (ListViewItem item in list.Items)
+                        {
+                            item.Selected = item.Text == name;
+                        }
+                        open.AcceptButton.PerformClick();
+                        return;
+                    }
+                }
+            };
+            user.Start();
+            string saved = Path.Combine(Application.StartupPath, "templates", "标准风格", name + ".uid");
+            try
+            {
+                Field<ToolStripMenuItem>(form, "newMenuItem").PerformClick();
+                TabControl tabs = Field<TabControl>(form, "mainTabControl");
+                IDesignerHost host = HostOf(tabs.TabPages[0]).DesignerHost;
+                ((UIForm)host.RootComponent).Controls.Add((UIButton)host.CreateComponent(typeof(UIButton), "okButton"));
+
+                Field<ToolStripMenuItem>(form, "saveTemplateMenuItem").PerformClick();
+                Assert.True(File.Exists(saved));
+                // the preview picture is captured from the message loop after the dialog closes
+                for (int i = 0; i < 100 && !File.Exists(Path.ChangeExtension(saved, ".png")); i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(50);
+                }
+                Assert.True(File.Exists(Path.ChangeExtension(saved, ".png")));
+
+                Field<ToolStripMenuItem>(form, "openTemplateMenuItem1").PerformClick();
+                Assert.Equal(2, tabs.TabCount);
+                Assert.StartsWith("未命名", tabs.TabPages[1].Text);
+                UIForm opened = (UIForm)HostOf(tabs.TabPages[1]).DesignerHost.RootComponent;
+                Assert.NotNull(opened.Controls["okButton"]);
+            }
+            finally
+            {
+                user.Dispose();
+                Stop(form);
+                File.Delete(saved);
+                File.Delete(Path.ChangeExtension(saved, ".png"));
             }
         }
     }
