@@ -8,6 +8,9 @@ namespace ControlLibrary
     /// 设计器中的主菜单
     /// </summary>
     [ToolboxBitmap(typeof(UIMenuStrip), "Resources.blank.png")]
+    // Mono has no ToolStripDesigner and may give a strip its root designer, whose Dispose throws
+    // when the design is closed; the root designer named here is the one Mono uses otherwise.
+    [Designer(typeof(System.Windows.Forms.Design.ScrollableControlDesigner), typeof(System.ComponentModel.Design.IRootDesigner))]
     public class UIMenuStrip : MenuStrip
     {
         #region 设计器公共属性

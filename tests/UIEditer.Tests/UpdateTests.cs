@@ -87,9 +87,24 @@ namespace UIEditer.Tests
             }
             finally
             {
+                WaitForInstallerToExit();
                 File.Delete(Path.Combine(tmp, "uidUpdate_tmp.exe"));
                 if (Directory.Exists(tmp) && Directory.GetFileSystemEntries(tmp).Length == 0)
                     Directory.Delete(tmp);
+            }
+        }
+
+        /// <summary>The installer UpdateForm started reads its file as it starts: it must be gone before the file is touched.</summary>
+        private static void WaitForInstallerToExit()
+        {
+            DateTime end = DateTime.Now.AddSeconds(20);
+            while (DateTime.Now < end && Array.Exists(Directory.GetDirectories("/proc"), delegate (string p)
+            {
+                try { return File.ReadAllText(Path.Combine(p, "cmdline")).Contains("uidUpdate_tmp.exe"); }
+                catch { return false; }
+            }))
+            {
+                System.Threading.Thread.Sleep(100);
             }
         }
 
