@@ -1,4 +1,3 @@
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
@@ -9,96 +8,18 @@ namespace ControlLibrary
     /// 图形：矩形，Radian 为圆角半径
     /// </summary>
     [ToolboxBitmap(typeof(RectangleControl), "Resources.blank.png")]
-    public class RectangleControl : Control, IShape
+    public class RectangleControl : ShapeControl
     {
-        #region 设计器公共属性
-
-        private UIToolTipsData m_ToolTipsData;
-
-        /// <summary>控件类型的显示文字 (属性窗口标题、对象层次)</summary>
-        public string DisplayText { get; set; } = "矩形";
-
-        /// <summary>控件的显示名称</summary>
-        public string DisplayName { get; set; }
-
-        /// <summary>运行时显示的工具提示</summary>
-        public UIToolTipsData ToolTipsData
-        {
-            get { return m_ToolTipsData; }
-            set { m_ToolTipsData = value; UIToolTips.SetToolTip(this, value); }
-        }
-
-        /// <summary>缩放标记：0 尚未缩放，1 已保存缩放前的字体和大小</summary>
-        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public int ScaleFlag { get; set; }
-
-        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public Font BeforeScaleFont { get; set; }
-
-        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public Size BeforeScaleSize { get; set; }
-
-        #endregion
         private int m_Radian = 0;
 
         public RectangleControl()
+            : base("矩形")
         {
-            SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer | ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint, true);
-            BackColor = Color.Transparent;
         }
 
         protected override Size DefaultSize
         {
             get { return new Size(100, 60); }
-        }
-
-        private Color m_ShapeFillColor = Color.White;
-        private Color m_ShapeBorderColor = Color.Black;
-        private int m_LineWidth = 1;
-        private double m_ShapeAlpha = 1;
-        private DashStyle m_BorderStyle = DashStyle.Solid;
-
-        #region IShape 成员
-
-        public Color ShapeFillColor
-        {
-            get { return m_ShapeFillColor; }
-            set { m_ShapeFillColor = value; Invalidate(); }
-        }
-
-        public Color ShapeBorderColor
-        {
-            get { return m_ShapeBorderColor; }
-            set { m_ShapeBorderColor = value; Invalidate(); }
-        }
-
-        /// <summary>线宽 (像素)</summary>
-        public int LineWidth
-        {
-            get { return m_LineWidth; }
-            set { m_LineWidth = value; Invalidate(); }
-        }
-
-        /// <summary>不透明度 0..1</summary>
-        public double ShapeAlpha
-        {
-            get { return m_ShapeAlpha; }
-            set { m_ShapeAlpha = value; Invalidate(); }
-        }
-
-        public DashStyle BorderStyle
-        {
-            get { return m_BorderStyle; }
-            set { m_BorderStyle = value; Invalidate(); }
-        }
-
-        #endregion
-
-        /// <summary>按 ShapeAlpha 取得带透明度的颜色</summary>
-        private Color AlphaColor(Color color)
-        {
-            int alpha = (int)(System.Math.Max(0, System.Math.Min(1, m_ShapeAlpha)) * color.A);
-            return Color.FromArgb(alpha, color);
         }
 
         /// <summary>圆角半径 (像素)，0 为直角</summary>
@@ -111,8 +32,8 @@ namespace ControlLibrary
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            int inset = m_LineWidth / 2;
-            Rectangle rect = new Rectangle(inset, inset, Width - m_LineWidth - 1, Height - m_LineWidth - 1);
+            int inset = LineWidth / 2;
+            Rectangle rect = new Rectangle(inset, inset, Width - LineWidth - 1, Height - LineWidth - 1);
             if (rect.Width <= 0 || rect.Height <= 0)
             {
                 return;
@@ -133,15 +54,15 @@ namespace ControlLibrary
                     path.AddRectangle(rect);
                 }
                 e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
-                using (SolidBrush brush = new SolidBrush(AlphaColor(m_ShapeFillColor)))
+                using (SolidBrush brush = new SolidBrush(AlphaColor(ShapeFillColor)))
                 {
                     e.Graphics.FillPath(brush, path);
                 }
-                if (m_LineWidth > 0)
+                if (LineWidth > 0)
                 {
-                    using (Pen pen = new Pen(AlphaColor(m_ShapeBorderColor), m_LineWidth))
+                    using (Pen pen = new Pen(AlphaColor(ShapeBorderColor), LineWidth))
                     {
-                        pen.DashStyle = m_BorderStyle;
+                        pen.DashStyle = BorderStyle;
                         e.Graphics.DrawPath(pen, path);
                     }
                 }
