@@ -20,6 +20,8 @@ namespace HostLoaderLibrary
             menuCommandService = new MenuCommandService(this);
             this.ServiceContainer.AddService(typeof(IMenuCommandService), menuCommandService);
             new LayoutMenuCommands(this).AddTo(menuCommandService);
+            // 网格由 UIForm 按 IsDrawGrid 画出；Mono 的窗体设计器按设计器选项 DrawGrid 另画一层网格，这里关掉它
+            this.ServiceContainer.AddService(typeof(IDesignerOptionService), new DesignerOptions());
 
             IComponentChangeService componentChangeService = (IComponentChangeService)this.GetService(typeof(IComponentChangeService));
             componentChangeService.ComponentAdded += new ComponentEventHandler(componentChangeService_ComponentAdded);
@@ -53,6 +55,12 @@ namespace HostLoaderLibrary
         private void componentChangeService_ComponentRename(object sender, ComponentRenameEventArgs e)
         {
             SetName(e.Component, e.NewName);
+        }
+
+        private class DesignerOptions : IDesignerOptionService
+        {
+            public object GetOptionValue(string pageName, string valueName) { return valueName == "DrawGrid" ? (object)false : null; }
+            public void SetOptionValue(string pageName, string valueName, object value) { }
         }
 
         private static void SetName(object component, string name)

@@ -10,6 +10,8 @@ namespace ControlLibrary
     [ToolboxBitmap(typeof(UIContextMenuStrip), "Resources.blank.png")]
     // Mono has no ToolStripDesigner and may give a strip its root designer, whose Dispose throws
     // when the design is closed; the root designer named here is the one Mono uses otherwise.
+    // On the design it is a component, not a control: Mono's ScrollableControlDesigner would give it a parent.
+    [Designer(typeof(System.ComponentModel.Design.ComponentDesigner))]
     [Designer(typeof(System.Windows.Forms.Design.ScrollableControlDesigner), typeof(System.ComponentModel.Design.IRootDesigner))]
     public class UIContextMenuStrip : ContextMenuStrip
     {

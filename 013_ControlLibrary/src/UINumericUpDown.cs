@@ -8,6 +8,8 @@ namespace ControlLibrary
     /// 设计器中的数字框
     /// </summary>
     [ToolboxBitmap(typeof(UINumericUpDown), "Resources.blank.png")]
+    // Mono has no UpDownBaseDesigner; its ScrollableControlDesigner would take the controls placed while the box is selected.
+    [Designer(typeof(System.Windows.Forms.Design.ControlDesigner))]
     public class UINumericUpDown : NumericUpDown
     {
         #region 设计器公共属性

@@ -10,6 +10,8 @@ namespace ControlLibrary
     [ToolboxBitmap(typeof(UIStatusStrip), "Resources.blank.png")]
     // Mono has no ToolStripDesigner and may give a strip its root designer, whose Dispose throws
     // when the design is closed; the root designer named here is the one Mono uses otherwise.
+    // As a control it gets a plain designer: Mono's ScrollableControlDesigner takes the controls placed while it is selected.
+    [Designer(typeof(System.Windows.Forms.Design.ControlDesigner))]
     [Designer(typeof(System.Windows.Forms.Design.ScrollableControlDesigner), typeof(System.ComponentModel.Design.IRootDesigner))]
     public class UIStatusStrip : StatusStrip
     {

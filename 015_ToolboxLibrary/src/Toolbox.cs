@@ -173,6 +173,13 @@ namespace ToolboxLibrary
         /// <summary>设计器用过选中的控件后回到"指针"</summary>
         public void SelectedToolboxItemUsed()
         {
+            // Mono 的 ParentControlDesigner.CreateToolCore 挂起新控件父控件的布局两次而不恢复，停靠因此无效：这里恢复
+            Control placed = ((ISelectionService)designerHost.GetService(typeof(ISelectionService))).PrimarySelection as Control;
+            if (placed != null && placed.Parent != null)
+            {
+                placed.Parent.ResumeLayout(false);
+                placed.Parent.ResumeLayout();
+            }
             SetSelectedToolboxItem(null);
         }
 

@@ -130,12 +130,12 @@ namespace HostLoaderLibrary
             {
                 int total = 0;
                 foreach (Control control in controls) total += extent(control);
-                int space = (start(controls[last]) + extent(controls[last]) - start(controls[0]) - total) / last;
+                int space = start(controls[last]) + extent(controls[last]) - start(controls[0]) - total;
                 int position = start(controls[0]);
-                foreach (Control control in controls)
+                for (int i = 0; i <= last; i++)
                 {
-                    moveTo(control, position);
-                    position += extent(control) + space;
+                    moveTo(controls[i], position + space * i / last);
+                    position += extent(controls[i]);
                 }
             }
             else if (id == StandardCommands.HorizSpaceConcatenate || id == StandardCommands.VertSpaceConcatenate)

@@ -104,6 +104,44 @@ namespace UIEditer.Tests
         }
 
         [Fact]
+        public void NewHost_FormDesignerLeavesTheGridToUIForm()
+        {
+            // 视图 > 显示网格 switches UIForm.IsDrawGrid; the form designer must draw no grid of its own
+            using (HostSurfaceManager manager = new HostSurfaceManager())
+            using (HostControl host = manager.GetNewHost(typeof(UIForm), LoaderType.WindowsForm, "标准"))
+            {
+                object form = host.DesignerHost.RootComponent;
+                Assert.False((bool)TypeDescriptor.GetProperties(form)["DrawGrid"].GetValue(form));
+                LoaderOf(host).Dispose();
+            }
+        }
+
+        [Fact]
+        public void SavedDesign_OpensAgainWithItsContextMenuHidden()
+        {
+            using (HostSurfaceManager manager = new HostSurfaceManager())
+            {
+                string path = SaveDesignWithButton(manager, (loader, button) =>
+                {
+                    memuCommand.CanRecordCommand = false;
+                    ((IDesignerHost)button.Site.GetService(typeof(IDesignerHost))).CreateComponent(typeof(UIContextMenuStrip), "menu1");
+                });
+                try
+                {
+                    using (HostControl host = manager.GetNewHost(path))
+                    {
+                        Assert.False(((Control)host.DesignerHost.Container.Components["menu1"]).Visible);
+                        LoaderOf(host).Dispose();
+                    }
+                }
+                finally
+                {
+                    File.Delete(path);
+                }
+            }
+        }
+
+        [Fact]
         public void Preview_BuildsTheFormTheLoaderWrote()
         {
             using (HostSurfaceManager manager = new HostSurfaceManager())

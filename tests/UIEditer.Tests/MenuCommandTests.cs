@@ -105,5 +105,21 @@ namespace UIEditer.Tests
                 Assert.True(memuCommand.CanUndo());
             });
         }
+
+        [Fact]
+        public void HorizSpaceMakeEqual_EvensTheGapsAndKeepsTheLastButtonInPlace()
+        {
+            OnNewDocument((host, form) =>
+            {
+                UIButton first = AddButton(host, "UIButton1", 10, 40);
+                UIButton second = AddButton(host, "UIButton2", 100, 40);
+                UIButton third = AddButton(host, "UIButton3", 311, 40);
+                memuCommand.SelectHostControlObjs(new object[] { first, second, third });
+                memuCommand.Align_HorizSpaceMakeEqual();
+
+                Assert.Equal(311, third.Left);
+                Assert.InRange((third.Left - second.Right) - (second.Left - first.Right), 0, 1);
+            });
+        }
     }
 }

@@ -1,3 +1,5 @@
+using System;
+using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.Drawing.Design;
 using System.Windows.Forms;
@@ -31,6 +33,65 @@ namespace UIEditer.Tests
                     Assert.Null(((IToolboxService)toolbox).GetSelectedToolboxItem());
                 }
             }
+        }
+
+        /// <summary>A UIForm design with the toolbox as its IToolboxService, as MainForm sets it up.</summary>
+        private static void OnDesign(Action<Toolbox, IDesignerHost, UIForm> test)
+        {
+            using (Toolbox toolbox = new Toolbox())
+            {
+                ServiceContainer services = new ServiceContainer();
+                services.AddService(typeof(IToolboxService), toolbox);
+                using (DesignSurface surface = new DesignSurface(services))
+                {
+                    surface.BeginLoad(typeof(UIForm));
+                    IDesignerHost host = (IDesignerHost)surface.GetService(typeof(IDesignerHost));
+                    toolbox.DesignerHost = host;
+                    test(toolbox, host, (UIForm)host.RootComponent);
+                }
+            }
+        }
+
+        /// <summary>As a double-click on the type's toolbox item: the root designer picks it; returns what is then selected.</summary>
+        private static Control Pick(Toolbox toolbox, IDesignerHost host, Type type)
+        {
+            int index = Array.IndexOf(ToolboxXmlManager.standardControlsTypes, type) + 1;
+            ((IToolboxUser)host.GetDesigner(host.RootComponent)).ToolPicked((ToolboxItem)toolbox.ToolsListBox.Items[index]);
+            return (Control)((ISelectionService)host.GetService(typeof(ISelectionService))).PrimarySelection;
+        }
+
+        [Fact]
+        public void PickedContextMenuStrip_JoinsTheDesignWithoutAParent()
+        {
+            OnDesign((toolbox, host, form) =>
+            {
+                Control menu = Pick(toolbox, host, typeof(UIContextMenuStrip));
+                Assert.Same(host.Container, menu.Site.Container);
+                Assert.Null(menu.Parent);
+            });
+        }
+
+        [Fact]
+        public void PickedWhileAStripOrNumericBoxIsSelected_TheControlGoesOnTheForm()
+        {
+            OnDesign((toolbox, host, form) =>
+            {
+                Pick(toolbox, host, typeof(UIToolStrip));
+                Assert.Same(form, Pick(toolbox, host, typeof(UIButton)).Parent);
+                Pick(toolbox, host, typeof(UINumericUpDown));
+                Assert.Same(form, Pick(toolbox, host, typeof(UIButton)).Parent);
+            });
+        }
+
+        [Fact]
+        public void PickedControl_DocksAtOnce()
+        {
+            OnDesign((toolbox, host, form) =>
+            {
+                Control button = Pick(toolbox, host, typeof(UIButton));
+                TypeDescriptor.GetProperties(button)["Dock"].SetValue(button, DockStyle.Fill);
+                Assert.Equal(form.ClientRectangle, button.Bounds);
+            });
         }
 
         [Fact]
