@@ -348,6 +348,8 @@ namespace UIEditer
             TreeNode sourceNode = (TreeNode)e.Data.GetData(typeof(TreeNode));
             if (targetNode == null || sourceNode == null)
                 return;
+            // Mono's drag hands over a serialized copy of the node; its Tag finds the tree's own node
+            sourceNode = bindObjectNode.GetTreeNode((int)sourceNode.Tag);
 
             if (!sourceNode.Equals(targetNode)&&!ContainsNode(sourceNode,targetNode))
             {
@@ -361,7 +363,9 @@ namespace UIEditer
                         // After reparenting, the control is brought to front, and the node is
                         // inserted at index 0, so the tree keeps listing front-most children
                         // first, as Controls does.
-                        childControl.Parent = parentControl;
+                        // Moved as the selection through its property, so the change is recorded for undo.
+                        memuCommand.SelectHostControlObj(childControl);
+                        memuCommand.SetUIValue(childControl, "Parent", parentControl);
                         childControl.BringToFront();
                         // The selected object's Name is read and written back unchanged, so the
                         // property grid goes through a set of Name after the move.

@@ -200,6 +200,64 @@ namespace UIEditer.Tests
             });
         }
 
+        [Fact]
+        public void ObjectLayers_NodeDroppedOnAPanelMovesItsControlThere_AndUndoMovesItBack()
+        {
+            using (HostSurfaceManager manager = new HostSurfaceManager())
+            using (HostControl host = manager.GetNewHost(typeof(UIForm), LoaderType.WindowsForm, "标准"))
+            using (Form window = new Form())
+            {
+                // a document page as MainForm sets it up, and the panel beside it
+                TabControl tabs = new TabControl();
+                tabs.TabPages.Add(new TabPage("未命名1") { Tag = new TabControlPagesTag() });
+                tabs.TabPages[0].Controls.Add(host);
+                memuCommand.FormTabControl = tabs;
+                memuCommand.FormPropertyGrid = new PropertyGrid();
+                memuCommand.assistMenuCommandButton = new Button();
+                ObjectLayers layers = new ObjectLayers { Dock = DockStyle.Fill, MainPropertyGrid = memuCommand.FormPropertyGrid };
+                window.Controls.Add(layers);
+                window.Show();
+                BasicHostLoader loader = (BasicHostLoader)host.HostSurface.Loader;
+                try
+                {
+                    memuCommand.ReflashIms();
+                    memuCommand.CanRecordCommand = false;
+                    Control form = (Control)host.DesignerHost.RootComponent;
+                    Control box = (Control)host.DesignerHost.CreateComponent(typeof(UICheckBox), "chkRemember");
+                    Control panel = (Control)host.DesignerHost.CreateComponent(typeof(UIPanel), "pnlBox");
+                    form.Controls.AddRange(new Control[] { box, panel });
+                    memuCommand.CanRecordCommand = true;
+                    layers.SetHostLoader(loader);
+                    layers.Flush();
+                    TreeView tree = layers.MainTreeView;
+                    // Mono's drag hands the target a copy of the dragged node, made through its serialization
+                    MemoryStream stream = new MemoryStream();
+                    new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(stream, tree.Nodes.Find("chkRemember", true)[0]);
+                    stream.Position = 0;
+                    object dragged = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Deserialize(stream);
+                    Point at = tree.PointToScreen(tree.Nodes.Find("pnlBox", true)[0].Bounds.Location + new Size(2, 2));
+                    typeof(Control).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tree,
+                        new object[] { new DragEventArgs(new DataObject(dragged), 0, at.X, at.Y, DragDropEffects.Move, DragDropEffects.Move) });
+
+                    Assert.Same(panel, box.Parent);
+                    Assert.Equal("pnlBox", Assert.Single(tree.Nodes.Find("chkRemember", true)).Parent.Name);
+                    for (int i = 0; i < 20 && !memuCommand.CanUndo(); i++)
+                    {
+                        System.Threading.Thread.Sleep(20);
+                        Application.DoEvents();
+                    }
+                    memuCommand.Undo();
+                    Assert.Same(form, box.Parent);
+                }
+                finally
+                {
+                    memuCommand.ClearAll();
+                    memuCommand.CanRecordCommand = true;
+                    loader.Dispose();
+                }
+            }
+        }
+
         static string NewTempFolder()
         {
             string folder = Path.Combine(Path.GetTempPath(), "panels_" + Guid.NewGuid().ToString("N"));
