@@ -32,8 +32,8 @@ namespace UIEditer
         }
         private void IDESettingForm_Shown(object sender, EventArgs e)
         {
-            // The settings file opens here and closes only in FormClosed, so every Config call in
-            // this form happens between the two.
+            // The settings file opens here and closes in FormClosed. OK opens it again for its
+            // writes: under Mono the button's DialogResult closes the form before Click runs.
             Config.OpenXML();
             bool isLatestLoadSolution = Config.GetBoolProperty("SolutionLoad",false);
             bool isAutoUpdate = Config.GetBoolProperty("AutoUpdate", true);            
@@ -87,6 +87,7 @@ namespace UIEditer
         }
         private void okButton_Click(object sender, EventArgs e)
         {
+            Config.OpenXML();
             BasicDemoHostLoader.bPreviewShowDialogMode = this.showDialogRadioButton.Checked;
             Config.SetProperty("PreviewShowDialogMode", this.showDialogRadioButton.Checked.ToString());
             Config.SetProperty("AutoUpdate", this.autoUpdateCheckBox.Checked.ToString());
@@ -97,6 +98,7 @@ namespace UIEditer
             // button's handler runs after it. For example, going from BMP to PNG gives 1 and then
             // 2, so the value saved is the checked format.
             Config.SetProperty("ImageExportFileStyle", this.nImageExportFileSytle.ToString());               
+            Config.CloseXML();
         }
         private void IDESettingForm_FormClosed(object sender, FormClosedEventArgs e)
         {

@@ -960,7 +960,7 @@ namespace UIEditer
                     isNeedSaveWhenClosing = true;//升级没成功，需要保存
                 }
 
-                if (updateForm.closeType == "ProgressIsCancled")
+                if (updateForm.closeType != "ExcuteUpdateForm")
                 {
                     this.Visible = true;
                 }
@@ -978,7 +978,7 @@ namespace UIEditer
                 }
 
 
-                if (updateForm.closeType == "ProgressIsCancled")
+                if (updateForm.closeType != "ExcuteUpdateForm")
                 {
                     this.Visible = true;
                 }

@@ -59,6 +59,68 @@ namespace UIEditer.Tests
             return (HostControl)page.Controls[0];
         }
 
+        /// <summary>Opens 项目 > 环境设置 and runs <paramref name="answer"/> on the dialog once it is shown.</summary>
+        private static void AnswerSettings(MainForm form, System.Action<Form> answer)
+        {
+            Timer user = new Timer { Interval = 50 };
+            user.Tick += delegate
+            {
+                foreach (Form open in Application.OpenForms)
+                {
+                    if (open is IDESettingForm && open.Visible)
+                    {
+                        user.Dispose();
+                        answer(open);
+                        return;
+                    }
+                }
+            };
+            user.Start();
+            Field<ToolStripMenuItem>(form, "settingToolStripMenuItem").PerformClick();
+        }
+
+        private static ButtonBase Item(Form dialog, string name)
+        {
+            return (ButtonBase)dialog.Controls.Find(name, true)[0];
+        }
+
+        [Fact]
+        public void SettingDialog_OkWritesTheChoicesShownOnReopening_CancelKeepsThem()
+        {
+            MainForm form = Start();
+            string config = Path.Combine(Application.StartupPath, "resource", "Config.dat");
+            try
+            {
+                AnswerSettings(form, dialog =>
+                {
+                    ((RadioButton)Item(dialog, "latestRadioButton")).Checked = true;
+                    ((RadioButton)Item(dialog, "pngRadioButton")).Checked = true;
+                    ((RadioButton)Item(dialog, "showRadioButton")).Checked = true;
+                    ((CheckBox)Item(dialog, "canMoveCheckBox")).Checked = true;
+                    ((Button)Item(dialog, "okButton")).PerformClick();
+                });
+                string saved = File.ReadAllText(config);
+                bool shownAgain = false;
+                AnswerSettings(form, dialog =>
+                {
+                    shownAgain = ((RadioButton)Item(dialog, "latestRadioButton")).Checked && ((RadioButton)Item(dialog, "pngRadioButton")).Checked;
+                    ((RadioButton)Item(dialog, "nullRadioButton")).Checked = true;
+                    ((Button)Item(dialog, "cancelButton")).PerformClick();
+                });
+
+                Assert.Contains("<Property name=\"SolutionLoad\" value=\"True\" />", saved);
+                Assert.Contains("<Property name=\"ImageExportFileStyle\" value=\"2\" />", saved);
+                Assert.Contains("<Property name=\"PreviewShowDialogMode\" value=\"False\" />", saved);
+                Assert.Contains("<Property name=\"DesignFormCanMoved\" value=\"True\" />", saved);
+                Assert.True(shownAgain);
+                Assert.Equal(saved, File.ReadAllText(config));
+            }
+            finally
+            {
+                Stop(form);
+            }
+        }
+
         [Fact]
         public void NewMenuItem_OpensADesignTabWithAUIForm()
         {

@@ -13,6 +13,7 @@ namespace UIEditer.Tests
     /// The update check and download (UpdateForm) against the stand-in update server (stubs/update), started on
     /// the port of the tests' UpdateUrl setting and answering from a temp folder holding the installer V&lt;version&gt;.exe.
     /// </summary>
+    [Collection("memuCommand")]
     public class UpdateTests : IDisposable
     {
         private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance;
@@ -63,13 +64,11 @@ namespace UIEditer.Tests
         /// MD5 check (on a match it saves through the assist button and starts the installer).
         /// The installer is the stand-in's own exe: started with the program's path, which is no folder, it exits at once.
         /// </summary>
-        private UpdateForm RunUpdate(bool changeFileAfterQuery, Button assist)
+        private UpdateForm RunUpdate(bool changeFileAfterQuery, UpdateForm form)
         {
             string installer = Path.Combine(folder, "V" + (LocalVersion() + 1) + ".exe");
             File.Copy(typeof(UpdateServer.Server).Assembly.Location, installer);
             string tmp = Path.Combine(Application.StartupPath, "tmp");
-            UpdateForm form = new UpdateForm();
-            form.assistUpdateFormButton = assist;
             try
             {
                 TimerState = 1;
@@ -115,19 +114,58 @@ namespace UIEditer.Tests
             using (Button assist = new Button())
             {
                 assist.Click += delegate { saves++; };
-                using (UpdateForm form = RunUpdate(false, assist))
+                using (UpdateForm form = RunUpdate(false, new UpdateForm { assistUpdateFormButton = assist }))
                 {
                     Assert.Equal(1, saves);
                     Assert.Equal("ExcuteUpdateForm", form.closeType);
                 }
                 File.Delete(Directory.GetFiles(folder, "V*.exe")[0]);
-                using (UpdateForm form = RunUpdate(true, assist))
+                using (UpdateForm form = RunUpdate(true, new UpdateForm { assistUpdateFormButton = assist }))
                 {
                     Assert.Equal(1, saves);
                     Assert.Equal("", form.closeType);
                     Tick(form);                     // the timer, still running, shows the refusal
                     Assert.Equal("下载的文件不全，请重新下载或上官网寻求帮助。", form.Controls["progressLabel"].Text);
                 }
+            }
+        }
+
+        [Fact]
+        public void RefusedDownloadThenClose_ShowsTheMainWindowAgain()
+        {
+            string config = Path.Combine(Application.StartupPath, "resource", "Config.dat");
+            Directory.CreateDirectory(Path.GetDirectoryName(config));
+            File.WriteAllText(config, "<Config><Property name=\"AutoUpdate\" value=\"False\" /></Config>");
+            MainForm main = new MainForm(new string[0]);
+            main.Show();
+            // as 立即升级 hides the window; the dialog's steps are those of its timer, then 关闭
+            main.Visible = false;
+            Timer user = new Timer { Interval = 10 };
+            user.Tick += delegate
+            {
+                foreach (Form open in Application.OpenForms)
+                {
+                    if (open is UpdateForm)
+                    {
+                        user.Dispose();
+                        ((Timer)typeof(UpdateForm).GetField("timer1", Private).GetValue(open)).Stop();
+                        Tick(RunUpdate(true, (UpdateForm)open));
+                        ((Button)open.Controls["closeButton"]).PerformClick();
+                        return;
+                    }
+                }
+            };
+            user.Start();
+            try
+            {
+                typeof(MainForm).GetMethod("ExcuteUpdate", Private).Invoke(main, new object[] { false });
+                Assert.True(main.Visible);
+            }
+            finally
+            {
+                main.isNeedSaveWhenClosing = false;
+                main.Close();
+                main.Dispose();
             }
         }
     }
