@@ -310,6 +310,8 @@ namespace SkinEditer
                     ButtonSkinPictureBox.Image = m_ButtonSkin;
                     WidthTextBox.Text = m_ButtonWidth.ToString();
                     HeightTextBox.Text = m_ButtonHeight.ToString();
+                    TextLeftTextBox.Text = m_Left.ToString();
+                    TextTopTextBox.Text = m_Top.ToString();
 
                     // IsLoaded is set only after the size boxes are filled. Their TextChanged
                     // handlers therefore skip those assignments and do not mark the skin as

@@ -340,9 +340,8 @@ namespace SkinEditer
                     try
                     {
                         img = ImageHelper.GetImageFromFile(infos[0]);
-                        // The tag keeps only the file name after the last backslash, so
-                        // "D:\img\on.png" becomes "on.png".
-                        img.Tag = new ImageInfo(infos[0].Substring(infos[0].LastIndexOf('\\') + 1));
+                        // The tag keeps only the file name, so "D:\img\on.png" becomes "on.png".
+                        img.Tag = new ImageInfo(System.IO.Path.GetFileName(infos[0]));
                     }
                     catch (Exception)
                     {

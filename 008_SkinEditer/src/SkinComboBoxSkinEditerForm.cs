@@ -431,9 +431,8 @@ namespace SkinEditer
                     try
                     {
                         img = ImageHelper.GetImageFromFile(fileNameArr[0]);
-                        // The tag keeps only the file name after the last backslash, so
-                        // "skins\normal.png" gives "normal.png".
-                        img.Tag = new ControlLibrary.ImageInfo(fileNameArr[0].Substring(fileNameArr[0].LastIndexOf('\\') + 1));
+                        // The tag keeps only the file name, so "skins\normal.png" gives "normal.png".
+                        img.Tag = new ControlLibrary.ImageInfo(System.IO.Path.GetFileName(fileNameArr[0]));
                     }
                     catch (Exception)
                     {

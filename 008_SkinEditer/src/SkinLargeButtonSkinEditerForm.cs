@@ -288,11 +288,9 @@ namespace SkinEditer
                     try
                     {
                         bmp = ImageHelper.GetImageFromFile(strPath[0]);
-                        // The Tag gets only the part after the last backslash, so "C:\img\a.png"
-                        // gives "a.png". With no backslash, LastIndexOf returns -1, +1 gives 0,
-                        // and the whole string is kept. A null image throws here and shows the
-                        // message.
-                        bmp.Tag = new ImageInfo(strPath[0].Substring(strPath[0].LastIndexOf('\\') + 1));
+                        // The Tag gets only the file name, so "C:\img\a.png" gives "a.png". A null
+                        // image throws here and shows the message.
+                        bmp.Tag = new ImageInfo(System.IO.Path.GetFileName(strPath[0]));
                     }
                     catch (Exception)
                     {

@@ -405,7 +405,7 @@ namespace SkinEditer
                     {
                         img = ImageHelper.GetImageFromFile(file[0]);
                         //设置图片的信息
-                        img.Tag = new ImageInfo(file[0].Substring(file[0].LastIndexOf('\\') + 1));
+                        img.Tag = new ImageInfo(System.IO.Path.GetFileName(file[0]));
                     }
                     catch (Exception)
                     {

@@ -109,8 +109,7 @@ namespace SkinEditer
                 }
 
                 image = picture;
-                int startIndex = filePath.LastIndexOf('\\');
-                image.Tag = new ImageInfo(filePath.Substring(startIndex));
+                image.Tag = new ImageInfo(System.IO.Path.GetFileName(filePath));
 
                 return image;
             }

@@ -904,11 +904,11 @@ namespace UISkinEngine
                 UIDesigner.UVN.UVNService uvnService = new UIDesigner.UVN.UVNService();
                 
                 // The path test is case-sensitive here, unlike in SaveAsStyle.
-                if (SkinFilePah.Contains("\\Default.skin")&&SkinFilePah.Contains(uvnService.WorkFolderPathOnline))
+                if (SkinFilePah.Contains(SkinXMLLoader.LocalPath("\\Default.skin"))&&SkinFilePah.Contains(uvnService.WorkFolderPathOnline))
                 {
                     // Removes the file name to get the folder that the work-folder service checks
                     // and commits.
-                    string skinFoleder = SkinFilePah.Replace("\\Default.skin", string.Empty);
+                    string skinFoleder = SkinFilePah.Replace(SkinXMLLoader.LocalPath("\\Default.skin"), string.Empty);
                     bool checkResult = uvnService.CheckFolderCanOperation(skinFoleder);
                     if (checkResult == true)
                     {

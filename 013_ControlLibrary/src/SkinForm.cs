@@ -267,6 +267,7 @@ namespace ControlLibrary
                 return;
             }
             Rectangle client = ClientRectangle;
+            e.Graphics.Clear(BackColor);
             SkinHelper.DrawImage(e.Graphics, SkinHelper.GetImage(m_SkinBackgroundImage, "BackgroundImage", 0), client, SkinCutting);
             SkinHelper.DrawImage(e.Graphics, SkinHelper.GetImage(m_SkinBackgroundImage, "ProjectionImage", -1), client, GetCutting("SkinProjectLayerCutting"));
             SkinHelper.DrawImage(e.Graphics, SkinHelper.GetImage(m_SkinBackgroundImage, "TextureImage", -1), client, GetCutting("SkinTextureLayerCutting"));

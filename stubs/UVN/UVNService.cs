@@ -2,7 +2,7 @@
 // UISkinEngine.dll (012), the only caller. The work folder comes from the appSettings key
 // "UVNWorkFolderPathOnline" of the program's .config, empty by default. With no work folder there is no
 // server to commit to: the engine's save has already written the skin locally, so a commit only checks
-// that the folder and the files added to it are there.
+// that the folder and the files added to it are there, and keeps the committed folder in Committed.
 using System;
 using System.Collections.Generic;
 using System.Configuration;
@@ -13,6 +13,11 @@ namespace UIDesigner.UVN
     public class UVNService
     {
         private readonly List<string> m_AddedPaths = new List<string>();
+
+        /// <summary>
+        /// 已提交的目录（替身服务器的提交记录）
+        /// </summary>
+        public static readonly List<string> Committed = new List<string>();
 
         /// <summary>
         /// 在线工作目录（设置项 UVNWorkFolderPathOnline，默认为空）
@@ -44,6 +49,8 @@ namespace UIDesigner.UVN
         public bool CommitToServer(object owner, string folder, bool showDialog)
         {
             bool committed = CheckFolderCanOperation(folder) && m_AddedPaths.TrueForAll(path => File.Exists(path) || Directory.Exists(path));
+            if (committed)
+                Committed.Add(folder);
             m_AddedPaths.Clear();
             return committed;
         }

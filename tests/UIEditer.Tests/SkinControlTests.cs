@@ -272,6 +272,18 @@ namespace UIEditer.Tests
         }
 
         [Fact]
+        public void Form_UnderAClearBackgroundImage_ShowsItsBackColor()
+        {
+            using (SkinForm form = new SkinForm())
+            {
+                form.ClientSize = new Size(300, 200);
+                form.BackColor = Color.Yellow;
+                form.SkinBackgroundImage = new List<Image> { Solid(Color.Transparent, 40, 40, "BackgroundImage") };
+                Assert.True(Same(Color.Yellow, PixelAt(form, 150, 100)));
+            }
+        }
+
+        [Fact]
         public void ListViewAndLoading_ShowTheirSkin()
         {
             using (SkinListView listView = new SkinListView())

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using ControlLibrary;
 using SkinEditer;
@@ -96,6 +97,18 @@ namespace UIEditer.Tests
         }
 
         [Fact]
+        public void SaveStyle_CommitsTheSkinFolderThroughUVN()
+        {
+            // The tests set no UVNWorkFolderPathOnline: the empty work folder holds every path
+            SkinEngine engine = new SkinEngine();
+            engine.Load(TestPack);
+
+            Assert.True(engine.SaveStyle(StyledButton(engine, "Default")));
+
+            Assert.Contains(m_Folder, UIDesigner.UVN.UVNService.Committed);
+        }
+
+        [Fact]
         public void RemoveStyle_RemovesTheStyleFromTheFile()
         {
             SkinEngine engine = new SkinEngine();
@@ -150,6 +163,42 @@ namespace UIEditer.Tests
             UIButton button = StyledButton(engine, "Default");
             Assert.Equal(14f, button.SkinFont.Size);
             Assert.Equal(new Size(75, 23), button.SkinVariableSize);
+        }
+
+        [Fact]
+        public void ButtonEditor_TextMargins_SaveAndReopen()
+        {
+            using (SkinButtonSkinEditerForm editor = new SkinButtonSkinEditerForm(TestPack, "Default", string.Empty, string.Empty))
+            {
+                EditAndSave(editor, () => editor.Controls.Find("TextLeftTextBox", true)[0].Text = "6");
+            }
+
+            using (SkinButtonSkinEditerForm editor = new SkinButtonSkinEditerForm(TestPack, "Default", string.Empty, string.Empty))
+            {
+                editor.Show();
+                Assert.Equal("6", editor.Controls.Find("TextLeftTextBox", true)[0].Text);
+            }
+        }
+
+        [Fact]
+        public void CheckBoxEditor_DroppedPicture_IsCopiedBesideTheSkinAndReopens()
+        {
+            string picture = Path.Combine(m_Folder, "drop", "pink.png");
+            Directory.CreateDirectory(Path.GetDirectoryName(picture));
+            new Bitmap(15, 16).Save(picture, System.Drawing.Imaging.ImageFormat.Png);
+            using (SkinCheckBoxSkinEditerForm editor = new SkinCheckBoxSkinEditerForm(TestPack, "Default", string.Empty, string.Empty))
+            {
+                // What a drop of the file on the box raises
+                DragEventArgs drop = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { picture }), 0, 0, 0, DragDropEffects.All, DragDropEffects.Link);
+                EditAndSave(editor, () => typeof(Control).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(editor.Controls.Find("uncheckNmlPicBox", true)[0], new object[] { drop }));
+            }
+
+            Assert.True(File.Exists(Path.Combine(m_Folder, "Default", "pink.png")));
+            using (SkinCheckBoxSkinEditerForm editor = new SkinCheckBoxSkinEditerForm(TestPack, "Default", string.Empty, string.Empty))
+            {
+                editor.Show();
+                Assert.Equal(new Size(15, 16), ((PictureBox)editor.Controls.Find("uncheckNmlPicBox", true)[0]).Image.Size);
+            }
         }
 
         [Fact]
