@@ -647,12 +647,14 @@ namespace PropertyLibrary
                 // The Tag holds the TabPage itself. Existing pages are reused, and pages added in
                 // the dialog enter the container only here.
                 System.Windows.Forms.TabPage TabPage = (TabPage)objListViewItem.Tag;
-                TabPage.Text = objListViewItem.SubItems[1].Text;
                 TabPage.BackColor = UITabControlTabPageBackColor.BackColor;
                 TabPage.UseVisualStyleBackColor = UITabControlTabPageXPStyle.Checked;
                 TabPage.Padding = new Padding(0);
                 Control.TabPages.Add(TabPage);
                 Control.Site.Container.Add(TabPage);
+                // The caption is set once the page is sited: the designer host sets a newly
+                // sited control's Text to its site name.
+                TabPage.Text = objListViewItem.SubItems[1].Text;
                 if (objListViewItem.Font.Bold)
                 {
                     DefaultTab = objListViewItem.Index;

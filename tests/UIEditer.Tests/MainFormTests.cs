@@ -172,6 +172,42 @@ namespace UIEditer.Tests
         }
     
         [Fact]
+        public void TabControlPropertyDialog_AddedPageKeepsTheTypedCaption()
+        {
+            MainForm form = Start();
+            Timer user = new Timer { Interval = 50 };
+            user.Tick += delegate
+            {
+                foreach (Form open in Application.OpenForms)
+                {
+                    if (open is PropertyLibrary.UITabControlForm && open.Visible)
+                    {
+                        user.Stop();
+                        ((Button)open.Controls.Find("UITabControlAddRootNode", true)[0]).PerformClick();
+                        open.Controls.Find("UITabControlTabPageText", true)[0].Text = "第三页";
+                        ((PropertyLibrary.UITabControlForm)open).OKButton.PerformClick();
+                        return;
+                    }
+                }
+            };
+            user.Start();
+            try
+            {
+                Field<ToolStripMenuItem>(form, "newMenuItem").PerformClick();
+                IDesignerHost host = HostOf(Field<TabControl>(form, "mainTabControl").TabPages[0]).DesignerHost;
+                UITabControl tabs = (UITabControl)host.CreateComponent(typeof(UITabControl), "tabs1");
+                ((UIForm)host.RootComponent).Controls.Add(tabs);
+                Assert.True(PropertyLibrary.Command.ShowUIPropertyForm(tabs));
+                Assert.Equal("第三页", tabs.TabPages[tabs.TabCount - 1].Text);
+            }
+            finally
+            {
+                user.Dispose();
+                Stop(form);
+            }
+        }
+
+        [Fact]
         public void ClosingATab_LeavesTheSelectedDocumentWhole()
         {
             string path = WriteDesign();
