@@ -84,6 +84,9 @@ namespace GetScreenColor
             uint SWP_NOSIZE = 0x0001;
             uint SWP_NOMOVE = 0x0002;
             ControlLibrary.USER32.SetWindowPos(this.Handle, HWND_TOPMOST, 0, 0, 0, 0, SWP_NOMOVE | SWP_NOSIZE);
+            // Mono maximizes a form only through a window manager. Without one the picker takes
+            // the screen's bounds itself, so its client points still match the screen pixels.
+            this.Bounds = Screen.PrimaryScreen.Bounds;
             // Setting this property moves the info panel only when the value changes. Assigning
             // TopLeft here places the panel because the backing field starts as TopRight.
             ColorBoardLocationState = BoardLocationState.TopLeft;
@@ -145,6 +148,10 @@ namespace GetScreenColor
         /// </summary>
         private void ScreenBoardLayer_MouseEnter(object sender, EventArgs e)
         {
+            // Mono also delivers moves queued before the panel went across; only a pointer that
+            // is still over the panel sends it to the other side.
+            if (!ScreenBoardLayer.Bounds.Contains(PointToClient(Control.MousePosition)))
+                return;
             if (ColorBoardLocationState == BoardLocationState.TopLeft)
             {
                 ColorBoardLocationState = BoardLocationState.TopRight;
@@ -156,6 +163,8 @@ namespace GetScreenColor
         }
         private void ScreenBoardLayer_MouseMove(object sender, MouseEventArgs e)
         {
+            if (!ScreenBoardLayer.Bounds.Contains(PointToClient(Control.MousePosition)))
+                return;
             if (ColorBoardLocationState == BoardLocationState.TopLeft)
             {
                 ColorBoardLocationState = BoardLocationState.TopRight;

@@ -1,5 +1,7 @@
 using System;
 using System.Drawing;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace GetScreenColor
@@ -33,6 +35,26 @@ namespace GetScreenColor
             // produces one update after the edits settle.
             SetDialogTitle.Tick += new EventHandler(SetDialogTitle_Tick);
             SetDialogTitle.Interval = 100;
+            // Mono's ColorDialog is a managed form (CommonDialog.form) that never calls HookProc.
+            // There the picker gets a button of its own, over the first button (the one FullOpen
+            // disables), and the picked color goes to the dialog's Color.
+            Form MonoDialogForm = typeof(CommonDialog).GetField("form", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(this) as Form;
+            if (MonoDialogForm != null)
+            {
+                Button MonoColorButton = new Button();
+                MonoColorButton.Text = "全屏取色...";
+                MonoColorButton.Bounds = MonoDialogForm.Controls.OfType<Button>().First().Bounds;
+                MonoColorButton.Click += delegate
+                {
+                    Color tempColor = GetScreenColorForm.GetScreenColor();
+                    if (tempColor != Color.Empty)
+                    {
+                        this.Color = tempColor;
+                    }
+                };
+                MonoDialogForm.Controls.Add(MonoColorButton);
+                MonoColorButton.BringToFront();
+            }
         }
         private void SetDialogTitle_Tick(object sender, EventArgs e)
         {
