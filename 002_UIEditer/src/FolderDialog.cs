@@ -50,8 +50,8 @@ namespace EventManage
         {
             get
             {
-                // This reflects the most recent dialog, whatever its result.
-                return folderBrowser.DirectoryPath;
+                // A cancelled dialog leaves the last confirmed folder here.
+                return folderBrowser.SelectedPath;
             } 
         }
 
@@ -64,10 +64,10 @@ namespace EventManage
         }
 
         /// <summary>
-        /// Deriving from FolderNameEditor is what gives this class access to its nested
-        /// FolderBrowser type; the field is created before any constructor body runs, so it is
-        /// never null here.
+        /// The field is created before any constructor body runs, so it is never null here.
+        /// FolderNameEditor's nested FolderBrowser throws NotImplementedException on ShowDialog
+        /// under Mono, so the Windows Forms FolderBrowserDialog is shown instead.
         /// </summary>
-        private FolderBrowser folderBrowser = new FolderBrowser();
+        private FolderBrowserDialog folderBrowser = new FolderBrowserDialog();
     }
 }

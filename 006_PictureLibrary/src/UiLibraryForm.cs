@@ -39,7 +39,7 @@ namespace PictureLibrary
 				// This keeps the folder part of the chosen path. For example,
 				// "D:\app\images\icons\a.png" gives "D:\app\images\icons", which is matched
 				// against tree node tags when the tree is built.
-				LastVisited=UILibraryFormObj.SelectImgFile.Substring(0,UILibraryFormObj.SelectImgFile.LastIndexOf("\\"));
+				LastVisited=Path.GetDirectoryName(UILibraryFormObj.SelectImgFile);
 				
 			}
 			
@@ -82,7 +82,7 @@ namespace PictureLibrary
 		}
 		#region 图片库目录
 		System.Windows.Forms.TreeNode CustomNode=null;
-		string ImagesFolder=System.Windows.Forms.Application.StartupPath+"\\images";
+		string ImagesFolder=Path.Combine(System.Windows.Forms.Application.StartupPath,"images");
 		#endregion
 		#region 图片库支持
 		/// <summary>
@@ -1300,7 +1300,9 @@ namespace PictureLibrary
         private void UILibraryForm_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
             // Closing is turned into hiding. The shared instance stays alive and ShowDialog can be
-            // called on it again.
+            // called on it again. A modal close already only hides the form; cancelling it would
+            // leave the dialog that opened the library disabled under Mono.
+            if (this.Modal) return;
             e.Cancel = true;
             this.Hide();
         }

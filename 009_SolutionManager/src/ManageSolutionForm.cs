@@ -280,9 +280,9 @@ namespace SolutionManager
                         {
                             string name = item.SubItems[nameIndex].Text;
                             string path = item.SubItems[pathIndex].Text;
-                            // The tree is cleared when its Tag matches the entry's stored path
-                            // before the entry is removed.
-                            if ( (string)solutionBox.SolutionTreeView.Tag == path )
+                            // The tree is cleared when it shows this entry's project, before the
+                            // entry is removed.
+                            if ( solutionBox.GetSolutionPath() == GetFullDirection( path, name ) )
                             {
                                 solutionBox.SolutionTreeView.Nodes.Clear();
                             }
@@ -304,7 +304,7 @@ namespace SolutionManager
                                     System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Exclamation ) ==
                                     System.Windows.Forms.DialogResult.Yes )
                                 {
-                                    if ( (string)solutionBox.SolutionTreeView.Tag == path )
+                                    if ( solutionBox.GetSolutionPath() == GetFullDirection( path, name ) )
                                     {
                                         solutionBox.SolutionTreeView.Nodes.Clear();
                                     }

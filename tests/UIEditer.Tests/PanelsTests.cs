@@ -20,10 +20,22 @@ namespace UIEditer.Tests
     {
         /// <summary>
         /// Answers the next modal dialog the code opens: a file dialog gets <paramref name="fileName"/> typed
-        /// into its name box and confirmed; the dialog form is found among the open forms by a timer
-        /// that runs inside the modal loop.
+        /// into its name box and confirmed.
         /// </summary>
         static void AnswerFileDialog(string fileName)
+        {
+            AnswerCommonDialog<FileDialog>(dialog =>
+            {
+                ((ComboBox)Field(dialog, "fileNameComboBox")).Text = fileName;
+                ((Button)Field(dialog, "openSaveButton")).PerformClick();
+            });
+        }
+
+        /// <summary>
+        /// Runs <paramref name="answer"/> on the next common dialog of type T the code shows; its form is
+        /// found among the open forms by a timer that runs inside the modal loop.
+        /// </summary>
+        static void AnswerCommonDialog<T>(Action<T> answer) where T : CommonDialog
         {
             Timer timer = new Timer();
             timer.Interval = 50;
@@ -32,13 +44,12 @@ namespace UIEditer.Tests
                 foreach (Form form in Application.OpenForms)
                 {
                     FieldInfo ownerField = form.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance);
-                    FileDialog dialog = ownerField == null ? null : ownerField.GetValue(form) as FileDialog;
+                    T dialog = ownerField == null ? null : ownerField.GetValue(form) as T;
                     if (dialog == null)
                         continue;
                     timer.Stop();
                     timer.Dispose();
-                    ((ComboBox)Field(dialog, "fileNameComboBox")).Text = fileName;
-                    ((Button)Field(dialog, "openSaveButton")).PerformClick();
+                    answer(dialog);
                     return;
                 }
             };
@@ -265,6 +276,13 @@ namespace UIEditer.Tests
             return folder;
         }
 
+        /// <summary>Points both readers of solution.dat (kept in &lt;exe&gt;\resource) at <paramref name="list"/>.</summary>
+        static void SolutionList(string list)
+        {
+            typeof(SolutionBox).GetField("xmlPath", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, list);
+            typeof(ManageSolutionForm).GetField("xmlPath", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, list);
+        }
+
         [Fact]
         public void SolutionBox_NewFileIsABlankDesignTheLoaderOpens()
         {
@@ -310,10 +328,7 @@ namespace UIEditer.Tests
         public void ManageSolutionForm_ListsTheNewProject()
         {
             string location = NewTempFolder();
-            // solution.dat lives in <exe>\resource; here both readers point at a temporary one
-            string list = Path.Combine(location, "solution.dat");
-            typeof(SolutionBox).GetField("xmlPath", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, list);
-            typeof(ManageSolutionForm).GetField("xmlPath", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, list);
+            SolutionList(Path.Combine(location, "solution.dat"));
             try
             {
                 using (SolutionBox box = new SolutionBox())
@@ -338,9 +353,66 @@ namespace UIEditer.Tests
             }
             finally
             {
-                string standard = Application.StartupPath + "\\resource\\solution.dat";
-                typeof(SolutionBox).GetField("xmlPath", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, standard);
-                typeof(ManageSolutionForm).GetField("xmlPath", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, standard);
+                SolutionList(Application.StartupPath + "\\resource\\solution.dat");
+                Directory.Delete(location, true);
+            }
+        }
+
+        [Fact]
+        public void SolutionBox_AddOpensTheChosenFolderAsAProject()
+        {
+            string location = NewTempFolder();
+            string project = Path.Combine(location, "商城App");
+            Directory.CreateDirectory(project);
+            SolutionList(Path.Combine(location, "solution.dat"));
+            try
+            {
+                using (SolutionBox box = new SolutionBox())
+                {
+                    AnswerCommonDialog<FolderBrowserDialog>(dialog =>
+                    {
+                        dialog.SelectedPath = project;
+                        ((Button)typeof(FolderBrowserDialog).GetField("okButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
+                    });
+                    Assert.True(box.AddSolution());
+                    Assert.Equal("商城App", box.SolutionTreeView.Nodes[0].Text);
+                }
+                Assert.Contains("name=\"商城App\"", File.ReadAllText(Path.Combine(location, "solution.dat")));
+            }
+            finally
+            {
+                SolutionList(Application.StartupPath + "\\resource\\solution.dat");
+                Directory.Delete(location, true);
+            }
+        }
+
+        [Fact]
+        public void ManageSolutionForm_RemovingAnotherProjectKeepsTheOpenTree()
+        {
+            string location = NewTempFolder();
+            Directory.CreateDirectory(Path.Combine(location, "后台管理"));
+            SolutionList(Path.Combine(location, "solution.dat"));
+            try
+            {
+                using (SolutionBox box = new SolutionBox())
+                {
+                    box.WriteToXml("商城App", location);
+                    box.WriteToXml("后台管理", location);
+                    box.SetTreeView(Path.Combine(location, "后台管理"));
+                    using (ManageSolutionForm form = new ManageSolutionForm(box))
+                    {
+                        form.Show();
+                        Find<ListView>(form, "solutionListView").Items.Cast<ListViewItem>().First(i => i.SubItems[1].Text == "商城App").Selected = true;
+                        // 删除 asks how: the default answer removes the project from the list only
+                        AnswerDialog<DeleteSolutionForm>(dialog => Find<Button>(dialog, "okButton").PerformClick());
+                        Find<Button>(form, "deleteSolutionButton").PerformClick();
+                    }
+                    Assert.Equal("后台管理", Assert.Single(box.SolutionTreeView.Nodes.Cast<TreeNode>()).Text);
+                }
+            }
+            finally
+            {
+                SolutionList(Application.StartupPath + "\\resource\\solution.dat");
                 Directory.Delete(location, true);
             }
         }
@@ -374,5 +446,6 @@ namespace UIEditer.Tests
             Directory.Delete(images, true);
             File.Delete(source);
         }
+
     }
 }

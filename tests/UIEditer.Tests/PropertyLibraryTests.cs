@@ -1,6 +1,8 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using ControlLibrary;
 using PropertyLibrary;
@@ -9,6 +11,8 @@ using Command = PropertyLibrary.Command;
 
 namespace UIEditer.Tests
 {
+    // in the collection of PanelsTests, which shows the picture library too: its form shares static state
+    [Collection("memuCommand")]
     public class PropertyLibraryTests
     {
         // The host's hidden helper button: answers the custom-colour request as MainForm does.
@@ -122,6 +126,55 @@ namespace UIEditer.Tests
                 box.Text = "";
                 Assert.Equal(Color.White, box.BackColor);
             }
+        }
+
+        [Fact]
+        public void UIFormForm_IconPickedFromThePictureLibraryBecomesTheFormsIcon()
+        {
+            // The library lives in <exe>\images; here a temporary folder stands for it, in a new shared
+            // instance opened at its custom folder that builds its tree when shown.
+            string images = Path.Combine(Path.GetTempPath(), "pick_images");
+            string picture = Path.Combine(images, "自定义", "pick.ico");
+            Directory.CreateDirectory(Path.GetDirectoryName(picture));
+            using (FileStream file = File.Create(picture))
+                SystemIcons.Application.Save(file);
+            PictureLibrary.UILibraryForm library = new PictureLibrary.UILibraryForm(Path.GetDirectoryName(picture));
+            Action<string, object, object> set = (name, obj, value) => typeof(PictureLibrary.UILibraryForm)
+                .GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static).SetValue(obj, value);
+            set("ImagesFolder", library, images);
+            set("UILibraryFormObj", null, library);
+            set("ImgHasLoaded", null, false);
+            Command.CallUILibrary = PictureLibrary.UILibraryForm.GetUIFromLibrary;
+            object usable = null; // the dialog's Enabled after the pick, or what the pick threw
+            using (UIForm form = new UIForm())
+            {
+                Icon before = form.Icon;
+                using (OnDialog<UIFormForm>(f => f.BeginInvoke((Action)delegate
+                {
+                    try
+                    {
+                        using (OnDialog<PictureLibrary.UILibraryForm>(l =>
+                        {
+                            ((ListView)Find(l, "uiListView")).Items[0].Selected = true;
+                            ((Button)Find(l, "ok_button")).PerformClick();
+                        }))
+                            ((Button)Find(f, "UIFormIconSet")).PerformClick();
+                        usable = f.Enabled;
+                    }
+                    catch (Exception e) { usable = e; } // left to the message loop, it would wait in an error dialog
+                    f.Enabled = true; // a dialog left disabled would not take the click
+                    f.OKButton.PerformClick();
+                })))
+                {
+                    Assert.True(Command.ShowUIPropertyForm(form));
+                }
+                Assert.Equal(true, usable);
+                Assert.NotSame(before, form.Icon);
+            }
+            set("UILibraryFormObj", null, null);
+            set("ImgHasLoaded", null, false);
+            library.Dispose();
+            Directory.Delete(images, true);
         }
     }
 }
