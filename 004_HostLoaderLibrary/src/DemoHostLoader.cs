@@ -117,10 +117,14 @@ namespace HostLoaderLibrary
         #region Timer
         // The next Tick captures and closes the shown form. Mono raises no Tick while a Tick handler
         // is still running, so the modal form is shown from the message loop, not inside the handler.
-        private void ShowBaseFormFromMessageLoop()
+        // Mono raises Ticks between pending paints, so the timer runs again only once the form is
+        // shown and its paints (the form's and its controls') are done.
+        private void ShowBaseFormFromMessageLoop(System.Windows.Forms.Timer timer)
         {
             baseForm.StartPosition = FormStartPosition.CenterScreen;
             IntPtr handle = baseForm.Handle;
+            timer.Enabled = false;
+            baseForm.Shown += delegate { Application.DoEvents(); timer.Enabled = true; };
             baseForm.BeginInvoke(new MethodInvoker(delegate { baseForm.ShowDialog(); }));
         }
         //show the demo form, then capture it and save it as template bitmap
@@ -134,7 +138,7 @@ namespace HostLoaderLibrary
                     // can tick inside that dialog's message loop first.
                     if (templateBitmapPath == null) return;
                     bitmapTimer.Tag = (int)bitmapTimer.Tag + 1;
-                    ShowBaseFormFromMessageLoop();
+                    ShowBaseFormFromMessageLoop(bitmapTimer);
                 }
                 else if ((int)bitmapTimer.Tag == 1)
                 {
@@ -160,7 +164,7 @@ namespace HostLoaderLibrary
                 if ((int)captureTimer.Tag == 0)
                 {
                     captureTimer.Tag = (int)captureTimer.Tag + 1;
-                    ShowBaseFormFromMessageLoop();
+                    ShowBaseFormFromMessageLoop(captureTimer);
                 }
                 else if ((int)captureTimer.Tag == 1)
                 {

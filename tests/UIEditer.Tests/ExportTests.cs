@@ -1,10 +1,13 @@
 using System;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Reflection;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Threading;
+using System.Windows.Forms;
+using System.Xml;
 using HostLoaderLibrary;
 using Xunit;
 
@@ -116,6 +119,25 @@ namespace UIEditer.Tests
                     }
                 }
             }
+        }
+
+        [Fact]
+        public void ExportPicture_ShowsTheDesignsControl()
+        {
+            string file = Path.Combine(NewFolder(), "picture.png");
+            XmlDocument document = new XmlDocument();
+            document.LoadXml("<DOCUMENT_ELEMENT><Object type=\"ControlLibrary.UIForm, ControlLibrary\" name=\"Form1\" children=\"Controls\"><Property name=\"Name\">Form1</Property>"
+                + "<Object type=\"ControlLibrary.UIPanel, ControlLibrary\" name=\"panel1\" parent=\"Form1\"><Property name=\"Name\">panel1</Property><Property name=\"Dock\">Fill</Property><Property name=\"BackColor\">Red</Property></Object></Object></DOCUMENT_ELEMENT>");
+            PanelsTests.AnswerFileDialog(file);
+            // 生成 > 导出图片 > 到本地磁盘, as PNG
+            new DemoHostLoader().CaptureImage(document, 2, 2);
+            for (int i = 0; i < 200 && !File.Exists(file); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+            using (Bitmap picture = new Bitmap(file))
+                Assert.Equal(Color.Red.ToArgb(), picture.GetPixel(picture.Width / 2, picture.Height / 2).ToArgb());
         }
 
         private static bool WaitForWindow(string title)

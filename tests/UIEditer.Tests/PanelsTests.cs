@@ -22,7 +22,7 @@ namespace UIEditer.Tests
         /// Answers the next modal dialog the code opens: a file dialog gets <paramref name="fileName"/> typed
         /// into its name box and confirmed.
         /// </summary>
-        static void AnswerFileDialog(string fileName)
+        internal static void AnswerFileDialog(string fileName)
         {
             AnswerCommonDialog<FileDialog>(dialog =>
             {
@@ -188,7 +188,7 @@ namespace UIEditer.Tests
         }
 
         [Fact]
-        public void EventManageForm_MovingAnActionKeepsItsEventID()
+        public void EventManageForm_MovingAnActionKeepsItsEventIDAndRunsInTheListOrder()
         {
             WithButtonDesign(loader =>
             {
@@ -202,8 +202,9 @@ namespace UIEditer.Tests
                     Confirm(form, loader);
                 }
 
+                // 同时执行 runs the events in the loader's order, which is now the list's
                 ArrayList events = loader.GetControlEvent("button1");
-                XmlElement close = (XmlElement)events[0], web = (XmlElement)events[1];
+                XmlElement web = (XmlElement)events[0], close = (XmlElement)events[1];
                 Assert.Equal("together1", close.GetAttribute("type"));
                 Assert.Equal("01", close.GetAttribute("eventID"));
                 Assert.Equal("together0", web.GetAttribute("type"));
