@@ -96,14 +96,16 @@ namespace EventManage
         public void InitialzeForm()
         {
             // 根据不同的控件显示不同的界面
+            // 高度按设计时的6x12字体给出，随窗体所用字体缩放（控件已按AutoScaleDimensions缩放）
+            float scale = this.CurrentAutoScaleDimensions.Height / 12F;
 
             switch (this.controlType)
             {
                 case "上下文菜单":
-                    this.SpecialEventPanel.Height = 70;
+                    this.SpecialEventPanel.Height = (int)(70 * scale);
                     // The form height is 358 plus the menu panel's height, so the form is 428 tall
-                    // with the 70-high panel.
-                    this.Height = 358+SpecialEventPanel.Height;
+                    // with the 70-high panel (both scaled with the font).
+                    this.Height = (int)(358 * scale) + SpecialEventPanel.Height;
                     this.SpecialEventPanel.Visible = true;
                     ComboBoxInitToolStripItem(this.eventContextMenuStrip.Items);
                     // Menu items offer only Click, so the double-click option and the "更多" link
@@ -113,8 +115,8 @@ namespace EventManage
 
                     break;
                 case "主菜单":
-                    this.SpecialEventPanel.Height = 70;
-                    this.Height = 358+SpecialEventPanel.Height;
+                    this.SpecialEventPanel.Height = (int)(70 * scale);
+                    this.Height = (int)(358 * scale) + SpecialEventPanel.Height;
                     this.SpecialEventPanel.Visible = true;
                     ComboBoxInitToolStripItem(this.eventMenuStrip.Items);
                     this.doubleClickRadioButton.Visible = false;
@@ -122,7 +124,7 @@ namespace EventManage
 
                     break;
                 default:
-                    this.Height = 358;
+                    this.Height = (int)(358 * scale);
                     this.SpecialEventPanel.Visible = false;
                     break;
             }

@@ -5,9 +5,11 @@ using System.ComponentModel.Design;
 using System.ComponentModel.Design.Serialization;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml;
 
@@ -827,7 +829,8 @@ namespace HostLoaderLibrary
             return events;
         }
 
-        // 用events替换控件source的所有Event节点（跳过空位）
+        // 用events替换控件source的所有Event节点（跳过空位），按响应窗体列表的次序加入
+        // （type末尾的序号，如together2、03onebyone2），预览与保存都按此次序执行
         public void SetControlEvent(ArrayList events, string source)
         {
             for (int i = eventArrayList.Count - 1; i >= 0; i--)
@@ -837,7 +840,7 @@ namespace HostLoaderLibrary
                     eventArrayList.RemoveAt(i);
                 }
             }
-            foreach (XmlNode node in events)
+            foreach (XmlNode node in events.OfType<XmlElement>().OrderBy(e => int.Parse("0" + Regex.Match(e.GetAttribute("type"), @"\d*$").Value)))
             {
                 if (node != null)
                 {
