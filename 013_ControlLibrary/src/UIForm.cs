@@ -1,5 +1,7 @@
+using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace ControlLibrary
@@ -52,6 +54,22 @@ namespace ControlLibrary
             {
                 m_IsDrawGrid = value;
                 Invalidate();
+            }
+        }
+
+        /// <summary>
+        /// Mono 设置 FormBorderStyle (值不变也一样) 时去掉放在父控件中的窗体 (设计器中的窗体) 的窗口管理器，
+        /// 标题栏和边框不再画出，原处露出黑边：重新放入父控件，由它重建。Windows 的 Form 没有这个字段。
+        /// </summary>
+        protected override void OnStyleChanged(EventArgs e)
+        {
+            base.OnStyleChanged(e);
+            FieldInfo manager = typeof(Form).GetField("window_manager", BindingFlags.NonPublic | BindingFlags.Instance);
+            if (manager != null && Parent != null && manager.GetValue(this) == null)
+            {
+                Control parent = Parent;
+                Parent = null;
+                Parent = parent;
             }
         }
 

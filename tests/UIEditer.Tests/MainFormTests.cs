@@ -208,6 +208,40 @@ namespace UIEditer.Tests
         }
 
         [Fact]
+        public void FormPropertyDialog_OkKeepsTheDesignFormsTitleBar()
+        {
+            MainForm form = Start();
+            Timer user = new Timer { Interval = 50 };
+            user.Tick += delegate
+            {
+                foreach (Form open in Application.OpenForms)
+                {
+                    if (open is PropertyLibrary.UIFormForm && open.Visible)
+                    {
+                        user.Stop();
+                        ((PropertyLibrary.UIFormForm)open).OKButton.PerformClick();
+                        return;
+                    }
+                }
+            };
+            user.Start();
+            try
+            {
+                Field<ToolStripMenuItem>(form, "newMenuItem").PerformClick();
+                UIForm root = (UIForm)HostOf(Field<TabControl>(form, "mainTabControl").TabPages[0]).DesignerHost.RootComponent;
+                Field<ToolStripMenuItem>(form, "PropertyMenuItem").PerformClick();
+                Application.DoEvents();
+                // the client area still starts below the title bar, not at the form's top left
+                Assert.True(root.PointToScreen(Point.Empty).Y > root.Parent.PointToScreen(root.Location).Y);
+            }
+            finally
+            {
+                user.Dispose();
+                Stop(form);
+            }
+        }
+
+        [Fact]
         public void ClosingATab_LeavesTheSelectedDocumentWhole()
         {
             string path = WriteDesign();
