@@ -894,6 +894,9 @@ namespace HostLoaderLibrary
                 ControlStatusLabel.Text = "类型:" + (displayText != null ? displayText.GetValue(control) : control.GetType().Name)
                     + "   位置:(" + control.Left.ToString() + "," + control.Top.ToString() + ")"
                     + "   大小:(" + control.Width.ToString() + "," + control.Height.ToString() + ")";
+                // 主窗体的快捷属性栏（类型、X、Y、W、H、文本）同样跟随移动和改变大小
+                Form mainForm = ControlLibrary.Command.TheMainForm;
+                if (mainForm != null) mainForm.GetType().GetMethod("ReadCommonPropertyValue", Type.EmptyTypes).Invoke(mainForm, null);
             }
             string member = e.Member == null ? "" : e.Member.Name;
             if (member == "Text" || member == "DisplayText")

@@ -225,10 +225,10 @@ namespace UIEditer
 
 			HostLoaderLibrary.memuCommand.ReflashIms();
 
-			// The first tab added does not raise SelectedIndexChanged in the same way, so the path
-			// label and layers panel are bound here. Later tabs are bound through the tab change
-			// handler.
-			if (mainTabControl.TabCount == 1)
+			// The first tab added is already selected on Windows and does not raise SelectedIndexChanged
+			// in the same way, so the path label and layers panel are bound here. Later tabs, and a
+			// first tab not yet selected (Mono), are bound through the tab change handler.
+			if (mainTabControl.TabCount == 1 && CurrentDocumentsDesignIndex != -1)
 			{
 				this.SetPathStatusLabel();
 				HostLoaderLibrary.HostControl host = this.CurrentDocumentsHostControl;
@@ -943,9 +943,10 @@ namespace UIEditer
 			HostLoaderLibrary.BasicHostLoader hostloader = (HostLoaderLibrary.BasicHostLoader)host.HostSurface.Loader;
 			
 			// The loader disposed here belongs to the removed tab.
-			// When one or fewer tabs remain, the designer UI is reset to its empty state.
+			// When no other tab remains, the designer UI is reset to its empty state. Windows raises
+			// this event while the removed page is still in TabPages, Mono after it has left.
 			hostloader.Dispose();
-			if (mainTabControl.TabCount <= 1)
+			if (mainTabControl.TabCount <= (mainTabControl.TabPages.Contains((TabPage)e.Control) ? 1 : 0))
 			{	
 				this.mainToolbox.DesignerHost = null;
 				this.propertyGrid1.SelectedObject = null;

@@ -457,6 +457,10 @@ namespace UIEditer
 			SetControlUseSystemEditCommand(this.toolStrip_Font_LabelH);
 			SetControlUseSystemEditCommand(this.propertyGrid1);
             SetControlUseSystemEditCommand(mainSolutionBox);
+            // Mono lays a ToolStripTextBox out at the width of its text, which is empty when the
+            // strip is built; the quick-property boxes keep their designed widths as a minimum.
+            foreach (ToolStripTextBox box in new ToolStripTextBox[] { leftToolStripTextBox, topToolStripTextBox, widthToolStripTextBox, heightToolStripTextBox, textToolStripTextBox })
+                box.TextBox.MinimumSize = new Size(box == textToolStripTextBox ? 130 : 35, 0);
             
             #region makeup button
             // These buttons are never added to the form. Only their Click events are used, as

@@ -258,6 +258,30 @@ namespace UIEditer.Tests
 
                 Assert.Equal(1, tabs.TabCount);
                 Assert.IsType<UIForm>(kept.DesignerHost.RootComponent);
+                // the window is not reset as if no document were left
+                Assert.True(tabs.Visible);
+                Assert.True(Field<ToolStripMenuItem>(form, "saveMenuItem").Enabled);
+            }
+            finally
+            {
+                Stop(form);
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void ClosingTheLastTab_ThenOpeningTheFileAgain_ShowsIt()
+        {
+            string path = WriteDesign();
+            MainForm form = Start(path);
+            try
+            {
+                TabControl tabs = Field<TabControl>(form, "mainTabControl");
+                tabs.TabPages.Remove(tabs.TabPages[0]);
+
+                Assert.True(OpenProject(form, path));
+                Assert.Equal(0, tabs.SelectedIndex);
+                Assert.True(HostOf(tabs.TabPages[0]).Visible);
             }
             finally
             {
@@ -266,6 +290,36 @@ namespace UIEditer.Tests
             }
         }
     
+        [Fact]
+        public void SelectingAControl_ShowsItsValuesInTheQuickPropertyStrip()
+        {
+            string path = WriteDesign();
+            MainForm form = Start(path);
+            try
+            {
+                IDesignerHost host = HostOf(Field<TabControl>(form, "mainTabControl").TabPages[0]).DesignerHost;
+                UIButton button = (UIButton)host.CreateComponent(typeof(UIButton), "okButton");
+                ((UIForm)host.RootComponent).Controls.Add(button);
+                button.Location = new Point(155, 40);
+                ((ISelectionService)host.GetService(typeof(ISelectionService))).SetSelectedComponents(new object[] { button });
+
+                Assert.Equal("155", Field<ToolStripTextBox>(form, "leftToolStripTextBox").Text);
+                foreach (string name in new[] { "leftToolStripTextBox", "topToolStripTextBox", "widthToolStripTextBox", "heightToolStripTextBox", "textToolStripTextBox" })
+                {
+                    TextBox box = Field<ToolStripTextBox>(form, name).TextBox;
+                    Assert.True(box.Width >= TextRenderer.MeasureText(box.Text, box.Font, Size.Empty, TextFormatFlags.NoPadding).Width, name + " is too narrow to show " + box.Text);
+                }
+                // a move made on the design surface is followed
+                TypeDescriptor.GetProperties(button)["Location"].SetValue(button, new Point(60, 40));
+                Assert.Equal("60", Field<ToolStripTextBox>(form, "leftToolStripTextBox").Text);
+            }
+            finally
+            {
+                Stop(form);
+                File.Delete(path);
+            }
+        }
+
         [Fact]
         public void DesignSavedAsTemplate_IsListedAndOpensAsANewDesign()
         {
