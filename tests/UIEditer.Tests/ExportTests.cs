@@ -13,6 +13,8 @@ using Xunit;
 
 namespace UIEditer.Tests
 {
+    // answers its file dialog as PanelsTests does, so the two never run at once
+    [Collection("memuCommand")]
     public class ExportTests
     {
         private static readonly string bin = Path.GetDirectoryName(typeof(ExportTests).Assembly.Location);
