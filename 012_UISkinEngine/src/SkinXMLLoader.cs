@@ -561,6 +561,19 @@ namespace UISkinEngine
                 {
                     Icon.ImageInfo.ImagePath =SaveIcon(Icon.Icon,Icon.ImageInfo, paths);
                 }
+                else
+                {
+                    // 编辑时新图标沿用原图标的信息，覆盖原文件（同 SaveIcon 存为图片）
+                    try
+                    {
+                        Icon.Icon.ToBitmap().Save(LocalPath(SkinPath + "\\" + Icon.ImageInfo.ImagePath));
+                    }
+                    catch (Exception e)
+                    {
+                        UIDLog.Log.WriteLine(e.Message);
+                        UIDLog.Log.WriteLine(e.StackTrace);
+                    }
+                }
                 XmlNode imgnode = node.Clone();
                 if (node.Attributes["name"].Value.Equals(Icon.ImageInfo.ImageName))
                 {
@@ -591,6 +604,16 @@ namespace UISkinEngine
                 }
                 else
                 {
+                    // 编辑时新图片沿用原图片的信息，覆盖原文件（同 WritObjectImage）
+                    try
+                    {
+                        IMG.Save(imgPath);
+                    }
+                    catch (Exception e)
+                    {
+                        UIDLog.Log.WriteLine(e.Message);
+                        UIDLog.Log.WriteLine(e.StackTrace);
+                    }
                     if (node.Attributes["name"].Value.Equals(imageInfo.ImageName))
                     {
                         imgnode.InnerText = "@image:" + imageInfo.ImagePath;

@@ -218,5 +218,31 @@ namespace UIEditer.Tests
             Assert.Contains("MinimumSize::320,200", form.SkinParameters);
             Assert.Contains("MenuHightlightColor::Color [White]", form.SkinParameters);
         }
+
+        [Fact]
+        public void FormEditor_PictureChosenInEditMode_ReplacesTheStylesPicture()
+        {
+            string picture = Path.Combine(m_Folder, "pink.png"), logo = Path.Combine(m_Folder, "logo.png");
+            new Bitmap(15, 16).Save(picture, System.Drawing.Imaging.ImageFormat.Png);
+            new Bitmap(24, 24).Save(logo, System.Drawing.Imaging.ImageFormat.Png);
+            using (SkinFormSkinEditerForm editor = new SkinFormSkinEditerForm(TestPack, "Default", string.Empty, string.Empty))
+            {
+                EditAndSave(editor, () =>
+                {
+                    PanelsTests.AnswerFileDialog(picture);
+                    ((Button)editor.Controls.Find("UploadSkinButton", true)[0]).PerformClick();
+                    ((TabControl)editor.Controls.Find("SkinTabControl", true)[0]).SelectedIndex = 1;
+                    PanelsTests.AnswerFileDialog(logo);
+                    ((Button)editor.Controls.Find("UploadLogoButton", true)[0]).PerformClick();
+                });
+            }
+
+            SkinEngine engine = new SkinEngine();
+            engine.Load(TestPack);
+            UIForm form = new UIForm();
+            engine.SetSkin(form, typeof(SkinForm), "Default");
+            Assert.Equal(new Size(15, 16), form.SkinBackgroundImage[0].Size);
+            Assert.Equal(new Size(24, 24), form.SkinIcon[0].Icon.Size);
+        }
     }
 }
