@@ -11,6 +11,8 @@ using Timer = System.Windows.Forms.Timer;
 
 namespace UIEditer.Tests
 {
+    // reads the screen and answers modal forms found among all open forms: never beside the other window tests
+    [Collection("memuCommand")]
     public class GetScreenColorTests
     {
         [Fact]

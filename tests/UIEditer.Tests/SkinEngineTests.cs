@@ -14,6 +14,8 @@ namespace UIEditer.Tests
     /// The skin engine records every loaded pack in the skin-pack config beside the tests, so each test
     /// puts that file back afterwards.
     /// </summary>
+    // answers its file dialogs as PanelsTests does, so the two never run at once
+    [Collection("memuCommand")]
     public class SkinEngineTests : IDisposable
     {
         private const string TestPack = "SkinEngineTests";
