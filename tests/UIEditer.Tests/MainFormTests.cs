@@ -59,23 +59,10 @@ namespace UIEditer.Tests
             return (HostControl)page.Controls[0];
         }
 
-        /// <summary>Opens 项目 > 环境设置 and runs <paramref name="answer"/> on the dialog once it is shown.</summary>
+        /// <summary>项目 > 环境设置, answered by <paramref name="answer"/>.</summary>
         private static void AnswerSettings(MainForm form, System.Action<Form> answer)
         {
-            Timer user = new Timer { Interval = 50 };
-            user.Tick += delegate
-            {
-                foreach (Form open in Application.OpenForms)
-                {
-                    if (open is IDESettingForm && open.Visible)
-                    {
-                        user.Dispose();
-                        answer(open);
-                        return;
-                    }
-                }
-            };
-            user.Start();
+            PanelsTests.AnswerDialog<IDESettingForm>(answer);
             Field<ToolStripMenuItem>(form, "settingToolStripMenuItem").PerformClick();
         }
 

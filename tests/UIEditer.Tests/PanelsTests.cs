@@ -57,7 +57,7 @@ namespace UIEditer.Tests
         }
 
         /// <summary>Runs <paramref name="answer"/> on the next open form of type T (a modal dialog the code shows).</summary>
-        static void AnswerDialog<T>(Action<T> answer) where T : Form
+        internal static void AnswerDialog<T>(Action<T> answer) where T : Form
         {
             Timer timer = new Timer();
             timer.Interval = 50;
