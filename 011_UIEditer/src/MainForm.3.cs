@@ -963,6 +963,14 @@ namespace UIEditer
 
 			// Editor windows that belong to the removed page are closed.
 			ClaseAllUINodeEditorForm((TabPage)e.Control);
+
+			// Mono keeps the index of a removed selected page that was not the last one, and shows and
+			// binds nothing there (Windows selects a page anew): the page now at that index is selected.
+			if (!mainTabControl.TabPages.Contains((TabPage)e.Control) && e.Control.Visible && CurrentDocumentsDesignIndex < mainTabControl.TabCount)
+			{
+				mainTabControl.SelectedTab.Show();
+				tabControl1_SelectedIndexChanged(mainTabControl, EventArgs.Empty);
+			}
 		}
 
 		private void saveProjectContextMenuItem_Click(object sender, EventArgs e)

@@ -257,6 +257,34 @@ namespace UIEditer.Tests
         }
 
         [Fact]
+        public void ClosingTheSelectedFirstTab_ShowsAndBindsTheTabTakingItsPlace()
+        {
+            string first = WriteDesign(), second = WriteDesign();
+            MainForm form = Start(first);
+            try
+            {
+                Assert.True(OpenProject(form, second));
+                TabControl tabs = Field<TabControl>(form, "mainTabControl");
+                HostControl kept = HostOf(tabs.TabPages[1]);
+                tabs.SelectedIndex = 0;
+
+                Field<ToolStripMenuItem>(form, "closeMenuItem").PerformClick();
+
+                Assert.Same(kept, HostOf(tabs.SelectedTab));
+                Assert.True(kept.Visible);
+                Assert.Same(kept.DesignerHost.RootComponent, Field<PropertyGrid>(form, "propertyGrid1").SelectedObject);
+                Assert.Same(kept, memuCommand.ActiveHostControl);
+                Assert.Equal(second, Field<ToolStripStatusLabel>(form, "pathToolStripStatusLabel").Text);
+            }
+            finally
+            {
+                Stop(form);
+                File.Delete(first);
+                File.Delete(second);
+            }
+        }
+
+        [Fact]
         public void ClosingTheLastTab_ThenOpeningTheFileAgain_ShowsIt()
         {
             string path = WriteDesign();
