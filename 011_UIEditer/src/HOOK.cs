@@ -187,6 +187,10 @@ namespace UIEditer
             // A null module handle together with a thread id limits the hook to the thread that
             // owns the given form; returns false when the hook cannot be installed.
             hHook = SetWindowsHookEx(WH_MOUSE, MouseHookProcedure, (IntPtr)0, GetWindowThreadProcessId(HookControlForm.Handle, 0));
+            if (MonoMouse != null)
+            {
+                Application.AddMessageFilter(MonoMouse);
+            }
             if (hHook == 0)
             {
                 return false;
@@ -204,7 +208,72 @@ namespace UIEditer
         public static bool bDesignFormCanMoved = false;
         public static bool StopHook()
         {
+            if (MonoMouse != null)
+            {
+                Application.RemoveMessageFilter(MonoMouse);
+            }
             return UnhookWindowsHookEx(hHook);
+        }
+        private static readonly IMessageFilter MonoMouse = Type.GetType("Mono.Runtime") != null ? new MonoMouseMessages() : null;
+        /// <summary>
+        /// Mono only: its X11 driver reads the X events in managed code, out of the user32 stand-in's
+        /// sight, so each mouse message of the loop goes to the hook through the stand-in, as Windows
+        /// hands it to a WH_MOUSE hook. Mono's ToolStrip has no grip dragging: a left press on the grip
+        /// of a toolbar in a ToolStripPanel raises BeginDrag and the release EndDrag, as on .NET.
+        /// On Windows the window that starts a drag keeps the mouse captured until the release, even
+        /// when it changes parent; X drops the grab of a window that is unmapped (a toolbar floating
+        /// or docking) and Mono sends a caption drag as non-client messages. So while a drag of the
+        /// hook is on, the main form holds the capture, and the release ends a toolbar drag.
+        /// </summary>
+        private class MonoMouseMessages : IMessageFilter
+        {
+            [DllImport("user32.dll")]
+            private static extern int CallMouseHook(int msg, IntPtr hwnd, int x, int y);
+            private static ToolStrip DraggedToolStrip;
+            private static bool Holding;
+            public bool PreFilterMessage(ref Message m)
+            {
+                // Mouse messages are WM_NCMOUSEMOVE (0xA0) to WM_NCXBUTTONDBLCLK (0xAD) and WM_MOUSEMOVE to
+                // WM_MOUSEHWHEEL (0x20E). Windows posts none to a disabled window (the main form under a
+                // modal dialog); Mono hands them to it.
+                Control target = Control.FromHandle(m.HWnd);
+                if (m.Msg < 0xA0 || m.Msg > 0x20E || (m.Msg > 0xAD && m.Msg < 0x200) || (target != null && !target.Enabled))
+                {
+                    return false;
+                }
+                bool taken = CallMouseHook(m.Msg, m.HWnd, Control.MousePosition.X, Control.MousePosition.Y) != 0;
+                ToolStrip strip = target as ToolStrip;
+                if (m.Msg == (int)MouseMessages.WM_LBUTTONDOWN && strip != null && strip.Parent is ToolStripPanel && strip.GripRectangle.Contains(strip.PointToClient(Control.MousePosition)))
+                {
+                    Raise(DraggedToolStrip = strip, "OnBeginDrag");
+                }
+                else if (m.Msg == (int)MouseMessages.WM_LBUTTONUP && ToolStripDroping)
+                {
+                    if (DraggedToolStrip != null)
+                    {
+                        Raise(DraggedToolStrip, "OnEndDrag");
+                    }
+                    DraggedToolStrip = null;
+                    ToolStripDroping = false;
+                }
+                // A message for another window shows the grab lost or taken by the control that was pressed.
+                bool dragging = UIFormDroping || ToolStripDroping;
+                if (dragging && target != HookControlForm)
+                {
+                    HookControlForm.Capture = false;
+                    HookControlForm.Capture = true;
+                }
+                else if (!dragging && Holding)
+                {
+                    HookControlForm.Capture = false;
+                }
+                Holding = dragging;
+                return taken;
+            }
+            private static void Raise(ToolStrip strip, string name)
+            {
+                typeof(ToolStrip).GetMethod(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(strip, new object[] { EventArgs.Empty });
+            }
         }
     }
 }

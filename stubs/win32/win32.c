@@ -2,9 +2,11 @@
  * Stand-in for the user32/gdi32 functions the program calls; Mono on Linux has neither.
  * Built with gcc by 013_ControlLibrary/ControlLibrary.csproj into bin/libwin32.so and mapped
  * there by Mono dllmap files (ControlLibrary.dll.config and beside the other importing assemblies).
- * Each function does the plain thing: a hook is accepted and never fires, FindWindow finds
- * nothing, window text and messages go nowhere. Screen metrics, the cursor and window capture
- * do the real work on the X server: under Mono a Control.Handle is the X11 window id, GetDC(hwnd)
+ * Each function does the plain thing: FindWindow finds nothing, window text and messages go
+ * nowhere. The WH_MOUSE hook is kept and called with each mouse message the program's loop hands
+ * to CallMouseHook (Mono reads the X events in managed code, out of this library's sight).
+ * Screen metrics, the cursor, the foreground window and window capture do the real work on the
+ * X server: under Mono a Control.Handle is the X11 window id, GetDC(hwnd)
  * stands for that window (0 or GetDesktopWindow for the root window), CreateCompatibleBitmap makes a
  * libgdiplus bitmap (which Image.FromHbitmap accepts) and BitBlt fills it with XGetImage.
  */
@@ -129,11 +131,62 @@ void *FindWindow(const char *cls, const char *name) { return NULL; }
 long SendMessage(void *hwnd, int msg, long wparam, void *lparam) { return 0; }
 BOOL ShowWindowAsync(void *hwnd, int cmd) { return 1; }
 BOOL SetForegroundWindow(void *hwnd) { return 1; }
-void *GetForegroundWindow(void) { return NULL; }
 int GetWindowThreadProcessId(void *hwnd, int id) { return 1; }
-int SetWindowsHookEx(int id, void *proc, void *module, int thread) { return 1; }
-BOOL UnhookWindowsHookEx(int hook) { return 1; }
+
+/* The window with the input focus, which the window manager gives to a top-level window (Mono never
+ * sets it), or with focus PointerRoot (no window manager) the top-level window under the pointer.
+ * A Form's Handle is the one child of that window: Mono puts its client window inside. */
+void *GetForegroundWindow(void)
+{
+    Display *d = get_display();
+    Window w = None, root, parent, *children = NULL, client = None;
+    XErrorHandler old;
+    unsigned n = 0;
+    int revert, x, y;
+    if (!d)
+        return NULL;
+    old = XSetErrorHandler(ignore_x_error);
+    XGetInputFocus(d, &w, &revert);
+    if (w == PointerRoot)
+        XQueryPointer(d, DefaultRootWindow(d), &root, &w, &x, &y, &x, &y, &n);
+    if (w != None && XQueryTree(d, w, &root, &parent, &children, &n) && n > 0)
+        client = children[0];
+    if (children)
+        XFree(children);
+    XSync(d, False);
+    XSetErrorHandler(old);
+    return (void *)client;
+}
+
+/* The one hook the program installs, WH_MOUSE, for its own thread. */
+typedef int (*HookProc)(int code, void *wparam, void *lparam);
+static HookProc mouse_hook;
+
+int SetWindowsHookEx(int id, void *proc, void *module, int thread)
+{
+    if (id != 7) /* WH_MOUSE */
+        return 0;
+    mouse_hook = (HookProc)proc;
+    return 1;
+}
+
+BOOL UnhookWindowsHookEx(int hook)
+{
+    mouse_hook = NULL;
+    return 1;
+}
+
+/* No hook after it in the chain. */
 int CallNextHookEx(int hook, int code, void *wparam, void *lparam) { return 0; }
+
+/* Not user32: the program's loop hands each mouse message here (HOOK.MonoMouseMessages) and the hook
+ * gets it as from Windows, HC_ACTION with the message and a MOUSEHOOKSTRUCT (screen point, window).
+ * Non-zero: the hook has taken the message. */
+int CallMouseHook(int msg, void *hwnd, int x, int y)
+{
+    struct { int x, y; void *hwnd; unsigned hit_test; unsigned long extra; } info = { x, y, hwnd, 0, 0 };
+    return mouse_hook ? mouse_hook(0, (void *)(long)msg, &info) : 0;
+}
 
 /* ---- gdi32 ---- */
 

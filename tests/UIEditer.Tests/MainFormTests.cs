@@ -15,7 +15,7 @@ namespace UIEditer.Tests
     public class MainFormTests
     {
         /// <summary>The main window as Program.Main makes it, shown; the shipped setting keeps the update check off.</summary>
-        private static MainForm Start(params string[] args)
+        internal static MainForm Start(params string[] args)
         {
             string config = Path.Combine(Application.StartupPath, "resource", "Config.dat");
             Directory.CreateDirectory(Path.GetDirectoryName(config));
@@ -26,14 +26,14 @@ namespace UIEditer.Tests
             return form;
         }
 
-        private static void Stop(MainForm form)
+        internal static void Stop(MainForm form)
         {
             form.isNeedSaveWhenClosing = false;
             form.Close();
             form.Dispose();
         }
 
-        private static T Field<T>(MainForm form, string name)
+        internal static T Field<T>(MainForm form, string name)
         {
             return (T)typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
         }
