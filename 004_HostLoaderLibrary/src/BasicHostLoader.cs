@@ -938,10 +938,10 @@ namespace HostLoaderLibrary
             Control control = e.Component as Control;
             if (control != null)
             {
-                // 图层面板按被删除控件Tag中的名字找到它的父容器
-                if (control.Parent != null)
+                // 图层面板按被删除控件Tag中的名字找到它的父容器（右键菜单列在窗体之下）
+                if (control.Parent != null || control is ContextMenuStrip)
                 {
-                    control.Tag = control.Parent.Name;
+                    control.Tag = (control.Parent ?? DesignerForm).Name;
                 }
                 ObjectLayerTimerEventTypeMain = "RemoveComponent";
                 ObjectLayerTimerMain.Tag = control;

@@ -1,4 +1,5 @@
 using System.ComponentModel.Design;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace HostLoaderLibrary
@@ -23,6 +24,19 @@ namespace HostLoaderLibrary
             if (rootControl != null && rootControl.Parent != null && rootControl.Parent.Parent == view)
             {
                 view.Controls.SetChildIndex(rootControl.Parent, 0);
+            }
+            // Windows 的视图是普通控件，点选时得到焦点，按键经它的 PreviewKeyDown 微移选中的控件；Mono 的视图是 UserControl，
+            // 点选不给它焦点，给它焦点时它又交给根窗体：选中改变（点选）时让根窗体得到焦点，根窗体的按键交给视图的
+            // PreviewKeyDown，方向键不再移动焦点
+            if (view is ContainerControl && rootControl != null)
+            {
+                ((ISelectionService)hostSurface.GetService(typeof(ISelectionService))).SelectionChanged += delegate { rootControl.Focus(); };
+                MethodInfo onPreviewKeyDown = typeof(Control).GetMethod("OnPreviewKeyDown", BindingFlags.Instance | BindingFlags.NonPublic);
+                rootControl.PreviewKeyDown += delegate(object sender, PreviewKeyDownEventArgs e)
+                {
+                    e.IsInputKey = e.KeyCode >= Keys.Left && e.KeyCode <= Keys.Down;
+                    onPreviewKeyDown.Invoke(view, new object[] { e });
+                };
             }
         }
 

@@ -591,6 +591,10 @@ namespace UIEditer
             //Form形式 即：欲添加节点的集合父节点引用
             TreeNode parentNode = AddTreeNode(startControl);
             CreateNode(parentNode, startControl);
+            // 右键菜单是设计中没有父控件的组件，列在窗体之下，以便再次选中它
+            foreach (object component in startControl.Site.Container.Components)
+                if (component is UIContextMenuStrip)
+                    parentNode.Nodes.Add(AddTreeNode((Control)component));
 
             if (mainTreeView.Nodes != null)
                 mainTreeView.Nodes.Clear();
@@ -662,8 +666,9 @@ namespace UIEditer
                         break;
                     }
                     //有子控件的话直接刷新
+                    // 右键菜单没有父控件，同样由刷新列在窗体之下
                     if (newControl is Panel || newControl is GroupBox || newControl is PictureBox || newControl is SkinLoading ||
-                        newControl is SkinListView || newControl is UINote)
+                        newControl is SkinListView || newControl is UINote || newControl is UIContextMenuStrip)
                     {
                         Flush();
                         break;

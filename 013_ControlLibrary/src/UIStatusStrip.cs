@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -43,5 +44,12 @@ namespace ControlLibrary
         public Size BeforeScaleSize { get; set; }
 
         #endregion
+
+        // Windows 以默认高度为状态栏首选高度的下限；Mono 不然，没有项的状态栏停靠后 0 像素高
+        public override Size GetPreferredSize(Size proposedSize)
+        {
+            Size size = base.GetPreferredSize(proposedSize);
+            return new Size(size.Width, Math.Max(size.Height, DefaultSize.Height));
+        }
     }
 }

@@ -307,6 +307,80 @@ namespace UIEditer.Tests
             }
         }
 
+        /// <summary>The layer panel's nodes for <paramref name="name"/>, once there are <paramref name="count"/> (the panel follows the design on a timer).</summary>
+        private static TreeNode[] Layers(MainForm form, string name, int count)
+        {
+            TreeView tree = Field<ObjectLayers>(form, "layersPanel").MainTreeView;
+            for (int i = 0; i < 50 && tree.Nodes.Find(name, true).Length != count; i++)
+            {
+                System.Threading.Thread.Sleep(20);
+                Application.DoEvents();
+            }
+            return tree.Nodes.Find(name, true);
+        }
+
+        /// <summary>Clicks the layer panel's node for <paramref name="name"/>; returns what is then selected.</summary>
+        private static object ClickLayer(MainForm form, IDesignerHost host, string name)
+        {
+            typeof(TreeView).GetMethod("OnNodeMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<ObjectLayers>(form, "layersPanel").MainTreeView,
+                new object[] { new TreeNodeMouseClickEventArgs(Assert.Single(Layers(form, name, 1)), MouseButtons.Left, 1, 0, 0) });
+            return ((ISelectionService)host.GetService(typeof(ISelectionService))).PrimarySelection;
+        }
+
+        [Fact]
+        public void PlacedContextMenu_IsSelectedAgainFromTheLayerPanel_AlsoAfterReopening()
+        {
+            string path = WriteDesign();
+            MainForm form = Start(path);
+            try
+            {
+                TabControl tabs = Field<TabControl>(form, "mainTabControl");
+                IDesignerHost host = HostOf(tabs.TabPages[0]).DesignerHost;
+                object menu = host.CreateComponent(typeof(UIContextMenuStrip), "menu1");
+                ((ISelectionService)host.GetService(typeof(ISelectionService))).SetSelectedComponents(new[] { host.RootComponent });
+                Assert.Same(menu, ClickLayer(form, host, "menu1"));
+
+                Field<ToolStripMenuItem>(form, "saveMenuItem").PerformClick();
+                Assert.True(OpenProject(form, path));
+                IDesignerHost reopened = HostOf(tabs.TabPages[1]).DesignerHost;
+                Assert.Same(reopened.Container.Components["menu1"], ClickLayer(form, reopened, "menu1"));
+                memuCommand.Delete();
+                Assert.Empty(Layers(form, "menu1", 0));
+            }
+            finally
+            {
+                Stop(form);
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void ArrowKey_AfterAControlIsSelectedInTheDesign_MovesItByOne()
+        {
+            MainForm form = Start();
+            try
+            {
+                Field<ToolStripMenuItem>(form, "newMenuItem").PerformClick();
+                IDesignerHost host = HostOf(Field<TabControl>(form, "mainTabControl").TabPages[0]).DesignerHost;
+                Control button = (Control)host.CreateComponent(typeof(UIButton), "okButton");
+                ((Control)host.RootComponent).Controls.Add(button);
+                Field<ToolboxLibrary.Toolbox>(form, "mainToolbox").ToolsListBox.Focus();
+                // as a click on the button in the design selects it
+                ((ISelectionService)host.GetService(typeof(ISelectionService))).SetSelectedComponents(new[] { button });
+                int left = button.Left;
+                // the key goes where Mono's X11 driver keeps the keyboard focus, pre-processed as the message loop does
+                System.IntPtr focus = (System.IntPtr)typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUIX11")
+                    .GetField("FocusWindow", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+                Message key = Message.Create(focus, 0x100, (System.IntPtr)Keys.Right, System.IntPtr.Zero);
+                Control.FromHandle(focus).PreProcessControlMessage(ref key);
+                Assert.Equal(left + 1, button.Left);
+            }
+            finally
+            {
+                Stop(form);
+            }
+        }
+
         [Fact]
         public void DesignSavedAsTemplate_IsListedAndOpensAsANewDesign()
         {

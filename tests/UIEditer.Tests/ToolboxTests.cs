@@ -95,6 +95,16 @@ namespace UIEditer.Tests
         }
 
         [Fact]
+        public void PickedStatusStrip_DocksAtTheBottomAtItsDefaultHeight()
+        {
+            OnDesign((toolbox, host, form) =>
+            {
+                Control strip = Pick(toolbox, host, typeof(UIStatusStrip));
+                Assert.Equal(new System.Drawing.Rectangle(0, form.ClientSize.Height - 22, form.ClientSize.Width, 22), strip.Bounds);
+            });
+        }
+
+        [Fact]
         public void SelectedCategory_ListsTheThemeControlsAfterThePointer()
         {
             using (Toolbox toolbox = new Toolbox())
