@@ -591,10 +591,11 @@ namespace UIEditer
             //Form形式 即：欲添加节点的集合父节点引用
             TreeNode parentNode = AddTreeNode(startControl);
             CreateNode(parentNode, startControl);
-            // 右键菜单是设计中没有父控件的组件，列在窗体之下，以便再次选中它
-            foreach (object component in startControl.Site.Container.Components)
-                if (component is UIContextMenuStrip)
-                    parentNode.Nodes.Add(AddTreeNode((Control)component));
+            // 右键菜单是设计中没有父控件的组件：没有组件栏（Mono）时列在窗体之下，以便再次选中它
+            if (startControl.Site.GetService(typeof(System.Windows.Forms.Design.ComponentTray)) == null)
+                foreach (object component in startControl.Site.Container.Components)
+                    if (component is UIContextMenuStrip)
+                        parentNode.Nodes.Add(AddTreeNode((Control)component));
 
             if (mainTreeView.Nodes != null)
                 mainTreeView.Nodes.Clear();
