@@ -242,6 +242,12 @@ namespace UIEditer
                     return false;
                 }
                 bool taken = CallMouseHook(m.Msg, m.HWnd, Control.MousePosition.X, Control.MousePosition.Y) != 0;
+                if (UIFormDroping)
+                {
+                    // Mono's designer paints the design form's selection frame on the form's parent and
+                    // repaints it only where it is told to: the frames of a form being dragged are cleared.
+                    HostLoaderLibrary.memuCommand.FormInActiveHostControl.Parent.Invalidate();
+                }
                 ToolStrip strip = target as ToolStrip;
                 if (m.Msg == (int)MouseMessages.WM_LBUTTONDOWN && strip != null && strip.Parent is ToolStripPanel && strip.GripRectangle.Contains(strip.PointToClient(Control.MousePosition)))
                 {
