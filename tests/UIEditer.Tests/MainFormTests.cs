@@ -162,34 +162,25 @@ namespace UIEditer.Tests
         public void TabControlPropertyDialog_AddedPageKeepsTheTypedCaption()
         {
             MainForm form = Start();
-            Timer user = new Timer { Interval = 50 };
-            user.Tick += delegate
-            {
-                foreach (Form open in Application.OpenForms)
-                {
-                    if (open is PropertyLibrary.UITabControlForm && open.Visible)
-                    {
-                        user.Stop();
-                        ((Button)open.Controls.Find("UITabControlAddRootNode", true)[0]).PerformClick();
-                        open.Controls.Find("UITabControlTabPageText", true)[0].Text = "第三页";
-                        ((PropertyLibrary.UITabControlForm)open).OKButton.PerformClick();
-                        return;
-                    }
-                }
-            };
-            user.Start();
             try
             {
                 Field<ToolStripMenuItem>(form, "newMenuItem").PerformClick();
                 IDesignerHost host = HostOf(Field<TabControl>(form, "mainTabControl").TabPages[0]).DesignerHost;
                 UITabControl tabs = (UITabControl)host.CreateComponent(typeof(UITabControl), "tabs1");
                 ((UIForm)host.RootComponent).Controls.Add(tabs);
-                Assert.True(PropertyLibrary.Command.ShowUIPropertyForm(tabs));
+                using (PropertyLibraryTests.OnDialog<PropertyLibrary.UITabControlForm>(open =>
+                {
+                    ((Button)open.Controls.Find("UITabControlAddRootNode", true)[0]).PerformClick();
+                    open.Controls.Find("UITabControlTabPageText", true)[0].Text = "第三页";
+                    open.OKButton.PerformClick();
+                }))
+                {
+                    Assert.True(PropertyLibrary.Command.ShowUIPropertyForm(tabs));
+                }
                 Assert.Equal("第三页", tabs.TabPages[tabs.TabCount - 1].Text);
             }
             finally
             {
-                user.Dispose();
                 Stop(form);
             }
         }
@@ -198,32 +189,20 @@ namespace UIEditer.Tests
         public void FormPropertyDialog_OkKeepsTheDesignFormsTitleBar()
         {
             MainForm form = Start();
-            Timer user = new Timer { Interval = 50 };
-            user.Tick += delegate
-            {
-                foreach (Form open in Application.OpenForms)
-                {
-                    if (open is PropertyLibrary.UIFormForm && open.Visible)
-                    {
-                        user.Stop();
-                        ((PropertyLibrary.UIFormForm)open).OKButton.PerformClick();
-                        return;
-                    }
-                }
-            };
-            user.Start();
             try
             {
                 Field<ToolStripMenuItem>(form, "newMenuItem").PerformClick();
                 UIForm root = (UIForm)HostOf(Field<TabControl>(form, "mainTabControl").TabPages[0]).DesignerHost.RootComponent;
-                Field<ToolStripMenuItem>(form, "PropertyMenuItem").PerformClick();
+                using (PropertyLibraryTests.OnDialog<PropertyLibrary.UIFormForm>(open => open.OKButton.PerformClick()))
+                {
+                    Field<ToolStripMenuItem>(form, "PropertyMenuItem").PerformClick();
+                }
                 Application.DoEvents();
                 // the client area still starts below the title bar, not at the form's top left
                 Assert.True(root.PointToScreen(Point.Empty).Y > root.Parent.PointToScreen(root.Location).Y);
             }
             finally
             {
-                user.Dispose();
                 Stop(form);
             }
         }

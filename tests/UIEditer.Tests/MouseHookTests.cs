@@ -89,20 +89,8 @@ namespace UIEditer.Tests
             OnDesign((form, root) =>
             {
                 bool opened = false;
-                using (Timer user = new Timer { Interval = 50 })
+                using (PropertyLibraryTests.OnDialog<PropertyLibrary.UICheckBoxForm>(open => { opened = true; open.Close(); }))
                 {
-                    user.Tick += delegate
-                    {
-                        foreach (Form open in Application.OpenForms)
-                            if (open is PropertyLibrary.UICheckBoxForm)
-                            {
-                                user.Stop();
-                                opened = true;
-                                open.Close();
-                                return;
-                            }
-                    };
-                    user.Start();
                     Mouse(Center(root.Controls["check1"]), 1, true, false, true, false);
                 }
                 Assert.True(opened);

@@ -27,7 +27,7 @@ namespace UIEditer.Tests
         }
 
         // Runs act on the modal dialog of type T once a modal call has opened it.
-        static Timer OnDialog<T>(Action<T> act) where T : Form
+        internal static Timer OnDialog<T>(Action<T> act) where T : Form
         {
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>

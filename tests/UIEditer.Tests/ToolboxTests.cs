@@ -14,25 +14,15 @@ namespace UIEditer.Tests
         [Fact]
         public void PickedToolboxItem_CreatesTheControlOnTheDesign()
         {
-            using (Toolbox toolbox = new Toolbox())
+            OnDesign((toolbox, host, form) =>
             {
-                ServiceContainer services = new ServiceContainer();
-                services.AddService(typeof(IToolboxService), toolbox);
-                using (DesignSurface surface = new DesignSurface(services))
-                {
-                    surface.BeginLoad(typeof(UIForm));
-                    IDesignerHost host = (IDesignerHost)surface.GetService(typeof(IDesignerHost));
-                    toolbox.DesignerHost = host;
+                // As MainForm's toolStripButton5 does: the root designer picks Items[1].
+                IToolboxUser user = (IToolboxUser)host.GetDesigner(host.RootComponent);
+                user.ToolPicked((ToolboxItem)toolbox.ToolsListBox.Items[1]);
 
-                    // As MainForm's toolStripButton5 does: the root designer picks Items[1].
-                    IToolboxUser user = (IToolboxUser)host.GetDesigner(host.RootComponent);
-                    user.ToolPicked((ToolboxItem)toolbox.ToolsListBox.Items[1]);
-
-                    Control added = ((UIForm)host.RootComponent).Controls[0];
-                    Assert.IsType<UIButton>(added);
-                    Assert.Null(((IToolboxService)toolbox).GetSelectedToolboxItem());
-                }
-            }
+                Assert.IsType<UIButton>(form.Controls[0]);
+                Assert.Null(((IToolboxService)toolbox).GetSelectedToolboxItem());
+            });
         }
 
         /// <summary>A UIForm design with the toolbox as its IToolboxService, as MainForm sets it up.</summary>
