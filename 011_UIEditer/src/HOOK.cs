@@ -251,16 +251,26 @@ namespace UIEditer
                 ToolStrip strip = target as ToolStrip;
                 if (m.Msg == (int)MouseMessages.WM_LBUTTONDOWN && strip != null && strip.Parent is ToolStripPanel && strip.GripRectangle.Contains(strip.PointToClient(Control.MousePosition)))
                 {
-                    Raise(DraggedToolStrip = strip, "OnBeginDrag");
+                    Raise(DraggedToolStrip = strip, "OnBeginDrag", EventArgs.Empty);
                 }
                 else if (m.Msg == (int)MouseMessages.WM_LBUTTONUP && ToolStripDroping)
                 {
                     if (DraggedToolStrip != null)
                     {
-                        Raise(DraggedToolStrip, "OnEndDrag");
+                        Raise(DraggedToolStrip, "OnEndDrag", EventArgs.Empty);
                     }
                     DraggedToolStrip = null;
                     ToolStripDroping = false;
+                    // Mono's panel puts a toolbar that joins it in its last row or a new one but keeps the Location that
+                    // Check gives it, and its height follows its flow layout: the rows are laid out again and the panel
+                    // is kept as high as they are.
+                    ToolStripPanel panel = ToolStripBaseForm.mainFormToolStripContrainer.TopToolStripPanel;
+                    foreach (ToolStripPanelRow row in panel.Rows)
+                    {
+                        Raise(row, "OnLayout", new LayoutEventArgs(panel, null));
+                    }
+                    panel.PerformLayout();
+                    panel.MinimumSize = new Size(0, panel.Rows[panel.Rows.Length - 1].Bounds.Bottom);
                 }
                 // A message for another window shows the grab lost or taken by the control that was pressed.
                 bool dragging = UIFormDroping || ToolStripDroping;
@@ -271,14 +281,17 @@ namespace UIEditer
                 }
                 else if (!dragging && Holding)
                 {
+                    // Mono clears Capture on a crossing event of an earlier ungrab while X keeps the later grab,
+                    // which then takes the next press: the grab is taken again so that it is let go.
+                    HookControlForm.Capture = true;
                     HookControlForm.Capture = false;
                 }
                 Holding = dragging;
                 return taken;
             }
-            private static void Raise(ToolStrip strip, string name)
+            private static void Raise(object target, string name, EventArgs e)
             {
-                typeof(ToolStrip).GetMethod(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(strip, new object[] { EventArgs.Empty });
+                target.GetType().GetMethod(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(target, new object[] { e });
             }
         }
     }

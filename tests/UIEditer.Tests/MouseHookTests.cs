@@ -118,17 +118,42 @@ namespace UIEditer.Tests
             OnDesign((form, root) =>
             {
                 ToolStrip strip = MainFormTests.Field<ToolStrip>(form, "toolStrip_Make");
+                Point target = Center(MainFormTests.Field<ToolStrip>(form, "commonPropertyToolStrip"));
                 Control panel = strip.Parent;
-                Point grip = strip.PointToScreen(strip.GripRectangle.Location + new Size(strip.GripRectangle.Width / 2, strip.GripRectangle.Height / 2));
-                Mouse(grip, 1, true);
+                Func<Point> grip = () => strip.PointToScreen(strip.GripRectangle.Location + new Size(strip.GripRectangle.Width / 2, strip.GripRectangle.Height / 2));
+                Action docked = () =>
+                {
+                    Assert.Same(panel, strip.Parent);
+                    Assert.True(panel.ClientRectangle.Contains(strip.Bounds));
+                    foreach (Control other in panel.Controls)
+                        Assert.True(other == strip || !other.Visible || !other.Bounds.IntersectsWith(strip.Bounds), other.Name);
+                };
+
+                // Dragged out and back in a window too narrow for its old row, that is then widened again.
+                int width = form.Width;
+                form.Width = 600;
+                Mouse(grip(), 1, true);
                 Mouse(Center(root), 1);
                 Assert.IsType<ToolStripBaseForm>(strip.Parent);
                 Assert.True(strip.Parent.Visible);
-
-                Mouse(grip, 1);
-                Mouse(grip, 1, false);
+                Mouse(target, 1);
+                Mouse(target, 1, false);
+                form.Width = width;
                 Mouse(Center(root), 1);
-                Assert.Same(panel, strip.Parent);
+                docked();
+
+                // Floated by a drag that ends there, it is dragged back by its title in a second drag.
+                Mouse(grip(), 1, true);
+                Mouse(Center(root), 1);
+                Mouse(Center(root), 1, false);
+                Control title = strip.Parent.GetChildAtPoint(new Point(strip.Parent.Width / 2, 5));
+                Point press = Center(title);
+                Mouse(press, 1, true);
+                Mouse(press + new Size(30, 20), 1);
+                Assert.Equal(press + new Size(30, 20), Center(title));
+                Mouse(target, 1);
+                Mouse(target, 1, false);
+                docked();
             });
         }
     }
