@@ -239,10 +239,9 @@ namespace GetScreenColor
             bool CatchColorError = false;
             if (ScreenBmp != null)
             {
-                // Uses <= so that e.X == Width passes this test, and GetPixel would then receive
-                // an index one past the last pixel.
-                if (e.X <= ScreenBmp.Width
-                    && e.Y <= ScreenBmp.Height)
+                // Uses < and >= 0 so that GetPixel only receives indexes inside the bitmap.
+                if (e.X >= 0 && e.X < ScreenBmp.Width
+                    && e.Y >= 0 && e.Y < ScreenBmp.Height)
                 {
                     RGBLabel.BackColor = ScreenBmp.GetPixel(e.X, e.Y);
                     RGBLabel.Text = "RGB\n"
