@@ -200,6 +200,8 @@ namespace HostLoaderLibrary
                     }
                     else
                     {
+                        imageForm.FormBitmap = projectBitmap;
+                        imageForm.SetImage();
                         imageForm.ShowDialog();
                     }
                     captureTimer.Tag = 0;
@@ -462,7 +464,7 @@ namespace HostLoaderLibrary
             eventArrayList.Clear();
             AnchorList.Clear();
             recordOfEventArrayList.Clear();
-            toolStripArrayList.Clear();
+            toolStripItemArrayList.Clear();
             bitmapInEventArrayList.Clear();
 
             AnchorRecording = true;
@@ -1202,13 +1204,12 @@ namespace HostLoaderLibrary
         //Allow User add one event 
         private bool AllowAddEvent(Control control, string action)
         {
-            foreach (Control c in eventObjectArrayList)
+            foreach (object o in eventObjectArrayList)
             {
-                if (c.Name == control.Name && (string)c.Tag == action)
+                if (o is DictionaryEntry && ((Control)((DictionaryEntry)o).Key).Name == control.Name && (string)((DictionaryEntry)o).Value == action)
                     return false;
             }
-            control.Tag = action;
-            eventObjectArrayList.Add(control);
+            eventObjectArrayList.Add(new DictionaryEntry(control, action));
             return true;
         }
         //Allow User add one event 
