@@ -88,16 +88,20 @@ namespace ImageProcess
             {
                 if (((PictureBox)sender).SizeMode != PictureBoxSizeMode.AutoSize)
                 {
-                    sender.Size = ScaleSizeType(sender.Size, factor);
+                    sender.Size = ScaleSizeType(tmpSize, factor);
                 }
                 sender.Location = ScalePointType(sender.Location, factor);
 
-                Font f = sender.Font;
+                Font f = tmpFont;
                 sender.Font = new Font(f.FontFamily.ToString(), f.Size * factor);
-                // Image must not be null here. The thumbnail size uses the width and height after
-                // scaling, so the factor counts twice.
-                Image image = ((PictureBox)sender).Image.GetThumbnailImage((int)(factor * sender.Width), (int)(factor * sender.Height), null, IntPtr.Zero);
-                ((PictureBox)sender).Image = image;
+                // A box without an image is skipped. The thumbnail size is the base size times
+                // the factor.
+                if (((PictureBox)sender).Image != null)
+                {
+                    Size thumbSize = ScaleSizeType(tmpSize, factor);
+                    Image image = ((PictureBox)sender).Image.GetThumbnailImage(thumbSize.Width, thumbSize.Height, null, IntPtr.Zero);
+                    ((PictureBox)sender).Image = image;
+                }
             }
             else
             {
