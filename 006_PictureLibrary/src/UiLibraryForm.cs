@@ -920,9 +920,9 @@ namespace PictureLibrary
                             try
                             {
                                 TMPImg = new Bitmap(CurFileName);
-                                // A clone is stored and the loaded bitmap disposed, so the file is
+                                // A copy is stored and the loaded bitmap disposed, so the file is
                                 // not held open. This lets it be renamed or deleted later.
-                                this.uiLibImgsInDir.Images.Add((Bitmap)TMPImg.Clone());
+                                this.uiLibImgsInDir.Images.Add(new Bitmap(TMPImg));
                                 TMPImg.Dispose(); TMPImg = null;
                                 ImgsIndexs[i] = this.uiLibImgsInDir.Images.Count - 1;
                             }
@@ -1146,7 +1146,12 @@ namespace PictureLibrary
             {
                 if (MessageBox.Show("确认要删除文件 " + uiListView.SelectedItems[0].Text + " 吗？", "删除确认", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    File.Delete((string)uiListView.SelectedItems[0].Tag);
+                    try
+                    {
+                        File.Delete((string)uiListView.SelectedItems[0].Tag);
+                    }
+                    catch (IOException)
+                    { }
                     // Success is judged by the file no longer existing rather than by File.Delete
                     // itself.
                     if (!File.Exists((string)uiListView.SelectedItems[0].Tag))
@@ -1272,7 +1277,10 @@ namespace PictureLibrary
             {
                 case System.Windows.Forms.Keys.Delete:
                     // The handlers called here never read sender or e, so passing null is fine.
-                    uiLibtoolStrip_Del_Click(null,null);
+                    if (this.uiLibtoolStrip_Del.Enabled)
+                    {
+                        uiLibtoolStrip_Del_Click(null,null);
+                    }
                     break;
                 case System.Windows.Forms.Keys.Return:
                     uiListView_DoubleClick(null, null);

@@ -430,6 +430,9 @@ namespace UIEditer.Tests
             File.Copy(source, Path.Combine(custom, "panels_pic.png"), true);
             string renamed = Path.Combine(custom, "自定义(0) panels_pic.png");
             File.Delete(renamed);
+            string bundled = Path.Combine(images, "按钮", "panels_pic.png");
+            Directory.CreateDirectory(Path.GetDirectoryName(bundled));
+            File.Copy(source, bundled, true);
 
             using (UILibraryForm form = new UILibraryForm(""))
             {
@@ -442,6 +445,14 @@ namespace UIEditer.Tests
                 Assert.True(File.Exists(renamed));
                 ListView list = (ListView)form.Controls.Find("uiListView", true)[0];
                 Assert.Equal("自定义(0) panels_pic.png", list.SelectedItems[0].Text);
+
+                // the Delete key on a picture outside the custom folder deletes nothing, as its button is off
+                TreeView tree = (TreeView)form.Controls.Find("imageTreeView", true)[0];
+                tree.SelectedNode = tree.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>().Concat(new[] { n })).First(n => n.Text == "按钮");
+                list.Items[0].Selected = true;
+                using (PropertyLibraryTests.OnDialog<Form>(box => box.DialogResult = DialogResult.Yes))
+                    typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { new KeyEventArgs(Keys.Delete) });
+                Assert.True(File.Exists(bundled));
                 form.Hide();
             }
             Directory.Delete(images, true);
