@@ -43,8 +43,8 @@ namespace PropertyLibrary
             VisableControlList = new List<string>();
             this.Visible = false;
             // These names set the top-to-bottom order used by ControlRefresh.
-            VisableControlList.Add(panelIcon.Name);
-            VisableControlList.Add(ControlIconLayout.Name);
+            VisableControlList.Add(ImagePanel.Name);
+            VisableControlList.Add(IconPanel.Name);
         }
 
         #region 组件设计器生成的代码
