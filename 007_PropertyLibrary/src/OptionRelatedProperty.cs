@@ -93,9 +93,9 @@ namespace PropertyLibrary
                     }
                     else
                     {
-                        // Only indices 0 to 2 are applied, although the box lists five choices;
-                        // any other value leaves the previous selection.
-                        if (SelectObject.ControlBoxStatus > -1 && SelectObject.ControlBoxStatus < 3)
+                        // Any index of the box's choices is applied; an out-of-range value leaves
+                        // the previous selection.
+                        if (SelectObject.ControlBoxStatus > -1 && SelectObject.ControlBoxStatus < ControlBoxes.Items.Count)
                         {
                             ControlBoxes.SelectedIndex = SelectObject.ControlBoxStatus;
                         }
