@@ -107,10 +107,12 @@ namespace PropertyLibrary
                     theControl.LineBorderStyle = UILine.UILineLineBorderStyle.UISimple;
                     break;
             }
-            // int.Parse throws FormatException on empty or non-numeric text, and OverflowException
-            // beyond Int32 range. In that case the style changes above are already applied and no
-            // refresh happens.
-            theControl.Long = int.Parse(this.UILineLong.Text);
+            // Empty, non-numeric or out-of-range text leaves Long at its current value.
+            int lineLong;
+            if (int.TryParse(this.UILineLong.Text, out lineLong))
+            {
+                theControl.Long = lineLong;
+            }
             base.ReflashTheControl();
             return true;
         }
