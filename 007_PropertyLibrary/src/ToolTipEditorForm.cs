@@ -506,8 +506,10 @@ namespace PropertyLibrary
                 //处理确定后的动作
                 NowToolTipsData.ToolTipTitle = ToolTipEditorSCFForm.ToolTipTitle.Text;
                 NowToolTipsData.ToolTipText = ToolTipEditorSCFForm.ToolTipText.Text;
-                // int.Parse here depends on the Leave handlers having put parseable text back into
-                // the delay boxes.
+                // The Leave handlers run here as well, so int.Parse reads parseable text even when a
+                // delay box still had focus when the dialog closed.
+                ToolTipEditorSCFForm.ControlsIntOnly_Leave(ToolTipEditorSCFForm.ToolTipInitialDelay, EventArgs.Empty);
+                ToolTipEditorSCFForm.ControlsIntOnly_Leave(ToolTipEditorSCFForm.ToolTipAutoPopDelay, EventArgs.Empty);
                 NowToolTipsData.InitialDelay = int.Parse(ToolTipEditorSCFForm.ToolTipInitialDelay.Text);
                 NowToolTipsData.AutoPopDelay = int.Parse(ToolTipEditorSCFForm.ToolTipAutoPopDelay.Text);
                 NowToolTipsData.BackColor = ToolTipEditorSCFForm.ToolTipBackColor.BackColor;

@@ -129,6 +129,21 @@ namespace UIEditer.Tests
         }
 
         [Fact]
+        public void ToolTipEditor_DelayBoxEmptiedAndConfirmedByEnter_KeepsTheLastDelay()
+        {
+            UIToolTipsData read;
+            // Enter presses OK while the emptied box still has the focus, so it is never left
+            using (OnDialog<ToolTipEditorForm>(f =>
+            {
+                f.ToolTipAutoPopDelay.Text = "";
+                ((Button)Find(f, "DoOK")).PerformClick();
+            }))
+                read = ToolTipEditorForm.OpenToolTipsEditor(new UIToolTipsData { InitialDelay = 300, AutoPopDelay = 4000 });
+            Assert.Equal(300, read.InitialDelay);
+            Assert.Equal(4000, read.AutoPopDelay);
+        }
+
+        [Fact]
         public void UIFormForm_IconPickedFromThePictureLibraryBecomesTheFormsIcon()
         {
             // The library lives in <exe>\images; here a temporary folder stands for it, in a new shared
