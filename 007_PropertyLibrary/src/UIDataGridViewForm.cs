@@ -239,6 +239,8 @@ namespace PropertyLibrary
                 SelectIsVisible = false;
                 UIDataGridViewRowUp.Enabled = false;
                 UIDataGridViewRowDown.Enabled = false;
+                this.UIDataGridViewRowCopy.Enabled = false;
+                this.UIDataGridViewRowDelete.Enabled = false;
 
             }
             UIDataGridViewInsertColumn.Enabled = SelectIsVisible;
