@@ -704,7 +704,11 @@ namespace PropertyLibrary
                 }
                 Command.SetUIValue(theControl, "FormBorderStyle", sizableToolWindow);
                 // The percentage is converted back to a fraction. For example, "85" becomes 0.85.
-                Command.SetUIValue(theControl, "Opacity", ((double.Parse(this.UIFormOpacity.Text)) / 100.0));
+                double opacity;
+                if (double.TryParse(this.UIFormOpacity.Text, out opacity))
+                {
+                    Command.SetUIValue(theControl, "Opacity", (opacity / 100.0));
+                }
                 // UseSkin is written only when it differs from the loaded value.
                 if (this.DefaultcheckBoxUseSkin != this.UIFormcheckBoxUseSkin.Checked)
                 {
