@@ -108,6 +108,11 @@ namespace PropertyLibrary
                 int.Parse(ControlWidth.Text);
                 ErrorControl = ControlHeight;
                 int.Parse(ControlHeight.Text);
+                ErrorControl = ControlTabIndex;
+                if (int.Parse(ControlTabIndex.Text) < 0)
+                {
+                    throw new FormatException();
+                }
             }catch
             {
                 ErrorControl.Focus();
