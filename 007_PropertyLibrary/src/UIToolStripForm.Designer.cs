@@ -670,7 +670,8 @@ namespace PropertyLibrary
                 UIToolStripButtonText.Text = LVItem.SubItems[1].Text;
                 if (isButton)
                 {
-                    UIToolStripButtonTextImageRelation.SelectedIndex = int.Parse(LVItem.SubItems[3].Text);
+                    int RelationIndex;
+                    UIToolStripButtonTextImageRelation.SelectedIndex = int.TryParse(LVItem.SubItems[3].Text, out RelationIndex) ? RelationIndex : -1;
                     UIToolStripButtonChecked.Checked = (LVItem.SubItems[4].Text == true.ToString());
                     UIToolStripButtonText.Enabled = true;
                     this.UIToolStripButtonIcon.Enabled = true;

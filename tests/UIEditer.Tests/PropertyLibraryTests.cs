@@ -144,6 +144,28 @@ namespace UIEditer.Tests
         }
 
         [Fact]
+        public void UIToolStripForm_ShowsAButtonThatHasNoTextImageRelation()
+        {
+            using (UIToolStrip strip = new UIToolStrip())
+            {
+                strip.Items.Add(new ToolStripButton("按钮") { DisplayStyle = ToolStripItemDisplayStyle.None });
+                object relation = null; // the relation box's index once the button is selected, or what that threw
+                using (OnDialog<UIToolStripForm>(f =>
+                {
+                    try
+                    {
+                        ((ListView)Find(f, "UIToolStripItems")).Items[0].Selected = true;
+                        relation = ((ComboBox)Find(f, "UIToolStripButtonTextImageRelation")).SelectedIndex;
+                    }
+                    catch (Exception e) { relation = e; }
+                    f.Close();
+                }))
+                    Command.ShowUIPropertyForm(strip);
+                Assert.Equal(-1, relation);
+            }
+        }
+
+        [Fact]
         public void UIFormForm_IconPickedFromThePictureLibraryBecomesTheFormsIcon()
         {
             // The library lives in <exe>\images; here a temporary folder stands for it, in a new shared
