@@ -122,7 +122,7 @@ namespace SkinEditer
 
                 if (comboBox != null)
                 {
-                    this.ProjectName = comboBox.SelectedValue.ToString();
+                    this.ProjectName = Convert.ToString(comboBox.SelectedValue);
 
                     if (ValueChanged != null)
                     {
@@ -141,7 +141,7 @@ namespace SkinEditer
 
                 if (comboBox != null)
                 {
-                    this.UIName = comboBox.SelectedValue.ToString();
+                    this.UIName = Convert.ToString(comboBox.SelectedValue);
 
                     if (ValueChanged != null)
                     {
@@ -159,9 +159,9 @@ namespace SkinEditer
 
                 if (textBox != null)
                 {
-                    // Writing the trimmed text back strips outer spaces. When that changes the
-                    // text, this handler runs again first.
-                    this.VisualDesigner = textBox.Text.Trim();
+                    // The text is written back as typed, so the setter skips it; the getter
+                    // returns it trimmed.
+                    this.VisualDesigner = textBox.Text;
 
                     if (ValueChanged != null)
                     {
