@@ -461,6 +461,7 @@ namespace SkinEditer
                             break;
                         default: break;
                     }
+                    IsChanged = true;
                 }
             }
         }
@@ -492,7 +493,14 @@ namespace SkinEditer
                 // Only a drop of exactly one file is used. Drops of several files are ignored.
                 if (1 == files.Length)
                 {
-                    Image bmpImg = new Bitmap(files[0]);
+                    Image bmpImg = null;
+                    try
+                    {
+                        bmpImg = new Bitmap(files[0]);
+                    }
+                    catch (ArgumentException)
+                    {
+                    }
                     if (bmpImg != null)
                     {
                         FileInfo fileInfo = new FileInfo(files[0]);
