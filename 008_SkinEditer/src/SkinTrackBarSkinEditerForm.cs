@@ -143,6 +143,7 @@ namespace SkinEditer
 					// bar in the width box, matching the two TextChanged handlers.
 					if (m_UITrackBar.Orientation == Orientation.Horizontal)
 					{
+						TxtBoxSkinTrackHeight.Text = m_TrackWidth.ToString();
 						OrienrationComboBox.SelectedItem = "水平方向";
 						m_Orientation = true;
 						TxtBoxSkinTrackWidth.Visible = false;
@@ -151,6 +152,7 @@ namespace SkinEditer
 					}
 					else
 					{
+						TxtBoxSkinTrackWidth.Text = m_TrackWidth.ToString();
 						OrienrationComboBox.SelectedItem = "垂直方向";
 						m_Orientation = false;
 						TxtBoxSkinTrackWidth.Visible = true;
@@ -454,6 +456,7 @@ namespace SkinEditer
 					// Switching orientation takes the thickness from the box that becomes visible.
 					int value = Utils.GetTextBoxTextValue(TxtBoxSkinTrackHeight);
 					m_TrackWidth = value == 0 ? m_TrackWidth : value;
+					IsChanged = true;
 					return;
 				}
 				else if (comboBox.SelectedItem.ToString() == "垂直方向")
@@ -463,6 +466,7 @@ namespace SkinEditer
 					TxtBoxSkinTrackHeight.Visible = false;
 					int value = Utils.GetTextBoxTextValue(TxtBoxSkinTrackWidth);
 					m_TrackWidth = value == 0 ? m_TrackWidth : value;
+					IsChanged = true;
 					return;
 				}
 			}
@@ -781,7 +785,7 @@ namespace SkinEditer
 			this.TxtBoxSkinTrackBarHeight.Size = new System.Drawing.Size(60, 21);
 			this.TxtBoxSkinTrackBarHeight.SkinImage = ((System.Drawing.Image)(resources.GetObject("TxtBoxSkinTrackBarHeight.SkinImage")));
 			this.TxtBoxSkinTrackBarHeight.TabIndex = 5;
-			this.TxtBoxSkinTrackBarHeight.Text = "45";
+			this.TxtBoxSkinTrackBarHeight.Text = "36";
 			this.TxtBoxSkinTrackBarHeight.Watermark = null;
 			this.TxtBoxSkinTrackBarHeight.TextChanged += new System.EventHandler(this.TxtBoxSkinTrackBarHeight_TextChanged);
 			// 
