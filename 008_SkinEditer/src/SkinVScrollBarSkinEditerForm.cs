@@ -180,10 +180,11 @@ namespace SkinEditer
         /// </summary>
         private void UploadSkinButton_Click(object sender, EventArgs e)
         {
-            m_ScrollBarSkin = Utils.UploadPicture();
+            Image tempUploadImage = Utils.UploadPicture();
 
-            if (m_ScrollBarSkin != null)
+            if (tempUploadImage != null)
             {
+                m_ScrollBarSkin = tempUploadImage;
                 // Carries the image info of the skin being edited over to the replacement picture.
                 if (m_SkinImageInfo != null)
                 {
