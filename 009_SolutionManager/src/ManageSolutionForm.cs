@@ -309,8 +309,17 @@ namespace SolutionManager
                                         solutionBox.SolutionTreeView.Nodes.Clear();
                                     }
                                     // Recursive delete removes the whole folder; an exception here
-                                    // is not caught and the list entry stays.
-                                    System.IO.Directory.Delete( GetFullDirection( path, name ), true );
+                                    // shows an error and the list entry stays.
+                                    try
+                                    {
+                                        System.IO.Directory.Delete( GetFullDirection( path, name ), true );
+                                    }
+                                    catch ( Exception exception )
+                                    {
+                                        System.Windows.Forms.MessageBox.Show( exception.Message, "错误",
+                                            MessageBoxButtons.OK, MessageBoxIcon.Error );
+                                        continue;
+                                    }
                                 }
                             }
                             else
