@@ -866,7 +866,7 @@ namespace SolutionManager
         private void newFolder()
         {
             //若没有打开任何文件，则返回
-            if (treeview.Tag == null)
+            if (treeview.Tag == null || treeview.Nodes.Count == 0)
                 return;
             //filepath是新文件的父目录，用于循环判断文件夹是否已经存在
             string filePath = "";
@@ -919,7 +919,7 @@ namespace SolutionManager
         private void newFile()
         {
             //若没有打开任何文件，则返回
-            if (treeview.Tag == null)
+            if (treeview.Tag == null || treeview.Nodes.Count == 0)
                 return;
             //检查空白uid文件是否存在，若不存在，根据相应资源字符串转换文件
             string blankFilePath = System.Windows.Forms.Application.StartupPath + "\\resource\\blank.dat";

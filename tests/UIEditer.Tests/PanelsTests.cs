@@ -400,15 +400,25 @@ namespace UIEditer.Tests
                     box.WriteToXml("商城App", location);
                     box.WriteToXml("后台管理", location);
                     box.SetTreeView(Path.Combine(location, "后台管理"));
-                    using (ManageSolutionForm form = new ManageSolutionForm(box))
+                    box.SetStateAfterNewSolution();
+                    Action<string> remove = name =>
                     {
-                        form.Show();
-                        Find<ListView>(form, "solutionListView").Items.Cast<ListViewItem>().First(i => i.SubItems[1].Text == "商城App").Selected = true;
-                        // 删除 asks how: the default answer removes the project from the list only
-                        AnswerDialog<DeleteSolutionForm>(dialog => Find<Button>(dialog, "okButton").PerformClick());
-                        Find<Button>(form, "deleteSolutionButton").PerformClick();
-                    }
+                        using (ManageSolutionForm form = new ManageSolutionForm(box))
+                        {
+                            form.Show();
+                            Find<ListView>(form, "solutionListView").Items.Cast<ListViewItem>().First(i => i.SubItems[1].Text == name).Selected = true;
+                            // 删除 asks how: the default answer removes the project from the list only
+                            AnswerDialog<DeleteSolutionForm>(dialog => Find<Button>(dialog, "okButton").PerformClick());
+                            Find<Button>(form, "deleteSolutionButton").PerformClick();
+                        }
+                    };
+                    remove("商城App");
                     Assert.Equal("后台管理", Assert.Single(box.SolutionTreeView.Nodes.Cast<TreeNode>()).Text);
+
+                    // removing the open project empties its tree, and 新建文件 then has no folder to write to
+                    remove("后台管理");
+                    ToolItem(box, "新建文件").PerformClick();
+                    Assert.Empty(box.SolutionTreeView.Nodes);
                 }
             }
             finally
