@@ -586,7 +586,7 @@ namespace UIEditer
 
             try {
                 // Notes are saved before the main document, so their edits are included in it.
-                // Errors are swallowed, and the document save still goes ahead.
+                // Errors are passed on to the caller, and the document save does not go ahead.
                 UIForm _theform = (UIForm)TheTabPage.Controls[0].Controls[0].Controls[0].Controls[0];
 
                 foreach (Component c in _theform.Container.Components) {
@@ -598,7 +598,7 @@ namespace UIEditer
                         _uinote.SaveNote();
                     }
                 }
-            } catch { ;}
+            } catch { throw; }
 
             return;
         }
