@@ -178,7 +178,7 @@ namespace UIEditer
             catch (Exception e)
             {
                 MessageBox.Show(e.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
+                throw;
             }
             finally
             {
@@ -228,7 +228,7 @@ namespace UIEditer
             {
                 MessageBox.Show(e.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 if (FileStreamInstance != null) FileStreamInstance.Close();
-                return;
+                throw;
             }
             finally
             {
