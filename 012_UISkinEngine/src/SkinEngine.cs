@@ -233,8 +233,8 @@ namespace UISkinEngine
        /// <returns></returns>
         private bool SetSkin(SkinControls sc)
         {
-            // Re-applies the style saved when the control was registered; ChangeStyle does not
-            // update it, so refreshSkin returns each control to that style.
+            // Re-applies the style saved when the control was registered or last changed by
+            // ChangeStyle.
             return SetSkin(sc, sc.CurrentStyle);
         }
 
@@ -347,17 +347,17 @@ namespace UISkinEngine
         /// <param name="IS"></param>
         private void LoadXMLSkin(string SkinName,string SkinPath,ISkin IS)
         {
-            // The current skin name and path are updated before loading, so they hold the new
-            // values even when the load fails.
-            m_CurrenSkin.SkinName = SkinName;
-            m_CurrenSkin.SkinFileName = SkinPath;
-            SkinFilePah = SkinPath;
+            // The current skin name and path are only updated after a successful load.
             xmlloader = new SkinXMLLoader();
             // SkinControlsTable is replaced by the loader's output table.
             string s = xmlloader.LoadSkin(SkinPath, IS, out SkinControlsTable);
+            m_LoadSucceeded = s.Equals(EngineEnvs.Succeed);
             // The skin pack config only records the name and path after a successful load.
-            if (s.Equals(EngineEnvs.Succeed))
+            if (m_LoadSucceeded)
             {
+                m_CurrenSkin.SkinName = SkinName;
+                m_CurrenSkin.SkinFileName = SkinPath;
+                SkinFilePah = SkinPath;
 
                 Config.OpenSkinXML();
                 Config.SetProperty(SkinName, SkinPath);
@@ -477,13 +477,15 @@ namespace UISkinEngine
         /// <returns></returns>
         public bool ChangeStyle(IntPtr ip, string ctlstyle)
         {
-            // The new style is applied but not stored in sc.CurrentStyle, which is a copy of the
-            // list entry.
+            // sc is a copy of the list entry, so the new style is stored back into the list.
             foreach (SkinControls sc in ControlList)
             {
                 if (sc.ctlptr == ip)
                 {
-                    return SetSkin(sc, ctlstyle);
+                    SkinControls updated = sc;
+                    updated.CurrentStyle = ctlstyle;
+                    ControlList[ControlList.IndexOf(sc)] = updated;
+                    return SetSkin(updated, ctlstyle);
                 }
             }
             return false;
@@ -502,7 +504,10 @@ namespace UISkinEngine
             {
                 if (sc.ctl == obj)
                 {
-                    return SetSkin(sc, ctlstyle);
+                    SkinControls updated = sc;
+                    updated.CurrentStyle = ctlstyle;
+                    ControlList[ControlList.IndexOf(sc)] = updated;
+                    return SetSkin(updated, ctlstyle);
                 }
             }
             return false;
@@ -744,14 +749,14 @@ namespace UISkinEngine
                     {
                         SkinFilePah = SkinPath;
                         LoadXMLSkin(SkinName, SkinPath, IS);
-                        return true;
+                        return m_LoadSucceeded;
                     }
                     else
                     {
                         return false;
                     }
                 }
-                return true;
+                return m_LoadSucceeded;
             }
             else
             {
@@ -792,10 +797,9 @@ namespace UISkinEngine
                 return false;
             }
 
-            // Success depends only on the file existing; a failed parse in LoadXMLSkin still
-            // returns true.
+            // Success depends on the file existing and LoadXMLSkin loading it.
             LoadXMLSkin(SkinName, skinPath, IS);
-            return true;
+            return m_LoadSucceeded;
         }
 
         /// <summary>
@@ -861,6 +865,11 @@ namespace UISkinEngine
         /// 皮肤Xml加载器
         /// </summary>
         private SkinXMLLoader xmlloader;
+
+        /// <summary>
+        /// 最近一次加载是否成功
+        /// </summary>
+        private bool m_LoadSucceeded;
 
 
         /// <summary>

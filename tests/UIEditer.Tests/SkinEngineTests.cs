@@ -59,6 +59,13 @@ namespace UIEditer.Tests
             Assert.Equal(12f, button.SkinFont.Size);
             Assert.Equal(new[] { "Normal", "Hightlight", "Focus", "Disable", "Click" }, button.SkinBackgroundImage.ConvertAll(image => ((ImageInfo)image.Tag).ImageName).ToArray());
             Assert.NotNull(button.SkinThumbnailImage);
+
+            // a skin file that does not parse is not loaded, and the engine keeps the file it saves to
+            string loaded = engine.CurrenSkin.SkinFileName;
+            string broken = Path.Combine(m_Folder, "Broken.skin");
+            File.WriteAllText(broken, "<Skin");
+            Assert.False(engine.Load(TestPack, broken, LoadSkinType.AbsolutePath));
+            Assert.Equal(loaded, engine.CurrenSkin.SkinFileName);
         }
 
         [Fact]
