@@ -291,10 +291,9 @@ namespace UISkinEngine
                             value = converter.ConvertFrom(null, System.Globalization.CultureInfo.InvariantCulture, bytes);
                             return true;
                         }
-                        System.Runtime.Serialization.Formatters.Binary.BinaryFormatter formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-                        MemoryStream stream = new MemoryStream(bytes);
-                        value = formatter.Deserialize(stream);
-                        return true;
+                        errors.Add(string.Format("Unsupported binary value for {0}", node.Attributes["name"].Value));
+                        value = null;
+                        return false;
                     }
                     else if (valueNode.Name.ToLower().Equals("image")&&converter.GetType().Name.Equals("CollectionConverter"))
                     {
@@ -479,8 +478,8 @@ namespace UISkinEngine
                                 else
                                 {
                                     object val = pd.GetValue((object)objISkin);
-                                    TypeConverter converter = TypeDescriptor.GetConverter(val);
-                                    if (GetConversionSupported(converter, typeof(string)))
+                                    TypeConverter converter = val == null ? null : TypeDescriptor.GetConverter(val);
+                                    if (converter != null && GetConversionSupported(converter, typeof(string)))
                                     {
                                         node.InnerText = (string)converter.ConvertTo(null, System.Globalization.CultureInfo.InvariantCulture, val, typeof(string));
                                     }
@@ -559,7 +558,7 @@ namespace UISkinEngine
             {
                 if (string.IsNullOrEmpty(Icon.ImageInfo.ImagePath))
                 {
-                    Icon.ImageInfo.ImagePath =SaveIcon(Icon.Icon,Icon.ImageInfo, paths);
+                    Icon.ImageInfo.ImagePath = m_NewStyleName + "\\" + SaveIcon(Icon.Icon,Icon.ImageInfo, paths);
                 }
                 else
                 {
@@ -582,7 +581,7 @@ namespace UISkinEngine
                 else
                 {
                     imgnode.Attributes["name"].Value = Icon.ImageInfo.ImageName;
-                    imgnode.InnerText = "@image:" + m_NewStyleName + "\\\\" + Icon.ImageInfo.ImagePath;
+                    imgnode.InnerText = "@image:" + Icon.ImageInfo.ImagePath;
                 }
                 node.ParentNode.AppendChild(imgnode);
                 return true;
@@ -684,6 +683,8 @@ namespace UISkinEngine
         private bool WritObjectImage(ControlLibrary.ISkin objISkin, XmlNode node, PropertyDescriptor pd,List<string> paths)
         {
             System.Drawing.Image IMG = pd.GetValue((object)objISkin) as System.Drawing.Image;
+            if (IMG == null)
+                return false;
             ControlLibrary.ImageInfo imageInfo= (ControlLibrary.ImageInfo)IMG.Tag;
             if (imageInfo != null && File.Exists(LocalPath(SkinPath + "\\" + imageInfo.ImagePath)) && node.Attributes["name"].Value.Equals(imageInfo.ImageName))
             {
