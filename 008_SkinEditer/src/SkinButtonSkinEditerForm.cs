@@ -369,9 +369,10 @@ namespace SkinEditer
                 }
             }
             //上传图片
-            m_ButtonSkin = Utils.UploadPicture();
-            if (m_ButtonSkin != null)
+            Image image = Utils.UploadPicture();
+            if (image != null)
             {
+                m_ButtonSkin = image;
                 // An ImageInfo kept from the loaded skin is reattached to the new picture.
                 if (m_SkinImageInfo != null)
                 {

@@ -166,9 +166,10 @@ namespace SkinEditer
 
         private void UploadSkinButton_Click(object sender, System.EventArgs e)
         {
-            m_ScrollBarSkin = Utils.UploadPicture();
-            if (m_ScrollBarSkin != null)
+            Image image = Utils.UploadPicture();
+            if (image != null)
             {
+                m_ScrollBarSkin = image;
                 // When editing, the ImageInfo of the loaded skin replaces the new picture's tag.
                 if (m_SkinImageInfo != null)
                 {
