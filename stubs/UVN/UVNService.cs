@@ -1,5 +1,5 @@
 // Stand-in: the client of the UVN version-control server, which can't be had here. It is compiled into
-// UISkinEngine.dll (012), the only caller. The work folder comes from the appSettings key
+// UISkinEngine.dll, the only caller. The work folder comes from the appSettings key
 // "UVNWorkFolderPathOnline" of the program's .config, empty by default. With no work folder there is no
 // server to commit to: the engine's save has already written the skin locally, so a commit only checks
 // that the folder and the files added to it are there, and keeps the committed folder in Committed.

@@ -1,6 +1,6 @@
 /*
  * Stand-in for the user32/gdi32 functions the program calls; Mono on Linux has neither.
- * Built with gcc by 013_ControlLibrary/ControlLibrary.csproj into bin/libwin32.so and mapped
+ * Built with gcc by ControlLibrary/ControlLibrary.csproj into bin/libwin32.so and mapped
  * there by Mono dllmap files (ControlLibrary.dll.config and beside the other importing assemblies).
  * Each function does the plain thing: FindWindow finds nothing, window text and messages go
  * nowhere. The WH_MOUSE hook is kept and called with each mouse message the program's loop hands
