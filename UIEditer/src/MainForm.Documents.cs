@@ -584,21 +584,19 @@ namespace UIEditer
         /// </summary>
         private void SaveAllUINode(TabPage TheTabPage) {
 
-            try {
-                // Notes are saved before the main document, so their edits are included in it.
-                // Errors are passed on to the caller, and the document save does not go ahead.
-                UIForm _theform = (UIForm)TheTabPage.Controls[0].Controls[0].Controls[0].Controls[0];
+            // Notes are saved before the main document, so their edits are included in it.
+            // Errors are passed on to the caller, and the document save does not go ahead.
+            UIForm _theform = (UIForm)TheTabPage.Controls[0].Controls[0].Controls[0].Controls[0];
 
-                foreach (Component c in _theform.Container.Components) {
+            foreach (Component c in _theform.Container.Components) {
 
-                    if (c is ControlLibrary.UINote) {
-                        UINote _uinote = (UINote)c;
+                if (c is ControlLibrary.UINote) {
+                    UINote _uinote = (UINote)c;
 
-                        //在存储主文档前自动存储当前编辑内容。
-                        _uinote.SaveNote();
-                    }
+                    //在存储主文档前自动存储当前编辑内容。
+                    _uinote.SaveNote();
                 }
-            } catch { throw; }
+            }
 
             return;
         }
