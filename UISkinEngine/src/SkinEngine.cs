@@ -477,18 +477,26 @@ namespace UISkinEngine
         /// <returns></returns>
         public bool ChangeStyle(IntPtr ip, string ctlstyle)
         {
-            // sc is a copy of the list entry, so the new style is stored back into the list.
             foreach (SkinControls sc in ControlList)
             {
                 if (sc.ctlptr == ip)
                 {
-                    SkinControls updated = sc;
-                    updated.CurrentStyle = ctlstyle;
-                    ControlList[ControlList.IndexOf(sc)] = updated;
-                    return SetSkin(updated, ctlstyle);
+                    return SetStoredStyle(sc, ctlstyle);
                 }
             }
             return false;
+        }
+
+        /// <summary>
+        /// 更换列表中一项的样式，并记入该项，refreshSkin 时沿用
+        /// </summary>
+        private bool SetStoredStyle(SkinControls sc, string ctlstyle)
+        {
+            // sc is a copy of the list entry, so the new style is stored back into the list.
+            int index = ControlList.IndexOf(sc);
+            sc.CurrentStyle = ctlstyle;
+            ControlList[index] = sc;
+            return SetSkin(sc, ctlstyle);
         }
 
 
@@ -504,10 +512,7 @@ namespace UISkinEngine
             {
                 if (sc.ctl == obj)
                 {
-                    SkinControls updated = sc;
-                    updated.CurrentStyle = ctlstyle;
-                    ControlList[ControlList.IndexOf(sc)] = updated;
-                    return SetSkin(updated, ctlstyle);
+                    return SetStoredStyle(sc, ctlstyle);
                 }
             }
             return false;
