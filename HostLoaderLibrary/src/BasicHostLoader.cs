@@ -342,7 +342,7 @@ namespace HostLoaderLibrary
                         }
                         else
                         {
-                            value = new BinaryFormatter().Deserialize(new MemoryStream(bytes));
+                            value = new BinaryFormatter { Binder = new UidSerializationBinder(false) }.Deserialize(new MemoryStream(bytes));
                         }
                         return true;
                     }
@@ -381,7 +381,7 @@ namespace HostLoaderLibrary
                 return null;
             }
             byte[] bytes = Convert.FromBase64String(memberAttr.Value);
-            MemberInfo member = (MemberInfo)new BinaryFormatter().Deserialize(new MemoryStream(bytes));
+            MemberInfo member = UidSerializationBinder.CheckMember((MemberInfo)new BinaryFormatter { Binder = new UidSerializationBinder(true) }.Deserialize(new MemoryStream(bytes)));
             object[] arguments = null;
             if (member is MethodBase)
             {

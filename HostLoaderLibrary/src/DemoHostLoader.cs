@@ -927,6 +927,7 @@ namespace HostLoaderLibrary
                         else
                         {
                             BinaryFormatter bf = new BinaryFormatter();
+                            bf.Binder = new UidSerializationBinder(false);
                             MemoryStream ms = new MemoryStream(bytes);
                             value = bf.Deserialize(ms);
                         }
@@ -963,8 +964,9 @@ namespace HostLoaderLibrary
                 return null;
             byte[] bytes = Convert.FromBase64String(xa.Value);
             BinaryFormatter formatter = new BinaryFormatter();
+            formatter.Binder = new UidSerializationBinder(true);
             MemoryStream stream = new MemoryStream(bytes);
-            MemberInfo member = (MemberInfo)formatter.Deserialize(stream);
+            MemberInfo member = UidSerializationBinder.CheckMember((MemberInfo)formatter.Deserialize(stream));
             object[] arguments = null;
             if (member is MethodBase)
             {

@@ -60,6 +60,23 @@ namespace UIEditer.Tests
             }
         }
 
+        /// <summary>
+        /// Gives button1 in the saved file binary data of a kind the loader never writes: a Version
+        /// as its Tag, and Environment.MachineName as the member of its AccessibleName's descriptor.
+        /// </summary>
+        private static void AddUnwrittenBinaryData(string path)
+        {
+            Func<object, string> serialized = value =>
+            {
+                MemoryStream stream = new MemoryStream();
+                new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(stream, value);
+                return Convert.ToBase64String(stream.ToArray());
+            };
+            File.WriteAllText(path, File.ReadAllText(path).Replace("<Property name=\"Text\">确定</Property>",
+                "<Property name=\"Text\">确定</Property><Property name=\"Tag\"><Binary>" + serialized(new Version(1, 2)) + "</Binary></Property>"
+                + "<Property name=\"AccessibleName\"><InstanceDescriptor member=\"" + serialized(typeof(Environment).GetProperty("MachineName")) + "\" /></Property>"));
+        }
+
         [Fact]
         public void NewHost_HasUIFormRootWhereTheEditorLooksForIt()
         {
@@ -83,12 +100,15 @@ namespace UIEditer.Tests
             using (HostSurfaceManager manager = new HostSurfaceManager())
             {
                 string path = SaveDesignWithButton(manager, (loader, button) => { });
+                AddUnwrittenBinaryData(path);
                 try
                 {
                     using (HostControl host = manager.GetNewHost(path))
                     {
                         UIButton button = (UIButton)host.DesignerHost.Container.Components["button1"];
                         Assert.Equal("确定", button.Text);
+                        Assert.Null(button.Tag);
+                        Assert.Null(button.AccessibleName);
                         Assert.Equal(new Point(24, 48), button.Location);
                         Assert.Same(host.DesignerHost.RootComponent, button.Parent);
                         Assert.Equal("button1", button.Name);
@@ -147,6 +167,7 @@ namespace UIEditer.Tests
             using (HostSurfaceManager manager = new HostSurfaceManager())
             {
                 string path = SaveDesignWithButton(manager, (loader, button) => { });
+                AddUnwrittenBinaryData(path);
                 try
                 {
                     // As the exported demo reads a .uid: the top-level elements wrapped in one root
@@ -160,6 +181,8 @@ namespace UIEditer.Tests
                         Assert.IsType<UIButton>(button);
                         Assert.Equal("确定", button.Text);
                         Assert.Equal(new Point(24, 48), button.Location);
+                        Assert.Null(button.Tag);
+                        Assert.Null(button.AccessibleName);
                     }
                 }
                 finally
