@@ -675,6 +675,14 @@ namespace PropertyLibrary
         /// </summary>
         private bool UITreeViewForm_Save()
         {
+            //行高不是正整數時不保存
+            int ItemHeight;
+            if (!int.TryParse(UITreeViewItemHeight.Text, out ItemHeight) || ItemHeight < 1)
+            {
+                UITreeViewItemHeight.Focus();
+                MessageBox.Show("该处要求只能输入整数。", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
             if (!SaveDefaultControlSeting())
             {
                 return false;
@@ -688,9 +696,7 @@ namespace PropertyLibrary
             tree.ForeColor = UITreeViewForeColor.BackColor;
             tree.ShowLines = UITreeViewShowLines.Checked;
             tree.SkinCheckBoxes = UITreeViewCheckBoxs.Checked;
-            // The item height box must hold an integer, since int.Parse throws on empty or
-            // non-numeric text.
-            tree.ItemHeight = int.Parse(UITreeViewItemHeight.Text);
+            tree.ItemHeight = ItemHeight;
 
             if (UITreeViewUseImg.Checked)
             {
@@ -868,6 +874,7 @@ namespace PropertyLibrary
                 newNode.SelectedImageIndex = 0;
             }
             node.Expand();
+            FocuseListViewNodes(newNode);
             UITreeViewNodeText.Focus();
         }
         
@@ -876,8 +883,10 @@ namespace PropertyLibrary
         {
             UITreeViewNodes.CheckBoxes = UITreeViewCheckBoxs.Checked;
 
-            // Same parse rule as on save. When lines are shown, heights below 15 are raised to 16.
-            if (UITreeViewShowLines.Checked && int.Parse(UITreeViewItemHeight.Text) < 15)
+            // When lines are shown, heights below 15 are raised to 16. Text that is not a number
+            // is left for the save to report.
+            int ItemHeight;
+            if (UITreeViewShowLines.Checked && int.TryParse(UITreeViewItemHeight.Text, out ItemHeight) && ItemHeight < 15)
             {
                 UITreeViewItemHeight.Text = "16";
             }
