@@ -54,6 +54,16 @@ namespace PropertyLibrary
 		#region Access Function Area
         private bool UIStatusStripForm_Save()
         {
+            //寬度不是整數的列先選中，不儲存
+            int ItemWidth;
+            foreach (ListViewItem loopitem in UIStatusStripItems.Items)
+                if (!int.TryParse(loopitem.SubItems[2].Text, out ItemWidth))
+                {
+                    FocuseListViewItems(loopitem);
+                    UIStatusStripWidth.Focus();
+                    MessageBox.Show("该处要求只能输入整数。", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return false;
+                }
             if (!SaveDefaultControlSeting()) return false;          //沒有正確設定相關設定
 
             StatusStrip theStrip = (StatusStrip)TheControl;
@@ -87,8 +97,7 @@ namespace PropertyLibrary
                 }
                 theStrip.Items.Add(Subitem);
 
-                // The width column must hold integer text; int.Parse throws on an empty or
-                // non-numeric value, and by then the old items are already cleared.
+                // Every row's width was checked to be an integer before anything was written.
                 Subitem.Width = int.Parse(loopitem.SubItems[2].Text);
                 // Adding to the designer container gives the item a Site, which must happen before
                 // Site.Name is set below.
