@@ -99,8 +99,8 @@ namespace PropertyLibrary
             box.Font = this.UIMaskedTextBoxFont.Font;
             box.ForeColor = this.UIMaskedTextBoxForeColor.BackColor;
             box.Text = this.UIMaskedTextBoxText.Text;
-            box.Text = this.UIMaskedTextBoxText.Text;
             box.Mask = this.UIMaskedTextBoxMasked.Text;
+            box.Text = this.UIMaskedTextBoxText.Text;
             box.PromptChar = this.UIMaskedTextBoxPromptChar.Text.ToCharArray()[0];
             this.ReflashTheControl();
             return true;
