@@ -184,11 +184,6 @@ namespace SkinEditer
 
                 if (textBox != null)
                 {
-                    // Writing the trimmed text back strips leading and trailing spaces as they are
-                    // typed. When that changes the text, this handler runs again before the outer
-                    // call raises ValueChanged.
-                    this.NormalText = textBox.Text.Trim();
-
                     if (ValueChanged != null)
                     {
                         ValueChanged(textBox, EventArgs.Empty);
