@@ -41,6 +41,21 @@ namespace UIEditer.Tests
             return timer;
         }
 
+        // Closes the message box that the dialog shows over itself.
+        static Timer CloseMessage()
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Modal && !(f is UIPropertyForm));
+                if (box == null) return;
+                timer.Stop();
+                box.Close();
+            };
+            timer.Start();
+            return timer;
+        }
+
         static Control Find(Form form, string name)
         {
             return form.Controls.Find(name, true)[0];
@@ -162,6 +177,92 @@ namespace UIEditer.Tests
                 }))
                     Command.ShowUIPropertyForm(strip);
                 Assert.Equal(-1, relation);
+            }
+        }
+
+        [Fact]
+        public void UITreeViewForm_NewChildTakesTheTypedName_AndAnEmptiedItemHeightIsNotSaved()
+        {
+            using (UITreeView tree = new UITreeView { ShowLines = true, ItemHeight = 20 })
+            {
+                tree.Nodes.Add("根");
+                object error = null; // what the dialog threw
+                bool openAfterEmptyHeight = false;
+                using (OnDialog<UITreeViewForm>(f =>
+                {
+                    try
+                    {
+                        TreeView nodes = (TreeView)Find(f, "UITreeViewNodes");
+                        nodes.SelectedNode = nodes.Nodes[0];
+                        ((Button)Find(f, "UITreeViewAddChildNode")).PerformClick();
+                        Find(f, "UITreeViewNodeText").Text = "子";
+                        Find(f, "UITreeViewItemHeight").Text = "";
+                        ((CheckBox)Find(f, "UITreeViewCheckBoxs")).Checked = true;
+                        using (CloseMessage())
+                            f.OKButton.PerformClick();
+                        openAfterEmptyHeight = f.Visible;
+                        Find(f, "UITreeViewItemHeight").Text = "18";
+                        f.OKButton.PerformClick();
+                    }
+                    catch (Exception e) { error = e; f.Close(); }
+                }))
+                    Command.ShowUIPropertyForm(tree);
+                Assert.Null(error);
+                Assert.True(openAfterEmptyHeight);
+                Assert.Equal("根", tree.Nodes[0].Text);
+                Assert.Equal("子", tree.Nodes[0].Nodes[0].Text);
+                Assert.Equal(18, tree.ItemHeight);
+            }
+        }
+
+        [Fact]
+        public void UIStatusStripForm_EmptiedWidthIsReported_AndTheStripKeepsItsPanels()
+        {
+            using (System.ComponentModel.Design.DesignSurface surface = new System.ComponentModel.Design.DesignSurface())
+            {
+                surface.BeginLoad(typeof(UIForm));
+                System.ComponentModel.Design.IDesignerHost host = (System.ComponentModel.Design.IDesignerHost)surface.GetService(typeof(System.ComponentModel.Design.IDesignerHost));
+                UIStatusStrip strip = (UIStatusStrip)host.CreateComponent(typeof(UIStatusStrip), "status1");
+                ((Control)host.RootComponent).Controls.Add(strip);
+                ToolStripStatusLabel ready = new ToolStripStatusLabel("就绪"), time = new ToolStripStatusLabel("时间");
+                strip.Items.AddRange(new ToolStripItem[] { ready, time });
+                object open = null; // the dialog's Visible after OK, or what OK threw
+                using (OnDialog<UIStatusStripForm>(f =>
+                {
+                    try
+                    {
+                        ((ListView)Find(f, "UIStatusStripItems")).Items[1].Selected = true;
+                        Find(f, "UIStatusStripWidth").Text = "";
+                        using (CloseMessage())
+                            f.OKButton.PerformClick();
+                        open = f.Visible;
+                    }
+                    catch (Exception e) { open = e; }
+                    f.Close();
+                }))
+                    Command.ShowUIPropertyForm(strip);
+                Assert.Equal(true, open);
+                Assert.Equal(new[] { ready, time }, strip.Items.OfType<ToolStripStatusLabel>().ToArray());
+            }
+        }
+
+        [Fact]
+        public void UIMaskedTextBoxForm_TextTypedUnderANewMaskIsSavedAsTyped()
+        {
+            using (UIMaskedTextBox box = new UIMaskedTextBox { Mask = "000" })
+            {
+                using (OnDialog<UIMaskedTextBoxForm>(f =>
+                {
+                    // the new mask reaches the text box when its field is left
+                    Control mask = Find(f, "UIMaskedTextBoxMasked");
+                    mask.Text = "00-00";
+                    typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(mask, new object[] { EventArgs.Empty });
+                    Find(f, "UIMaskedTextBoxText").Text = "1234";
+                    f.OKButton.PerformClick();
+                }))
+                    Assert.True(Command.ShowUIPropertyForm(box));
+                Assert.Equal("00-00", box.Mask);
+                Assert.Equal("12-34", box.Text);
             }
         }
 

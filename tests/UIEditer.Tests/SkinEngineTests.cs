@@ -190,6 +190,20 @@ namespace UIEditer.Tests
         }
 
         [Fact]
+        public void ButtonEditor_SampleTextTakesASpaceTypedAfterAWord()
+        {
+            using (SkinButtonSkinEditerForm editor = new SkinButtonSkinEditerForm(TestPack, "Default", string.Empty, string.Empty))
+            {
+                editor.Show();
+                TextBox text = (TextBox)editor.Controls.Find("NormalTextTextBox", true)[0];
+                text.Text = "确定";
+                text.AppendText(" ");
+                text.AppendText("取消");
+                Assert.Equal("确定 取消", text.Text);
+            }
+        }
+
+        [Fact]
         public void CheckBoxEditor_DroppedPicture_IsCopiedBesideTheSkinAndReopens()
         {
             string picture = Path.Combine(m_Folder, "drop", "pink.png");
