@@ -97,8 +97,8 @@ namespace UISkinEngine
             {
                 ControlList = new List<SkinControls>();
                 // Registered before IS and m_SkinPacks are set; with no skin loaded yet
-                // SkinControlsTable is null, so the control gets the "Default" style and is
-                // switched to UseSkin = false.
+                // SkinControlsTable is null, so the control gets no style and is switched to
+                // UseSkin = false.
                 addControl((ISkin)skinInstance, ip, tpye);
                 IS = skinInstance as ISkin;
                 m_SkinPacks = SkinPacks;
@@ -434,16 +434,16 @@ namespace UISkinEngine
         /// <param name="tpye">Control对象。ISkin接口的实例类型</param>
         public void addControl(object t, IntPtr ip, Type tpye)
         {
-            // With no styles for this type it registers "Default" (which resolves to no style
-            // table); otherwise null, which SetSkin treats as turning the skin off.
+            // With styles for this type it registers "Default"; otherwise null, which SetSkin
+            // treats as drawing without a skin.
             string[] SkinStyles = getSkinCtlStyles(tpye);
             if (SkinStyles == null || SkinStyles.Length < 1)
             {
-                addControl(t, ip, tpye, "Default");
+                addControl(t, ip, tpye, null);
             }
             else
             {
-                addControl(t, ip, tpye, null);
+                addControl(t, ip, tpye, "Default");
 
             }
         }
