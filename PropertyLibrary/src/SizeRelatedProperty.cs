@@ -83,8 +83,10 @@ namespace PropertyLibrary
             TextBox T = (TextBox)sender;
             try
             {
-                // Any failure to set the location, including non-numeric text, is silently ignored
-                // and leaves the element unchanged.
+                // Any failure to set the location, including empty or non-numeric text in either
+                // box, is silently ignored and leaves the element unchanged.
+                Convert.ToInt32(this.ControlX.Text);
+                Convert.ToInt32(this.ControlY.Text);
                 this.prop.Find("Location", false).SetValue(m_SelectObject, this.ControlLocation);
             }
             catch
@@ -97,10 +99,10 @@ namespace PropertyLibrary
             TextBox T = (TextBox)sender;
             try
             {
-                // Acts as a parse check only. Non-numeric text throws here, so the size is not
-                // written.
-                Convert.ToInt32(T.Text);
-                // Both boxes are read together, so an empty box writes Size.Empty (0 x 0).
+                // Acts as a parse check only. Empty or non-numeric text in either box throws here,
+                // so the size is not written.
+                Convert.ToInt32(this.ControlWidth.Text);
+                Convert.ToInt32(this.ControlHeight.Text);
                 setCommonValue("ControlSize", this.ControlSize);
             }
             catch
