@@ -106,6 +106,7 @@ namespace ImageProcess
             else
             {
                 sender.Size = ScaleSizeType(tmpSize, factor);		                                       // 缩放控件大小
+                sender.Location = ScalePointType(sender.Location, factor);
                 ControlLibrary.Command.SetObjectValue(sender, "Font", new Font(tmpFont.Name, tmpFont.Size * factor)); // 缩放控件字体
             }
         }
