@@ -64,11 +64,11 @@ namespace PropertyLibrary
             this.UIMaskedTextBoxFont.Font = box.Font;
             this.UIMaskedTextBoxFont.Text = this.UIMaskedTextBoxFont.Font.Name;
             this.UIMaskedTextBoxForeColor.BackColor = box.ForeColor;
-            this.UIMaskedTextBoxText.Text = box.Text;
             this.UIMaskedTextBoxMasked.Text = box.Mask;
             // The preview takes the target's mask and prompt, so text is edited as it will be
-            // shown.
+            // shown. The text follows the mask, so it is read under it.
             this.UIMaskedTextBoxText.Mask = box.Mask;
+            this.UIMaskedTextBoxText.Text = box.Text;
             this.UIMaskedTextBoxPromptChar.Text = box.PromptChar.ToString();
             this.UIMaskedTextBoxText.PromptChar = box.PromptChar;
             this.SetDefaultFocus(this.UIMaskedTextBoxText);

@@ -263,6 +263,12 @@ namespace UIEditer.Tests
                     Assert.True(Command.ShowUIPropertyForm(box));
                 Assert.Equal("00-00", box.Mask);
                 Assert.Equal("12-34", box.Text);
+
+                // opened again, the dialog shows the text under its mask
+                string shown = null;
+                using (OnDialog<UIMaskedTextBoxForm>(f => { shown = Find(f, "UIMaskedTextBoxText").Text; f.Close(); }))
+                    Command.ShowUIPropertyForm(box);
+                Assert.Equal("12-34", shown);
             }
         }
 
