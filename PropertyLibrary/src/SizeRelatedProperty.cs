@@ -96,7 +96,6 @@ namespace PropertyLibrary
 
         public void ControlsIntOnly_Leave(object sender, EventArgs e)
         {
-            TextBox T = (TextBox)sender;
             try
             {
                 // Acts as a parse check only. Empty or non-numeric text in either box throws here,
